@@ -1,0 +1,918 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+
+public sealed partial class MainForm : Form
+{
+    private void BuildDocumentFromTemplates(object sender, EventArgs e)
+	{
+		try
+		{
+			string period = mq.Text;
+			string mainQuery = insuranceCodeField;
+			string secondQuery = cityField;
+			string thirdQuery = emailField;
+			Cursor.Current = Cursors.WaitCursor;
+			if (DisplayMode != 0)
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925106632), string.Empty);
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), string.Empty);
+			}
+			else
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925106632), StringDecoder.DecodeString(-925150364));
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), string.Empty);
+			}
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150541), (this.adt.Checked ? this.adu.Text.Trim() : string.Empty));
+			if (this.zw.Checked)
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150474), StringDecoder.DecodeString(-925150483));
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), StringDecoder.DecodeString(-925150719));
+			}
+			else
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150558), string.Empty);
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150474), string.Empty);
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), string.Empty);
+			}
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), (this.adt.Checked ? this.adu.Text.Trim() : string.Empty));
+			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			if (this.abb.Checked)
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150644));
+			}
+			else
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150622));
+			}
+			if (this.wi.Value > 2013m)
+			{
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925126205));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925126345));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925126295));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925126437));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925126644));
+				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925126592));
+			}
+			else
+			{
+				if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				{
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925143624));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925143780));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925143681));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925143842));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925144002));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925143137));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925143044));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925143201));
+				}
+				else
+				{
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925143424));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925143548));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925144685));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925144802));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925144733));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925144852));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925144967));
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925144069));
+				}
+				if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				{
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925152229), StringDecoder.DecodeString(-925152204));
+				}
+				else
+				{
+					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925152229), StringDecoder.DecodeString(-925151318));
+				}
+			}
+			this.LoadAllTables(mainQuery, secondQuery, thirdQuery);
+		}
+		catch
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925144198), StringDecoder.DecodeString(-925132371));
+		}
+		if (this.DisplayMode == 0)
+		{
+			for (int i = 5; i < this.ReportGrid.Rows.Count; i++)
+			{
+				this.ReportGrid[1, i].Value = StringDecoder.DecodeString(-925222049);
+				this.ReportGrid[3, i].Value = StringDecoder.DecodeString(-925108897);
+				this.ReportGrid[5, i].Value = StringDecoder.DecodeString(-925108897);
+				this.ReportGrid[6, i].Value = StringDecoder.DecodeString(-925108897);
+			}
+		}
+		Cursor.Current = Cursors.Default;
+	}
+
+    private void ShowRowsPreview(object sender, EventArgs e)
+	{
+		if (this.resultGrid.Rows.Count < 1)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
+			return;
+		}
+		this.loadedFiles.Clear();
+		string line = StringDecoder.DecodeString(-925144417);
+		string text = StringDecoder.DecodeString(-925144572);
+		if (!this.my.Checked && this.versionFilterBox.Text.Length != 0)
+		{
+			this.loadedFiles.Add(line);
+			for (int i = 0; i < this.resultGrid.Rows.Count; i++)
+			{
+				line = this.resultGrid[0, i].Value.ToString() + this.resultGrid[1, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line = line + this.resultGrid[2, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[3, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line = line + this.resultGrid[5, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[6, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line = line + this.resultGrid[7, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[9, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line = line + this.resultGrid[10, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[11, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line += this.resultGrid[12, i].Value.ToString();
+				this.loadedFiles.Add(line);
+			}
+			ReportForm.Title = StringDecoder.DecodeString(-925151412);
+		}
+		else
+		{
+			this.loadedFiles.Add(text);
+			string title = StringDecoder.DecodeString(-925151412) + this.resultGrid[2, 0].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.resultGrid[3, 0].Value.ToString() + StringDecoder.DecodeString(-925111489);
+			title = title + this.resultGrid[5, 0].Value.ToString() + StringDecoder.DecodeString(-925145708) + this.resultGrid[6, 0].Value.ToString() + Environment.NewLine;
+			title = title + StringDecoder.DecodeString(-925145725) + this.resultGrid[0, 0].Value.ToString() + StringDecoder.DecodeString(-925110604) + this.resultGrid[1, 0].Value.ToString();
+			ReportForm.Title = title;
+			for (int j = 0; j < this.resultGrid.Rows.Count; j++)
+			{
+				string text2 = string.Empty;
+				for (int k = 7; k < 17; k++)
+				{
+					text2 = text2 + this.resultGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				}
+				this.loadedFiles.Add(text2);
+			}
+		}
+		ReportForm reportForm = new ReportForm();
+		reportForm.ShowDialog();
+	}
+    private void ShowGridExport(object sender, EventArgs e)
+	{
+		if (this.na.Rows.Count < 1)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
+			return;
+		}
+		this.loadedFiles.Clear();
+		string line = StringDecoder.DecodeString(-925145675);
+		for (int i = 5; i < this.na.ColumnCount; i++)
+		{
+			line = line + this.na.Columns[i].HeaderText + StringDecoder.DecodeString(-925106312);
+		}
+		this.loadedFiles.Add(line);
+		for (int j = 0; j < this.na.Rows.Count; j++)
+		{
+			line = this.na[0, j].Value.ToString() + this.na[1, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+			line = line + this.na[2, j].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.na[3, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+			for (int k = 5; k < this.na.ColumnCount; k++)
+			{
+				line = line + this.na[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+			}
+			this.loadedFiles.Add(line);
+		}
+		ReportForm.Title = StringDecoder.DecodeString(-925152867);
+		ReportForm reportForm = new ReportForm();
+		reportForm.ShowDialog();
+	}
+    private void ApplyDimensionReplacements(object sender, EventArgs e)
+	{
+		string text = this.taxOfficeField;
+		try
+		{
+			if (this.aeg.Checked)
+			{
+				string text2 = ((double)this.aef.Value).ToString();
+				if (text2.Length == 1)
+				{
+					text2 = StringDecoder.DecodeString(-925112815) + text2;
+				}
+				text = text.Replace(StringDecoder.DecodeString(-925136913), text2);
+				text = text.Replace(StringDecoder.DecodeString(-925136923), this.aeh.Value.ToString());
+			}
+			this.LoadQueryIntoGrid(text);
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925137127) + ex.Message);
+		}
+	}
+
+    private void QueueSizeLabel(object sender, EventArgs e)
+	{
+		if (this.DisplayMode == 0)
+		{
+			return;
+		}
+		string name = StringDecoder.DecodeString(-925145660) + this.aeh.Value.ToString() + StringDecoder.DecodeString(-925110604) + this.aef.Value.ToString();
+		this.ExportGridToCsv(name, this.DataGrid, false);
+	}
+
+    private void LoadLinesFromFile(object sender, EventArgs e)
+	{
+		try
+		{
+			this.OutputLines.Clear();
+			FileStream fileStream = new FileStream(this.NoteTextBox.Text.ToString(), FileMode.Open);
+			StreamReader streamReader = new StreamReader(fileStream);
+			string text;
+			while ((text = streamReader.ReadLine()) != null)
+			{
+				this.OutputLines.Add(text);
+			}
+			fileStream.Close();
+			this.GeneratePdfReport();
+		}
+		catch
+		{
+		}
+	}
+
+    private void ReloadLists(object sender, EventArgs e)
+	{
+		this.ExportDifferences();
+	}
+
+    private void EnableLabelMode(object sender, EventArgs e)
+	{
+		if (this.aht.Text == StringDecoder.DecodeString(-925145616))
+		{
+			this.DisplayMode = 1;
+		}
+	}
+
+    private void ApplyPairHighlighting(object sender, EventArgs e)
+	{
+		string text = this.aia.Value.ToString();
+		string text2 = this.ahz.Value.ToString();
+		string text3 = this.ahy.Value.ToString();
+		if (text2.Length == 1)
+		{
+			text2 = StringDecoder.DecodeString(-925112815) + text2;
+		}
+		if (text3.Length == 1)
+		{
+			text3 = StringDecoder.DecodeString(-925112815) + text3;
+		}
+		string text4 = text + text2 + text3;
+		string text5 = this.CancelText;
+		text5 = text5.Replace(StringDecoder.DecodeString(-925145627), text4);
+		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.mq.Text);
+		text5 = text5.Replace('@', '\n');
+		try
+		{
+			this.LoadSummaryGrid2(text5);
+			if (this.DisplayMode == 0)
+			{
+				if (this.ahv.Columns.Count > 4)
+				{
+					for (int i = 5; i < this.ahv.Rows.Count; i++)
+					{
+						for (int j = 0; j < this.ahv.Columns.Count; j++)
+						{
+							if (j < 5)
+							{
+								this.ahv[j, i].Value = StringDecoder.DecodeString(-925222049);
+							}
+							else
+							{
+								this.ahv[j, i].Value = StringDecoder.DecodeString(-925108897);
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				for (int k = 0; k < this.ahv.Rows.Count; k += 2)
+				{
+					for (int l = 7; l < this.ahv.Columns.Count; l++)
+					{
+						if (this.ahv[5, k].Value.ToString() == this.ahv[5, k + 1].Value.ToString() && this.ahv[6, k].Value.ToString() == this.ahv[6, k + 1].Value.ToString() && this.ParseDouble(this.ahv[l, k].Value.ToString(), 0.0) != this.ParseDouble(this.ahv[l, k + 1].Value.ToString(), 0.0))
+						{
+							this.ahv[this.ahv.Columns.Count - 1, k].Value = StringDecoder.DecodeString(-925132371);
+							this.ahv[this.ahv.Columns.Count - 1, k + 1].Value = StringDecoder.DecodeString(-925132371);
+							this.ahv[l, k].Style.BackColor = Color.Red;
+						}
+					}
+				}
+			}
+		}
+		catch
+		{
+		}
+	}
+
+    private void RemoveEmptyRows(object sender, EventArgs e)
+	{
+		List<DataGridViewRow> list = new List<DataGridViewRow>();
+		foreach (DataGridViewRow dataGridViewRow in this.ahv.Rows)
+		{
+			if (dataGridViewRow.Cells[this.ahv.Columns.Count - 1].Value.ToString().Length == 0)
+			{
+				list.Add(dataGridViewRow);
+			}
+		}
+		foreach (DataGridViewRow dataGridViewRow2 in list)
+		{
+			this.ahv.Rows.Remove(dataGridViewRow2);
+		}
+	}
+
+    private void ResetSizes(object sender, EventArgs e)
+	{
+		this.ImportSourceFile();
+	}
+
+    private void ShowRowDetails(object sender, EventArgs e)
+	{
+		if (this.DataGrid.Rows.Count < 1)
+		{
+			return;
+		}
+		this.recordCount = this.DataGrid.CurrentCell.RowIndex;
+		if (this.DataGrid[16, this.recordCount].Value.ToString() == StringDecoder.DecodeString(-925123964))
+		{
+			this.fp = this.DataGrid[13, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.DataGrid[14, this.recordCount].Value.ToString();
+		}
+		else
+		{
+			this.fp = this.DataGrid[15, this.recordCount].Value.ToString();
+		}
+		this.fq = this.DataGrid[9, this.recordCount].Value.ToString();
+		this.fr = StringDecoder.DecodeString(-925145833) + this.DataGrid[3, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.DataGrid[2, this.recordCount].Value.ToString();
+		this.fs = this.DataGrid[4, this.recordCount].Value.ToString();
+		this.fv = this.DataGrid[11, this.recordCount].Value.ToString();
+		this.ft = this.DataGrid[17, this.recordCount].Value.ToString();
+		this.fr = this.fr + StringDecoder.DecodeString(-925145812) + this.fv + StringDecoder.DecodeString(-925145772);
+		double num = this.ParseDouble(this.fs, 0.0);
+		string str = ResourceTables.axf((int)num);
+		int num2 = (int)(100.0 * num) % 100;
+		this.ft = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
+		this.fu = this.DataGrid[17, this.recordCount].Value.ToString();
+		DetailsForm detailsForm = new DetailsForm();
+		detailsForm.ShowDialog();
+	}
+
+    private void OpenSettingsDialog(object sender, EventArgs e)
+	{
+		NotesForm notesForm = new NotesForm();
+		NotesForm.Owner = this;
+		notesForm.ShowDialog();
+		this.ValidateLicense();
+	}
+
+    private void ExitApplication(object sender, EventArgs e)
+	{
+		if (this.IsLocked)
+		{
+			this.Connection.Close();
+		}
+		base.Close();
+	}
+
+    private void FindNextMatch(object sender, EventArgs e)
+	{
+		string text = this.agv.Text.ToUpper();
+		int rowIndex = this.mn.CurrentCell.RowIndex;
+		int num = 1;
+		if (this.agx.Checked)
+		{
+			num = 2;
+		}
+		for (int i = rowIndex + 1; i < this.mn.Rows.Count; i++)
+		{
+			if (this.mn[num, i].Value.ToString().ToUpper().IndexOf(text) > -1)
+			{
+				this.mn.Rows[i].Selected = true;
+				this.mn.CurrentCell = this.mn.Rows[0].Cells[0];
+				this.mn.FirstDisplayedScrollingRowIndex = i;
+				break;
+			}
+		}
+	}
+
+    private void ReloadTable(object sender, EventArgs e)
+	{
+		this.ApplyRateToTemplate();
+	}
+
+    private void QuitApplication(object sender, EventArgs e)
+	{
+		if (this.IsLocked)
+		{
+			this.Connection.Close();
+		}
+		base.Close();
+	}
+
+    private void ConfirmListItems(object sender, EventArgs e)
+	{
+		if (this.SummaryGrid2.Rows.Count < 1)
+		{
+			return;
+		}
+		this.ExportSelectedRecord();
+	}
+
+    private void ConfirmListItemsAlt(object sender, EventArgs e)
+	{
+		if (this.SummaryGrid2.Rows.Count < 1)
+		{
+			return;
+		}
+		this.ExportSelectedRecord();
+	}
+
+    private void CopySelectedCellToInput(object sender, EventArgs e)
+	{
+		if (this.reportGrid.Rows.Count == 0)
+		{
+			return;
+		}
+		if (this.reportGrid.CurrentCell.ColumnIndex == 3)
+		{
+			this.vs.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.vr.Checked = true;
+		}
+		if (this.reportGrid.CurrentCell.ColumnIndex == 4)
+		{
+			this.vs.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.vq.Checked = true;
+		}
+	}
+
+    private void TransmitSelectedList(object sender, EventArgs e)
+	{
+		if (this.DisplayMode != 0)
+		{
+			this.ExportGridToCsv(StringDecoder.DecodeString(-925145779), this.reportGrid, true);
+		}
+	}
+
+    private void ClearInputText(object sender, EventArgs e)
+	{
+		this.vs.Text = string.Empty;
+	}
+
+    private void PropagateInputText(object sender, EventArgs e)
+	{
+		this.versionFilterBox.Text = this.vs.Text;
+		this.keyFilterBox.Text = this.vs.Text;
+		this.nj.Text = this.vs.Text;
+		this.pp.Text = this.vs.Text;
+		this.vs.Text = this.vs.Text;
+		this.resourceFilterBox.Text = this.vs.Text;
+		this.su.Text = this.vs.Text;
+		this.sb.Text = this.vs.Text;
+		this.we.Text = this.vs.Text;
+	}
+
+    private void PropagateQuickText(object sender, EventArgs e)
+	{
+		this.infoLabelOne.Text = this.qw.Text;
+		this.infoLabelThree.Text = this.js;
+		this.infoLabelTwo.Text = this.jt;
+		this.versionFilterBox.Text = this.qw.Text;
+		this.keyFilterBox.Text = this.qw.Text;
+		this.nj.Text = this.qw.Text;
+		this.pp.Text = this.qw.Text;
+		this.lu.Text = this.qw.Text;
+		this.nj.Text = this.qw.Text;
+		this.vs.Text = this.qw.Text;
+		this.resourceFilterBox.Text = this.qw.Text;
+		this.su.Text = this.qw.Text;
+		this.sb.Text = this.qw.Text;
+		this.we.Text = this.qw.Text;
+	}
+
+    private void BrowseForFolder(object sender, EventArgs e)
+	{
+		try
+		{
+			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+			folderBrowserDialog.Description = StringDecoder.DecodeString(-925145733);
+			folderBrowserDialog.ShowNewFolderButton = false;
+			folderBrowserDialog.RootFolder = Environment.SpecialFolder.Personal;
+			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+			{
+				this.NoteTextBox.Text = folderBrowserDialog.SelectedPath;
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925182773) + ex.Message + StringDecoder.DecodeString(-925145892));
+		}
+	}
+
+    private void BuildPreviewDocument(object sender, EventArgs e)
+	{
+		try
+		{
+			string period = this.mq.Text;
+			string text;
+			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			{
+				text = this.insuranceCodeField;
+			}
+			else
+			{
+				text = this.bankAccountField;
+			}
+			string secondQuery = this.cityField;
+			string thirdQuery = this.emailField;
+			Cursor.Current = Cursors.WaitCursor;
+			if (this.DisplayMode != 0)
+			{
+				string filter = StringDecoder.DecodeString(-925150384) + this.wy.Text.Trim() + StringDecoder.DecodeString(-925150353);
+				text = text.Replace(StringDecoder.DecodeString(-925106632), filter);
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
+				thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925106632), StringDecoder.DecodeString(-925146081));
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), string.Empty);
+				this.xb.Visible = true;
+			}
+			text = text.Replace(StringDecoder.DecodeString(-925106676), period);
+			text = text.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
+			text = text.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			if (this.zw.Checked)
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
+				text = text.Replace(StringDecoder.DecodeString(-925150474), StringDecoder.DecodeString(-925150483));
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), StringDecoder.DecodeString(-925150719));
+				thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150474), StringDecoder.DecodeString(-925150483));
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925150558), string.Empty);
+				thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150474), string.Empty);
+				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), string.Empty);
+			}
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
+			if (this.abb.Checked)
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150644));
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150622));
+			}
+			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925146054), StringDecoder.DecodeString(-925146025));
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925146054), StringDecoder.DecodeString(-925145158));
+			}
+			if (this.wi.Value < 2014m)
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
+				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
+				text = text.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925126205));
+				text = text.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925126345));
+				text = text.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925126295));
+				text = text.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925126437));
+				text = text.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925126644));
+				text = text.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925126592));
+			}
+			else if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925143624));
+				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925143780));
+				text = text.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925143681));
+				text = text.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925143842));
+				text = text.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925144002));
+				text = text.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925143137));
+				text = text.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925143044));
+				text = text.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925143201));
+				text = text.Replace(StringDecoder.DecodeString(-925145097), StringDecoder.DecodeString(-925145327));
+			}
+			else if (this.ps.Value > 2013m || this.abg.Checked)
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
+				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
+				text = text.Replace(StringDecoder.DecodeString(-925126234), StringDecoder.DecodeString(-925126205));
+				text = text.Replace(StringDecoder.DecodeString(-925126374), StringDecoder.DecodeString(-925126345));
+				text = text.Replace(StringDecoder.DecodeString(-925126321), StringDecoder.DecodeString(-925126295));
+				text = text.Replace(StringDecoder.DecodeString(-925126527), StringDecoder.DecodeString(-925126437));
+				text = text.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925126644));
+				text = text.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925126592));
+			}
+			text = text.Replace(StringDecoder.DecodeString(-925150474), string.Empty);
+			text = text.Replace(StringDecoder.DecodeString(-925145219), StringDecoder.DecodeString(-925145237));
+			if (this.ahl.Text.Length > 2)
+			{
+				string text2 = StringDecoder.DecodeString(-925145466) + this.ahl.Text + StringDecoder.DecodeString(-925125368);
+				text = text.Replace(StringDecoder.DecodeString(-925145387), text2);
+				text2 = StringDecoder.DecodeString(-925145399) + this.ahl.Text + StringDecoder.DecodeString(-925125368);
+				text = text.Replace(StringDecoder.DecodeString(-925145580), text2);
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925145387), string.Empty);
+				text = text.Replace(StringDecoder.DecodeString(-925145580), string.Empty);
+			}
+			if (this.agf.Checked)
+			{
+				this.aij(text, secondQuery, thirdQuery);
+			}
+			else
+			{
+				this.BuildReport(text, secondQuery, thirdQuery);
+			}
+		}
+		catch
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925145596), StringDecoder.DecodeString(-925132371));
+		}
+		Cursor.Current = Cursors.Default;
+	}
+
+	private void PrintDocumentFromFile(object sender, EventArgs e)
+	{
+		try
+		{
+			FileStream fileStream = new FileStream(this.NoteTextBox.Text.ToString(), FileMode.Open);
+			StreamReader streamReader = new StreamReader(fileStream);
+			string text;
+			while ((text = streamReader.ReadLine()) != null)
+			{
+				this.historyList.Add(text);
+			}
+			fileStream.Close();
+			this.DefaultPadding = (int)this.ParseDouble(this.wr.Value.ToString(), 7.0);
+			this.DefaultSpacing = (int)this.ParseDouble(this.wn.Value.ToString(), 10.0);
+			this.DefaultLimit = (int)this.ParseDouble(this.xw.Value.ToString(), 60.0);
+			this.defaultFontName = this.wq.Text.Trim();
+			this.xa.Document = this.xc;
+			this.xa.Document.DefaultPageSettings.Margins.Left = this.DefaultLimit;
+			this.xc.DefaultPageSettings.Margins.Left = this.DefaultLimit;
+			if (this.xu.Checked)
+			{
+				this.xc.DefaultPageSettings.Landscape = true;
+			}
+			else
+			{
+				this.xc.DefaultPageSettings.Landscape = false;
+			}
+			if (this.xa.ShowDialog() == DialogResult.OK)
+			{
+				this.xc.Print();
+			}
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925145559) + ex.Message);
+		}
+	}
+	private void RenderPrintPage(object sender, PrintPageEventArgs e)
+	{
+		float num = 10f;
+		while (this.historyList.Count > 0)
+		{
+			string text = this.historyList[0];
+			this.historyList.RemoveAt(0);
+			if (!(text != StringDecoder.DecodeString(-925112570)))
+			{
+				break;
+			}
+			e.Graphics.DrawString(text, new Font(this.defaultFontName, (float)this.DefaultPadding, FontStyle.Regular), Brushes.Black, (float)this.DefaultLimit, num);
+			num += (float)this.DefaultSpacing;
+		}
+		e.HasMorePages = (this.historyList.Count > 0);
+	}
+
+    private void StartBatchProcessing(object sender, EventArgs e)
+	{
+		if (this.HistoryGrid.Rows.Count < 1)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
+			return;
+		}
+		this.PrintDriveGrid();
+	}
+
+    private void PropagateSecondaryText(object sender, EventArgs e)
+	{
+		this.versionFilterBox.Text = this.resourceFilterBox.Text;
+		this.keyFilterBox.Text = this.resourceFilterBox.Text;
+		this.nj.Text = this.resourceFilterBox.Text;
+		this.pp.Text = this.resourceFilterBox.Text;
+		this.lu.Text = this.resourceFilterBox.Text;
+		this.nj.Text = this.resourceFilterBox.Text;
+		this.vs.Text = this.resourceFilterBox.Text;
+		this.resourceFilterBox.Text = this.resourceFilterBox.Text;
+		this.su.Text = this.resourceFilterBox.Text;
+		this.sb.Text = this.resourceFilterBox.Text;
+		this.we.Text = this.resourceFilterBox.Text;
+		this.qw.Text = this.resourceFilterBox.Text;
+	}
+
+	private void HandleCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+	{
+	}
+
+    private void UncheckDependentA(object sender, EventArgs e)
+	{
+		if (!this.yl.Checked)
+		{
+			this.yn.Checked = false;
+		}
+	}
+
+    private void UncheckDependentB(object sender, EventArgs e)
+	{
+		if (!this.yh.Checked)
+		{
+			this.yp.Checked = false;
+		}
+	}
+
+    private void UncheckDependentC(object sender, EventArgs e)
+	{
+		if (!this.yj.Checked)
+		{
+			this.yr.Checked = false;
+		}
+	}
+
+    private void UncheckDependentD(object sender, EventArgs e)
+	{
+		if (!this.vg.Checked)
+		{
+			this.yb.Checked = false;
+		}
+	}
+
+    private void PropagateFooterText(object sender, EventArgs e)
+	{
+		this.versionFilterBox.Text = this.sb.Text;
+		this.keyFilterBox.Text = this.sb.Text;
+		this.nj.Text = this.sb.Text;
+		this.pp.Text = this.sb.Text;
+		this.lu.Text = this.sb.Text;
+		this.nj.Text = this.sb.Text;
+		this.vs.Text = this.sb.Text;
+		this.resourceFilterBox.Text = this.sb.Text;
+		this.su.Text = this.sb.Text;
+		this.sb.Text = this.sb.Text;
+		this.we.Text = this.sb.Text;
+		this.qw.Text = this.sb.Text;
+	}
+
+    private void PrintWithSettings(object sender, EventArgs e)
+	{
+		string period = this.mq.Text;
+		string year = this.ps.Value.ToString();
+		string text = this.td.Value.ToString();
+		if (text.Length == 1)
+		{
+			text = StringDecoder.DecodeString(-925112815) + text;
+		}
+		this.aik(period, year, text);
+	}
+
+    private void DoNothingOne(object sender, EventArgs e)
+	{
+	}
+
+    private void DoNothingTwo(object sender, EventArgs e)
+	{
+	}
+
+    private void ApplyFormatAndSort(object sender, EventArgs e)
+	{
+		string text = this.nameField;
+		try
+		{
+			int selectedIndex = this.abh.SelectedIndex;
+			if (this.zs.Checked)
+			{
+				string str = StringDecoder.DecodeString(-925177503);
+				text = text.Replace(StringDecoder.DecodeString(-925145476), str + this.zt.Value.ToString()) + StringDecoder.DecodeString(-925177503);
+			}
+			else
+			{
+				text = text.Replace(StringDecoder.DecodeString(-925145476), string.Empty);
+				text = text.Replace(StringDecoder.DecodeString(-925145488), StringDecoder.DecodeString(-925146730));
+			}
+			if (this.zo.Checked)
+			{
+				string text2 = string.Empty;
+				double value = (double)this.zm.Value;
+				text2 = value.ToString();
+				value = (double)this.zl.Value;
+				string text3 = value.ToString();
+				if (text3.Length == 1)
+				{
+					text3 = StringDecoder.DecodeString(-925112815) + text3;
+				}
+				if (this.zn.Checked)
+				{
+					if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+					{
+						text = text + StringDecoder.DecodeString(-925146694) + text2 + StringDecoder.DecodeString(-925146663);
+					}
+					else
+					{
+						text2 = text2 + StringDecoder.DecodeString(-925110604) + text3;
+						text = text + StringDecoder.DecodeString(-925146673) + text2 + StringDecoder.DecodeString(-925122985);
+					}
+				}
+				else if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				{
+					text = text + StringDecoder.DecodeString(-925146694) + text3 + StringDecoder.DecodeString(-925146663);
+				}
+				else
+				{
+					text = text + StringDecoder.DecodeString(-925146874) + text2 + StringDecoder.DecodeString(-925122985);
+				}
+			}
+			if (this.zu.Checked)
+			{
+				text += StringDecoder.DecodeString(-925146815);
+			}
+			if (selectedIndex > 0)
+			{
+				text = text + StringDecoder.DecodeString(-925146976) + selectedIndex.ToString() + StringDecoder.DecodeString(-925177503);
+			}
+			text += StringDecoder.DecodeString(-925146942);
+			this.RunQueryToGrid(text);
+			this.ResultGrid.Sort(this.ResultGrid.Columns[7], ListSortDirection.Descending);
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925137127) + ex.Message);
+		}
+	}
+
+    private void SendCommandText(object sender, EventArgs e)
+	{
+		string period = this.mq.Text;
+		try
+		{
+			string text = this.secondaryText;
+			string str = StringDecoder.DecodeString(-925147126) + period;
+			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
+			this.RunQuery(text);
+		}
+		catch (Exception ex)
+		{
+			MessageBox.Show(StringDecoder.DecodeString(-925137127) + ex.Message);
+		}
+	}
+
+    private void ReloadFile(object sender, EventArgs e)
+	{
+		this.GeneratePdfReport();
+	}
+
+    private void ChooseInputFile(object sender, EventArgs e)
+	{
+		this.OpenDialog.Title = StringDecoder.DecodeString(-925147096);
+		this.OpenDialog.Filter = StringDecoder.DecodeString(-925147047);
+		this.OpenDialog.FileName = string.Empty;
+		this.OpenDialog.FilterIndex = 1;
+		this.OpenDialog.RestoreDirectory = true;
+		if (this.OpenDialog.ShowDialog() == DialogResult.Cancel)
+		{
+			return;
+		}
+		this.LogoPathBox.Text = this.OpenDialog.FileName;
+	}
+
+    private void PrintSingleLine(object sender, EventArgs e)
+	{
+		string text = this.primaryText;
+		this.ImportAddresses(text);
+	}
+}
