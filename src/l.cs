@@ -689,7 +689,7 @@ public sealed partial class MainForm : Form
 		this.SortedListGrid.AllowUserToAddRows = false;
 		this.SortedListGrid.ReadOnly = true;
 		this.FormatSortedListColumns();
-		if (this.DisplayMode == 0)
+		if (DisplayMode == 0)
 		{
 			this.UpdateSortedListTotals();
 		}

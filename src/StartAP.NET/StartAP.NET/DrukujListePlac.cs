@@ -164,7 +164,7 @@ public sealed partial class MainForm : Form
                     }
                 }
                 document.Close();
-                document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4_LANDSCAPE, 10f, 10f, 10f, 10f);
+                document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
                 if (this.age.Checked)
                 {
                     document.SetPageSize(iTextSharp.text.PageSize.A4);
@@ -182,16 +182,16 @@ public sealed partial class MainForm : Form
                 document.AddCreator(this.CreatorBox.Text);
                 document.AddAuthor(this.AuthorBox.Text);
             }
-            iTextSharp.text.Font lineFont = iTextSharp.text.FontFactory.GetFont("Courier New", 8f, iTextSharp.text.BaseColor.BLACK);
+            iTextSharp.text.Font lineFont = iTextSharp.text.FontFactory.GetFont("Courier New", 8f, iTextSharp.text.BaseColor.Black);
             if (this.AltFontCheck.Checked)
             {
-                lineFont = iTextSharp.text.FontFactory.GetFont("Arial", 8f, iTextSharp.text.BaseColor.BLACK);
+                lineFont = iTextSharp.text.FontFactory.GetFont("Arial", 8f, iTextSharp.text.BaseColor.Black);
             }
             MainForm.DefaultPadding = 8;
             iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.DefaultPadding, 0);
             if (attachmentMode)
             {
-                lineFont = iTextSharp.text.FontFactory.GetFont("Calibri", 8f, iTextSharp.text.BaseColor.BLACK);
+                lineFont = iTextSharp.text.FontFactory.GetFont("Calibri", 8f, iTextSharp.text.BaseColor.Black);
                 paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.DefaultPadding, iTextSharp.text.Font.NORMAL);
                 if (bold)
                 {

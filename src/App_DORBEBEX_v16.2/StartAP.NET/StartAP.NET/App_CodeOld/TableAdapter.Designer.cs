@@ -22,4 +22,8 @@ public sealed partial class TableAdapter : global::System.ComponentModel.Compone
     public TableAdapter() {
         SetClearBeforeFill(true);
     }
+    
+    private void SetClearBeforeFill(bool value) {
+        clearBeforeFill = value;
+    }
 }

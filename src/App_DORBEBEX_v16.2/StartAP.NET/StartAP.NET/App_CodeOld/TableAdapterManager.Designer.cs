@@ -17,6 +17,14 @@ public sealed partial class TableAdapterManager : global::System.ComponentModel.
     public TableAdapterManager() {
     }
     
+    /// <summary>
+    ///Update Order Option
+    ///</summary>
+    public enum UpdateOrderOption {
+        InsertUpdateDelete = 0,
+        UpdateInsertDelete = 1,
+    }
+    
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "4.0.0.0")]
     private sealed partial class RelationRowComparer : global::System.Collections.Generic.IComparer<global::System.Data.DataRow> {
         private global::System.Data.DataRelation relation;
@@ -33,6 +41,21 @@ public sealed partial class TableAdapterManager : global::System.ComponentModel.
             else {
                 sortOrderMultiplier = 1;
             }
+        }
+        
+        /// <summary>
+        /// Follows the relation up to the root row, counting the steps in distance.
+        /// </summary>
+        private global::System.Data.DataRow GetRoot(global::System.Data.DataRow row, out int distance) {
+            global::System.Data.DataRow root = row;
+            distance = 0;
+            global::System.Data.DataRow parent = row.GetParentRow(relation, global::System.Data.DataRowVersion.Default);
+            while (parent != null && !object.ReferenceEquals(parent, row)) {
+                root = parent;
+                distance++;
+                parent = root.GetParentRow(relation, global::System.Data.DataRowVersion.Default);
+            }
+            return root;
         }
         
         /// <summary>

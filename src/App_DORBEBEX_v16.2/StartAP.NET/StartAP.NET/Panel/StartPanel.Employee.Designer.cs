@@ -29,6 +29,35 @@ public sealed partial class DetailsForm : global::System.Windows.Forms.Form
         InitializeComponent();
     }
 
+    // the transfer details that MainForm.ShowRowDetails keeps in fp..fv
+    private void DetailsForm_Load(object sender, global::System.EventArgs e) {
+        MainForm main = (MainForm)global::System.Windows.Forms.Application.OpenForms["MainForm"];
+        textBox1.Text = main.fp;
+        textBox2.Text = main.fq;
+        textBox3.Text = main.fr;
+        textBox4.Text = main.fs;
+        textBox5.Text = main.ft;
+        textBox6.Text = main.fu;
+        textBox7.Text = main.fv;
+        textBox8.Text = main.fq + global::System.Environment.NewLine + main.fp + global::System.Environment.NewLine + main.fr;
+    }
+
+    private void Button1_Click(object sender, global::System.EventArgs e) {
+        global::System.Windows.Forms.Clipboard.SetText(textBox1.Text);
+    }
+
+    private void Button2_Click(object sender, global::System.EventArgs e) {
+        global::System.Windows.Forms.Clipboard.SetText(textBox4.Text);
+    }
+
+    private void Button3_Click(object sender, global::System.EventArgs e) {
+        global::System.Windows.Forms.Clipboard.SetText(textBox3.Text);
+    }
+
+    private void Button4_Click(object sender, global::System.EventArgs e) {
+        Close();
+    }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

@@ -107,7 +107,7 @@ public sealed partial class MainForm : Form
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-925144198), StringDecoder.DecodeString(-925132371));
 		}
-		if (this.DisplayMode == 0)
+		if (DisplayMode == 0)
 		{
 			for (int i = 5; i < this.ReportGrid.Rows.Count; i++)
 			{
@@ -167,25 +167,25 @@ public sealed partial class MainForm : Form
 	}
     private void ShowGridExport(object sender, EventArgs e)
 	{
-		if (this.na.Rows.Count < 1)
+		if (this.DetailGrid.Rows.Count < 1)
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
 			return;
 		}
 		this.loadedFiles.Clear();
 		string line = StringDecoder.DecodeString(-925145675);
-		for (int i = 5; i < this.na.ColumnCount; i++)
+		for (int i = 5; i < this.DetailGrid.ColumnCount; i++)
 		{
-			line = line + this.na.Columns[i].HeaderText + StringDecoder.DecodeString(-925106312);
+			line = line + this.DetailGrid.Columns[i].HeaderText + StringDecoder.DecodeString(-925106312);
 		}
 		this.loadedFiles.Add(line);
-		for (int j = 0; j < this.na.Rows.Count; j++)
+		for (int j = 0; j < this.DetailGrid.Rows.Count; j++)
 		{
-			line = this.na[0, j].Value.ToString() + this.na[1, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
-			line = line + this.na[2, j].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.na[3, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
-			for (int k = 5; k < this.na.ColumnCount; k++)
+			line = this.DetailGrid[0, j].Value.ToString() + this.DetailGrid[1, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+			line = line + this.DetailGrid[2, j].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.DetailGrid[3, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+			for (int k = 5; k < this.DetailGrid.ColumnCount; k++)
 			{
-				line = line + this.na[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+				line = line + this.DetailGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
 			}
 			this.loadedFiles.Add(line);
 		}
@@ -208,7 +208,7 @@ public sealed partial class MainForm : Form
 				text = text.Replace(StringDecoder.DecodeString(-925136913), text2);
 				text = text.Replace(StringDecoder.DecodeString(-925136923), this.aeh.Value.ToString());
 			}
-			this.LoadQueryIntoGrid(text);
+			this.FillPreviewGrid(text);
 		}
 		catch (Exception ex)
 		{
@@ -218,12 +218,12 @@ public sealed partial class MainForm : Form
 
     private void QueueSizeLabel(object sender, EventArgs e)
 	{
-		if (this.DisplayMode == 0)
+		if (DisplayMode == 0)
 		{
 			return;
 		}
 		string name = StringDecoder.DecodeString(-925145660) + this.aeh.Value.ToString() + StringDecoder.DecodeString(-925110604) + this.aef.Value.ToString();
-		this.ExportGridToCsv(name, this.DataGrid, false);
+		this.ExportGridToCsv(name, this.SummaryGrid, false);
 	}
 
     private void LoadLinesFromFile(object sender, EventArgs e)
@@ -255,7 +255,7 @@ public sealed partial class MainForm : Form
 	{
 		if (this.aht.Text == StringDecoder.DecodeString(-925145616))
 		{
-			this.DisplayMode = 1;
+			DisplayMode = 1;
 		}
 	}
 
@@ -280,21 +280,21 @@ public sealed partial class MainForm : Form
 		try
 		{
 			this.LoadSummaryGrid2(text5);
-			if (this.DisplayMode == 0)
+			if (DisplayMode == 0)
 			{
-				if (this.ahv.Columns.Count > 4)
+				if (this.OverviewGrid.Columns.Count > 4)
 				{
-					for (int i = 5; i < this.ahv.Rows.Count; i++)
+					for (int i = 5; i < this.OverviewGrid.Rows.Count; i++)
 					{
-						for (int j = 0; j < this.ahv.Columns.Count; j++)
+						for (int j = 0; j < this.OverviewGrid.Columns.Count; j++)
 						{
 							if (j < 5)
 							{
-								this.ahv[j, i].Value = StringDecoder.DecodeString(-925222049);
+								this.OverviewGrid[j, i].Value = StringDecoder.DecodeString(-925222049);
 							}
 							else
 							{
-								this.ahv[j, i].Value = StringDecoder.DecodeString(-925108897);
+								this.OverviewGrid[j, i].Value = StringDecoder.DecodeString(-925108897);
 							}
 						}
 					}
@@ -302,15 +302,15 @@ public sealed partial class MainForm : Form
 			}
 			else
 			{
-				for (int k = 0; k < this.ahv.Rows.Count; k += 2)
+				for (int k = 0; k < this.OverviewGrid.Rows.Count; k += 2)
 				{
-					for (int l = 7; l < this.ahv.Columns.Count; l++)
+					for (int l = 7; l < this.OverviewGrid.Columns.Count; l++)
 					{
-						if (this.ahv[5, k].Value.ToString() == this.ahv[5, k + 1].Value.ToString() && this.ahv[6, k].Value.ToString() == this.ahv[6, k + 1].Value.ToString() && this.ParseDouble(this.ahv[l, k].Value.ToString(), 0.0) != this.ParseDouble(this.ahv[l, k + 1].Value.ToString(), 0.0))
+						if (this.OverviewGrid[5, k].Value.ToString() == this.OverviewGrid[5, k + 1].Value.ToString() && this.OverviewGrid[6, k].Value.ToString() == this.OverviewGrid[6, k + 1].Value.ToString() && this.ParseDouble(this.OverviewGrid[l, k].Value.ToString(), 0.0) != this.ParseDouble(this.OverviewGrid[l, k + 1].Value.ToString(), 0.0))
 						{
-							this.ahv[this.ahv.Columns.Count - 1, k].Value = StringDecoder.DecodeString(-925132371);
-							this.ahv[this.ahv.Columns.Count - 1, k + 1].Value = StringDecoder.DecodeString(-925132371);
-							this.ahv[l, k].Style.BackColor = Color.Red;
+							this.OverviewGrid[this.OverviewGrid.Columns.Count - 1, k].Value = StringDecoder.DecodeString(-925132371);
+							this.OverviewGrid[this.OverviewGrid.Columns.Count - 1, k + 1].Value = StringDecoder.DecodeString(-925132371);
+							this.OverviewGrid[l, k].Style.BackColor = Color.Red;
 						}
 					}
 				}
@@ -324,16 +324,16 @@ public sealed partial class MainForm : Form
     private void RemoveEmptyRows(object sender, EventArgs e)
 	{
 		List<DataGridViewRow> list = new List<DataGridViewRow>();
-		foreach (DataGridViewRow dataGridViewRow in this.ahv.Rows)
+		foreach (DataGridViewRow dataGridViewRow in this.OverviewGrid.Rows)
 		{
-			if (dataGridViewRow.Cells[this.ahv.Columns.Count - 1].Value.ToString().Length == 0)
+			if (dataGridViewRow.Cells[this.OverviewGrid.Columns.Count - 1].Value.ToString().Length == 0)
 			{
 				list.Add(dataGridViewRow);
 			}
 		}
 		foreach (DataGridViewRow dataGridViewRow2 in list)
 		{
-			this.ahv.Rows.Remove(dataGridViewRow2);
+			this.OverviewGrid.Rows.Remove(dataGridViewRow2);
 		}
 	}
 
@@ -344,30 +344,30 @@ public sealed partial class MainForm : Form
 
     private void ShowRowDetails(object sender, EventArgs e)
 	{
-		if (this.DataGrid.Rows.Count < 1)
+		if (this.SummaryGrid.Rows.Count < 1)
 		{
 			return;
 		}
-		this.recordCount = this.DataGrid.CurrentCell.RowIndex;
-		if (this.DataGrid[16, this.recordCount].Value.ToString() == StringDecoder.DecodeString(-925123964))
+		this.recordCount = this.SummaryGrid.CurrentCell.RowIndex;
+		if (this.SummaryGrid[16, this.recordCount].Value.ToString() == StringDecoder.DecodeString(-925123964))
 		{
-			this.fp = this.DataGrid[13, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.DataGrid[14, this.recordCount].Value.ToString();
+			this.fp = this.SummaryGrid[13, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.SummaryGrid[14, this.recordCount].Value.ToString();
 		}
 		else
 		{
-			this.fp = this.DataGrid[15, this.recordCount].Value.ToString();
+			this.fp = this.SummaryGrid[15, this.recordCount].Value.ToString();
 		}
-		this.fq = this.DataGrid[9, this.recordCount].Value.ToString();
-		this.fr = StringDecoder.DecodeString(-925145833) + this.DataGrid[3, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.DataGrid[2, this.recordCount].Value.ToString();
-		this.fs = this.DataGrid[4, this.recordCount].Value.ToString();
-		this.fv = this.DataGrid[11, this.recordCount].Value.ToString();
-		this.ft = this.DataGrid[17, this.recordCount].Value.ToString();
+		this.fq = this.SummaryGrid[9, this.recordCount].Value.ToString();
+		this.fr = StringDecoder.DecodeString(-925145833) + this.SummaryGrid[3, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.SummaryGrid[2, this.recordCount].Value.ToString();
+		this.fs = this.SummaryGrid[4, this.recordCount].Value.ToString();
+		this.fv = this.SummaryGrid[11, this.recordCount].Value.ToString();
+		this.ft = this.SummaryGrid[17, this.recordCount].Value.ToString();
 		this.fr = this.fr + StringDecoder.DecodeString(-925145812) + this.fv + StringDecoder.DecodeString(-925145772);
 		double num = this.ParseDouble(this.fs, 0.0);
 		string str = ResourceTables.axf((int)num);
 		int num2 = (int)(100.0 * num) % 100;
 		this.ft = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
-		this.fu = this.DataGrid[17, this.recordCount].Value.ToString();
+		this.fu = this.SummaryGrid[17, this.recordCount].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
 		detailsForm.ShowDialog();
 	}
@@ -392,19 +392,19 @@ public sealed partial class MainForm : Form
     private void FindNextMatch(object sender, EventArgs e)
 	{
 		string text = this.agv.Text.ToUpper();
-		int rowIndex = this.mn.CurrentCell.RowIndex;
+		int rowIndex = this.ItemGrid.CurrentCell.RowIndex;
 		int num = 1;
 		if (this.agx.Checked)
 		{
 			num = 2;
 		}
-		for (int i = rowIndex + 1; i < this.mn.Rows.Count; i++)
+		for (int i = rowIndex + 1; i < this.ItemGrid.Rows.Count; i++)
 		{
-			if (this.mn[num, i].Value.ToString().ToUpper().IndexOf(text) > -1)
+			if (this.ItemGrid[num, i].Value.ToString().ToUpper().IndexOf(text) > -1)
 			{
-				this.mn.Rows[i].Selected = true;
-				this.mn.CurrentCell = this.mn.Rows[0].Cells[0];
-				this.mn.FirstDisplayedScrollingRowIndex = i;
+				this.ItemGrid.Rows[i].Selected = true;
+				this.ItemGrid.CurrentCell = this.ItemGrid.Rows[0].Cells[0];
+				this.ItemGrid.FirstDisplayedScrollingRowIndex = i;
 				break;
 			}
 		}
@@ -462,7 +462,7 @@ public sealed partial class MainForm : Form
 
     private void TransmitSelectedList(object sender, EventArgs e)
 	{
-		if (this.DisplayMode != 0)
+		if (DisplayMode != 0)
 		{
 			this.ExportGridToCsv(StringDecoder.DecodeString(-925145779), this.reportGrid, true);
 		}
@@ -540,7 +540,7 @@ public sealed partial class MainForm : Form
 			string secondQuery = this.cityField;
 			string thirdQuery = this.emailField;
 			Cursor.Current = Cursors.WaitCursor;
-			if (this.DisplayMode != 0)
+			if (DisplayMode != 0)
 			{
 				string filter = StringDecoder.DecodeString(-925150384) + this.wy.Text.Trim() + StringDecoder.DecodeString(-925150353);
 				text = text.Replace(StringDecoder.DecodeString(-925106632), filter);
@@ -669,7 +669,7 @@ public sealed partial class MainForm : Form
 				this.historyList.Add(text);
 			}
 			fileStream.Close();
-			this.DefaultPadding = (int)this.ParseDouble(this.wr.Value.ToString(), 7.0);
+			DefaultPadding = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
 			this.DefaultSpacing = (int)this.ParseDouble(this.wn.Value.ToString(), 10.0);
 			this.DefaultLimit = (int)this.ParseDouble(this.xw.Value.ToString(), 60.0);
 			this.defaultFontName = this.wq.Text.Trim();
@@ -705,7 +705,7 @@ public sealed partial class MainForm : Form
 			{
 				break;
 			}
-			e.Graphics.DrawString(text, new Font(this.defaultFontName, (float)this.DefaultPadding, FontStyle.Regular), Brushes.Black, (float)this.DefaultLimit, num);
+			e.Graphics.DrawString(text, new Font(this.defaultFontName, (float)DefaultPadding, FontStyle.Regular), Brushes.Black, (float)this.DefaultLimit, num);
 			num += (float)this.DefaultSpacing;
 		}
 		e.HasMorePages = (this.historyList.Count > 0);
@@ -883,7 +883,7 @@ public sealed partial class MainForm : Form
 			string text = this.secondaryText;
 			string str = StringDecoder.DecodeString(-925147126) + period;
 			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
-			this.RunQuery(text);
+			this.FillReportGrid(text);
 		}
 		catch (Exception ex)
 		{
