@@ -599,7 +599,7 @@ public sealed class MainForm2 : Form
         break;
       }
 
-      flagGood = true; break;
+      flagGood = false;
     }
     if (flagGood == false)
       return;
@@ -1063,7 +1063,7 @@ public sealed class MainForm2 : Form
     }
 
     //Заповняемо рядки
-    for (int i = 0; i < gridRecords.Rows.Count - 1; i++)
+    for (int i = 0; i < gridRecords.Rows.Count; i++)
     {
       for (int j = 0; j < gridRecords.Rows[i].Cells.Count; j++)
       {
@@ -1176,7 +1176,7 @@ public sealed class MainForm2 : Form
       return;
     }
     //Заповняемо рядки
-    for (int i = 0; i < gridReports.Rows.Count - 1; i++)
+    for (int i = 0; i < gridReports.Rows.Count; i++)
     {
       for (int j = 0; j < gridReports.Rows[i].Cells.Count; j++)
       {
@@ -1226,7 +1226,7 @@ public sealed class MainForm2 : Form
     }
     //Заповняемо рядки
 
-    for (int i = 0; i < gridListings.Rows.Count - 1; i++)
+    for (int i = 0; i < gridListings.Rows.Count; i++)
     {
       for (int j = 0; j < gridListings.Rows[i].Cells.Count; j++)
       {
@@ -1798,6 +1798,7 @@ public sealed class MainForm2 : Form
     btnSaveRecords.TextAlign = ContentAlignment.BottomCenter;
     btnSaveRecords.UseVisualStyleBackColor = false;
     btnSaveRecords.Click += BtnSaveRecords_Click;
+    gridRecords.AllowUserToAddRows = false;
     gridRecords.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     gridRecords.Columns.AddRange(new DataGridViewColumn[]
     {
@@ -1899,6 +1900,7 @@ public sealed class MainForm2 : Form
     btnSaveListings.TextAlign = ContentAlignment.BottomCenter;
     btnSaveListings.UseVisualStyleBackColor = false;
     btnSaveListings.Click += BtnSaveListings_Click;
+    gridListings.AllowUserToAddRows = false;
     gridListings.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     gridListings.Columns.AddRange(new DataGridViewColumn[]
     {
@@ -1970,6 +1972,7 @@ public sealed class MainForm2 : Form
     lblReportKeyCaption.Size = new Size(68, 13);
     lblReportKeyCaption.TabIndex = 0;
     lblReportKeyCaption.Text = StringDecoder.DecodeString(-925304709);
+    gridReports.AllowUserToAddRows = false;
     gridReports.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     gridReports.Columns.AddRange(new DataGridViewColumn[]
     {

@@ -1,8 +1,10 @@
-// ResourceTables: the amount in Polish words, handed on to MainForm.BuildTariffCode.
+// ResourceTables: the missing class of ShowRowDetails; axf writes a whole number of złote or grosze in Polish words through MainForm.BuildTariffCode.
 public static class ResourceTables
 {
     public static string axf(int value)
     {
-        return MainForm.BuildTariffCode(value.ToString());
+        if (value < 0 || value > 999999) return value.ToString(); // beyond what BuildTariffCode writes ("999999,99")
+        string words = MainForm.BuildTariffCode(value + ",00"); // " <złote> zł i zero gr"
+        return words.Substring(0, words.IndexOf(StringDecoder.DecodeString(-925131397))).Trim();
     }
 }

@@ -365,7 +365,7 @@ public sealed partial class MainForm : Form
 		this.fr = this.fr + StringDecoder.DecodeString(-925145812) + this.fv + StringDecoder.DecodeString(-925145772);
 		double num = this.ParseDouble(this.fs, 0.0);
 		string str = ResourceTables.axf((int)num);
-		int num2 = (int)(100.0 * num) % 100;
+		int num2 = (int)Math.Round(100.0 * num) % 100;
 		this.ft = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
 		this.fu = this.SummaryGrid[17, this.recordCount].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
