@@ -44,7 +44,7 @@ namespace System.Data.SqlClient
 
         public int ExecuteNonQuery()
         {
-            Match match = Regex.Match(commandText, @"^\s*CREATE\s+DATABASE\s+\[?([^\]\s;]+)\]?\s*;?\s*$", RegexOptions.IgnoreCase);
+            Match match = Regex.Match(commandText, @"^\s*CREATE\s+DATABASE\s+\[?([^\]\s;]+)\]?(\s+COLLATE\s+\w+)?\s*;?\s*$", RegexOptions.IgnoreCase);
             if (connection.Server == null || !match.Success)
             {
                 throw new InvalidOperationException("Serwer zastępczy wykonuje tylko CREATE DATABASE na otwartym połączeniu.");

@@ -1,20 +1,19 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
 public class FormsTests
 {
     [Fact]
-    public void MainFormAndKeduViewerOpen()
+    public void MainWindowShowsItsTabsAndItsButtonOpensTheKeduViewer()
     {
         using (MainForm main = new MainForm())
         {
-            main.Show();
-            Assert.True(main.Visible);
-            using (MainForm2 viewer = new MainForm2())
-            {
-                viewer.Show();
-                Assert.True(viewer.Visible);
-            }
+            StartTests.Start(main);
+            Assert.Equal(18, Ui.Get<TabControl>(main, "tabControl").TabCount);
+            string viewer = null;
+            Ui.Click(main, "OpenKeduViewer", (Action<Form>)(form => { viewer = form.Text; form.Close(); }));
+            Assert.Equal("KEDU", viewer);
         }
     }
 }

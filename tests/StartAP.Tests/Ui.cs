@@ -41,6 +41,12 @@ static class Ui
     // handed to the next Action<Form> answer. Returns the texts of the message boxes, in order.
     public static List<string> Click(object form, string handler, params object[] answers)
     {
+        return Run(() => Call(form, handler, form, EventArgs.Empty), answers);
+    }
+
+    // the same for any action that opens dialogs, such as showing a form whose Load asks for the login
+    public static List<string> Run(Action action, params object[] answers)
+    {
         List<string> messages = new List<string>();
         Queue<object> queue = new Queue<object>(answers);
         HashSet<Form> seen = new HashSet<Form>();
@@ -76,7 +82,7 @@ static class Ui
         timer.Start();
         try
         {
-            Call(form, handler, form, EventArgs.Empty);
+            action();
         }
         finally
         {

@@ -20,7 +20,6 @@ public sealed partial class MainForm : Form
     private SqlConnection ServerConnection;
     private bool IsLocked;
     private string ImportMode = string.Empty;
-    private string ConfigKey;
     private new string CompanyName;
     private string DbUser = string.Empty;
     private string DbServer = string.Empty;
@@ -85,6 +84,40 @@ public sealed partial class MainForm : Form
     private string NoteText = string.Empty;
     private string primaryText = string.Empty;
 
+    // the start: the settings, the licence, the database and the login. A refused login ends the program;
+    // without a database the window stays, so that the settings can make one (CreateSqlDatabase).
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+        DebugLevel = Array.IndexOf(Environment.GetCommandLineArgs(), "-debug") > 0 ? 1 : 0;
+        if (DebugLevel == 1)
+        {
+            WriteLog("AP-Płace " + DateTime.Now, true);
+        }
+        ReadSettings();
+        ValidateLicense();
+        IsLocked = OpenConnection();
+        if (IsLocked && !ValidateUser())
+        {
+            Close();
+            return;
+        }
+        if (IsLocked)
+        {
+            LoadKeyList(PendingNoteH);
+        }
+    }
+
+    private void CreateDatabaseClick(object sender, EventArgs e)
+    {
+        CreateSqlDatabase();
+    }
+
+    // the passwords of the users table are kept in Base64
+    private string DecodeKey(string key)
+    {
+        return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(key));
+    }
+
     private void OpenKeduViewer(object sender, EventArgs e)
     {
         new MainForm2().ShowDialog();
@@ -111,7 +144,6 @@ public sealed partial class MainForm : Form
     private void ShowHistoryRows() { throw new NotImplementedException(); }
     private void ProcessRecordsTable(DataTable table) { throw new NotImplementedException(); }
     private void FormatResultGrid() { throw new NotImplementedException(); }
-    private string DecodeKey(string key) { throw new NotImplementedException(); }
     private void ExportSelectedRecord() { throw new NotImplementedException(); }
     private string GetOutputFileName(int line) { throw new NotImplementedException(); }
     private void ImportAddresses(string query) { throw new NotImplementedException(); }
