@@ -499,7 +499,7 @@ public sealed partial class MainForm : Form
 						double amount = this.ParseDouble(fields[11], 0.0);
 						if (fields[7] == StringDecoder.DecodeString(-925129007))
 						{
-							string countText = this.TotalsGrid[19, row].Value.ToString();
+							string countText = this.TotalsGrid[18, row].Value.ToString();
 							this.TotalsGrid[18, row].Value.ToString();
 							if (countText.Length == 0)
 							{

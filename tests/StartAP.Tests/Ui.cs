@@ -32,7 +32,8 @@ static class Ui
         }
         catch (TargetInvocationException ex)
         {
-            throw ex.InnerException;
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+            throw;
         }
     }
 

@@ -36,7 +36,7 @@ public sealed partial class MainForm : Form
   private CheckBox agx;
   private Button btnFindNext;
   private TabPage tabMain;
-  private DataGridView MainGrid;
+  private BoundGrid MainGrid;
   private Panel panelMain;
   private Label lblMainFilter;
   private TextBox pp;
@@ -82,7 +82,7 @@ public sealed partial class MainForm : Form
   private Button btnLoadTotals;
   private Button btnLoadTotals2;
   private TabPage tabDetail;
-  private DataGridView DetailGrid;
+  private BoundGrid DetailGrid;
   private Panel panelDetail;
   private Label lblDetailFilter;
   private TextBox resourceFilterBox;
@@ -96,7 +96,7 @@ public sealed partial class MainForm : Form
   private Button btnLoadDetail2;
   private Button btnGridExport;
   private TabPage tabResult;
-  private DataGridView resultGrid;
+  private BoundGrid resultGrid;
   private Panel panelResult;
   private Label lblResultFilter;
   private TextBox versionFilterBox;
@@ -110,7 +110,7 @@ public sealed partial class MainForm : Form
   private Panel HistoryLegendPanel;
   private Label HistoryLegendLabel;
   private TabPage tabOverview;
-  private DataGridView OverviewGrid;
+  private BoundGrid OverviewGrid;
   private Panel panelOverview;
   private Label lblOverviewDate;
   private NumericUpDown aia;
@@ -301,7 +301,7 @@ public sealed partial class MainForm : Form
     agx = new CheckBox();
     btnFindNext = new Button();
     tabMain = new TabPage();
-    MainGrid = new DataGridView();
+    MainGrid = new BoundGrid();
     panelMain = new Panel();
     lblMainFilter = new Label();
     pp = new TextBox();
@@ -347,7 +347,7 @@ public sealed partial class MainForm : Form
     btnLoadTotals = new Button();
     btnLoadTotals2 = new Button();
     tabDetail = new TabPage();
-    DetailGrid = new DataGridView();
+    DetailGrid = new BoundGrid();
     panelDetail = new Panel();
     lblDetailFilter = new Label();
     resourceFilterBox = new TextBox();
@@ -361,7 +361,7 @@ public sealed partial class MainForm : Form
     btnLoadDetail2 = new Button();
     btnGridExport = new Button();
     tabResult = new TabPage();
-    resultGrid = new DataGridView();
+    resultGrid = new BoundGrid();
     panelResult = new Panel();
     lblResultFilter = new Label();
     versionFilterBox = new TextBox();
@@ -375,7 +375,7 @@ public sealed partial class MainForm : Form
     HistoryLegendPanel = new Panel();
     HistoryLegendLabel = new Label();
     tabOverview = new TabPage();
-    OverviewGrid = new DataGridView();
+    OverviewGrid = new BoundGrid();
     panelOverview = new Panel();
     lblOverviewDate = new Label();
     aia = new NumericUpDown();
@@ -874,6 +874,7 @@ public sealed partial class MainForm : Form
     btnLoadLookup.TabIndex = 0;
     btnLoadLookup.Text = "Wczytaj płatników";
     btnLoadLookup.UseVisualStyleBackColor = true;
+    btnLoadLookup.Click += LoadLookupClick;
     tabItems.Controls.Add(ItemGrid);
     tabItems.Controls.Add(panelItems);
     tabItems.Location = new Point(4, 22);
@@ -910,6 +911,7 @@ public sealed partial class MainForm : Form
     btnLoadItems.TabIndex = 2;
     btnLoadItems.Text = "Wczytaj";
     btnLoadItems.UseVisualStyleBackColor = true;
+    btnLoadItems.Click += LoadItemsClick;
     ItemComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
     ItemComboBox.Sorted = true;
     ItemComboBox.Location = new Point(385, 8);
@@ -991,6 +993,7 @@ public sealed partial class MainForm : Form
     btnLoadMain.TabIndex = 5;
     btnLoadMain.Text = "Wczytaj";
     btnLoadMain.UseVisualStyleBackColor = true;
+    btnLoadMain.Click += LoadMainClick;
     tabSummary2.Controls.Add(SummaryGrid2);
     tabSummary2.Controls.Add(panelSummary2);
     tabSummary2.Location = new Point(4, 22);
@@ -1026,6 +1029,7 @@ public sealed partial class MainForm : Form
     btnLoadSummary2.TabIndex = 2;
     btnLoadSummary2.Text = "Wczytaj";
     btnLoadSummary2.UseVisualStyleBackColor = true;
+    btnLoadSummary2.Click += LoadRegistrationsClick;
     btnConfirmList.Location = new Point(385, 7);
     btnConfirmList.Name = "btnConfirmList";
     btnConfirmList.Size = new Size(140, 24);
@@ -1047,7 +1051,7 @@ public sealed partial class MainForm : Form
     tabProfile.Padding = new Padding(3);
     tabProfile.Size = new Size(1056, 588);
     tabProfile.TabIndex = 4;
-    tabProfile.Text = "Rodzina";
+    tabProfile.Text = "Kartoteka";
     tabProfile.UseVisualStyleBackColor = true;
     ProfileGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     ProfileGrid.Dock = DockStyle.Fill;
@@ -1075,6 +1079,7 @@ public sealed partial class MainForm : Form
     btnLoadProfile.TabIndex = 2;
     btnLoadProfile.Text = "Wczytaj";
     btnLoadProfile.UseVisualStyleBackColor = true;
+    btnLoadProfile.Click += LoadProfileClick;
     tabHistory.Controls.Add(HistoryGrid);
     tabHistory.Controls.Add(panelHistory);
     tabHistory.Location = new Point(4, 22);
@@ -1111,6 +1116,7 @@ public sealed partial class MainForm : Form
     btnLoadHistory.TabIndex = 2;
     btnLoadHistory.Text = "Wczytaj";
     btnLoadHistory.UseVisualStyleBackColor = true;
+    btnLoadHistory.Click += LoadHistoryClick;
     btnPrintHistory.Location = new Point(385, 7);
     btnPrintHistory.Name = "btnPrintHistory";
     btnPrintHistory.Size = new Size(90, 24);
@@ -1207,12 +1213,14 @@ public sealed partial class MainForm : Form
     btnLoadTotals.TabIndex = 11;
     btnLoadTotals.Text = "Wczytaj";
     btnLoadTotals.UseVisualStyleBackColor = true;
+    btnLoadTotals.Click += LoadTotalsClick;
     btnLoadTotals2.Location = new Point(590, 39);
     btnLoadTotals2.Name = "btnLoadTotals2";
     btnLoadTotals2.Size = new Size(90, 24);
     btnLoadTotals2.TabIndex = 12;
     btnLoadTotals2.Text = "Liczby i sumy";
     btnLoadTotals2.UseVisualStyleBackColor = true;
+    btnLoadTotals2.Click += LoadTotalsByKindClick;
     tabDetail.Controls.Add(DetailGrid);
     tabDetail.Controls.Add(panelDetail);
     tabDetail.Location = new Point(4, 22);
@@ -1285,12 +1293,14 @@ public sealed partial class MainForm : Form
     btnLoadDetail.TabIndex = 8;
     btnLoadDetail.Text = "Wczytaj";
     btnLoadDetail.UseVisualStyleBackColor = true;
+    btnLoadDetail.Click += LoadDetailClick;
     btnLoadDetail2.Location = new Point(630, 39);
     btnLoadDetail2.Name = "btnLoadDetail2";
     btnLoadDetail2.Size = new Size(90, 24);
     btnLoadDetail2.TabIndex = 9;
-    btnLoadDetail2.Text = "Wczytaj wersje";
+    btnLoadDetail2.Text = "Świadczenia";
     btnLoadDetail2.UseVisualStyleBackColor = true;
+    btnLoadDetail2.Click += LoadBenefitsClick;
     btnGridExport.Location = new Point(730, 7);
     btnGridExport.Name = "btnGridExport";
     btnGridExport.Size = new Size(90, 24);
@@ -1358,6 +1368,7 @@ public sealed partial class MainForm : Form
     btnLoadResult.TabIndex = 6;
     btnLoadResult.Text = "Wczytaj";
     btnLoadResult.UseVisualStyleBackColor = true;
+    btnLoadResult.Click += LoadContributionsClick;
     btnRowsPreview.Location = new Point(108, 39);
     btnRowsPreview.Name = "btnRowsPreview";
     btnRowsPreview.Size = new Size(90, 24);
@@ -1451,7 +1462,7 @@ public sealed partial class MainForm : Form
     tabRecords.Padding = new Padding(3);
     tabRecords.Size = new Size(1056, 588);
     tabRecords.TabIndex = 10;
-    tabRecords.Text = "Rejestr";
+    tabRecords.Text = "Rodzina";
     tabRecords.UseVisualStyleBackColor = true;
     RecordsGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
     RecordsGrid.Dock = DockStyle.Fill;
@@ -1482,6 +1493,7 @@ public sealed partial class MainForm : Form
     btnLoadRecords.TabIndex = 2;
     btnLoadRecords.Text = "Wczytaj";
     btnLoadRecords.UseVisualStyleBackColor = true;
+    btnLoadRecords.Click += LoadRecordsClick;
     tabSortedList.Controls.Add(SortedListGrid);
     tabSortedList.Controls.Add(panelSortedList);
     tabSortedList.Location = new Point(4, 22);
@@ -1508,6 +1520,7 @@ public sealed partial class MainForm : Form
     btnLoadSortedList.TabIndex = 0;
     btnLoadSortedList.Text = "Wczytaj";
     btnLoadSortedList.UseVisualStyleBackColor = true;
+    btnLoadSortedList.Click += LoadSortedListClick;
     tabTransfers.Controls.Add(SummaryGrid);
     tabTransfers.Controls.Add(panelTransfers);
     tabTransfers.Location = new Point(4, 22);

@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 public sealed partial class MainForm : Form
@@ -77,11 +78,14 @@ public sealed partial class MainForm : Form
     private string emailField = string.Empty;
     private string HeaderQuery = string.Empty;
     private string DetailQuery = string.Empty;
-    private string taxOfficeField = string.Empty;
-    private string nameField = string.Empty;
-    private string secondaryText = string.Empty;
-    private string CancelText = string.Empty;
-    private string NoteText = string.Empty;
+    // the transfers of a month (#ROK#, #M#), the persons of a period (#FILTR#), the accounts (by {KONTO})
+    private string taxOfficeField = "SELECT id, okres, okres_zobowiazania, nip, kwota, nazwa_platnika, liczba_osob, podstawa, termin_platnosci, odbiorca, adres_odbiorcy, symbol_formularza, id_platnika, cyfry_kontrolne, rachunek_podatkowy, rachunek, rodzaj_rachunku, opis, data_zaplaty FROM przelewy WHERE okres = '#ROK#-#M#' ORDER BY id_platnika, okres, symbol_formularza";
+    private string secondaryText = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR#%' ORDER BY nazwisko, imie";
+    private string nameField = "SELECT nr, konto, nazwa, data_ksiegowania, termin, wn, ma, zaplacono FROM ksiegowania WHERE konto ={KONTO}";
+    // the versions of a period ({OKRES}) filled in up to a day ({DZIEN}), a person's versions next to each other
+    private string CancelText = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = '{OKRES}' AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
+    // the benefits and breaks that LoadTotalsGrid2 counts and sums by kind
+    private string NoteText = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, kod_swiadczenia, data_od, data_do, liczba_dni, kwota_swiadczenia FROM rsa";
     private string primaryText = string.Empty;
 
     // the start: the settings, the licence, the database and the login. A refused login ends the program;
@@ -118,6 +122,184 @@ public sealed partial class MainForm : Form
         return System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(key));
     }
 
+    // ---- the views: each tab's button builds its query from the tab's filters ----
+
+    private const string RcaPerson = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, ";
+    private const string DocumentColumns = ", status_dokumentu, nr_dokumentu, typ_dokumentu, data_wyslania, data_potwierdzenia, autor";
+
+    private static string Where(params string[] conditions)
+    {
+        string[] used = conditions.Where(condition => condition.Length > 0).ToArray();
+        return used.Length == 0 ? string.Empty : " WHERE " + string.Join(" AND ", used);
+    }
+
+    // the rows whose column starts with the typed text (names are kept in capitals); no condition without a text
+    private static string Starts(string column, string text)
+    {
+        text = text.Trim().ToUpper().Replace("'", "''");
+        return text.Length == 0 ? string.Empty : column + " LIKE '" + text + "%'";
+    }
+
+    // a tab's filter box: the surname or the PESEL
+    private static string Person(TextBox box, string surname, string pesel)
+    {
+        string condition = Starts(surname, box.Text);
+        return condition.Length == 0 ? condition : "(" + condition + " OR " + Starts(pesel, box.Text) + ")";
+    }
+
+    private void LoadLookupClick(object sender, EventArgs e)
+    {
+        LoadLookupGrid();
+    }
+
+    private void LoadItemsClick(object sender, EventArgs e)
+    {
+        LoadItemGrid("SELECT id, nazwisko, imie, pesel, nip, data_urodzenia, plec, kod_tytulu FROM ubezpieczeni" + Where(Person(nj, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
+    }
+
+    private void LoadMainClick(object sender, EventArgs e)
+    {
+        LoadMainGrid("SELECT wersja, identyfikator, liczba_ubezpieczonych, stopa_wypadkowa, emerytalna_ub, rentowa_ub, emer_rent_ub, emerytalna_pl, rentowa_pl, emer_rent_pl, emerytalna_bp, rentowa_bp, emer_rent_bp, emerytalna_pfron, rentowa_pfron, emer_rent_pfron, emerytalna_razem, rentowa_razem, emer_rent_razem, chorobowa_ub, chorobowa_bp, chorobowa_razem, wypadkowa_pl, wypadkowa_bp, wypadkowa_pfron, wypadkowa_razem, chor_wyp_razem, spoleczne_razem, zasilki, spoleczne_do_zaplaty, zdrowotna_nalezna, zdrowotna_bp, zdrowotna_do_zaplaty, fp, fgsp, fep, korekta, do_zaplaty, termin_platnosci, data_wypelnienia, nip, regon"
+            + (ExtendedHeadersCheck.Checked ? DocumentColumns : string.Empty) + " FROM dra" + Where(Starts("nip", pp.Text)) + " ORDER BY identyfikator, wersja");
+    }
+
+    private void LoadRegistrationsClick(object sender, EventArgs e)
+    {
+        LoadSummaryGrid("SELECT nazwisko, imie, pesel, nip, typ_zgloszenia, rodzaj_dokumentu, kod_tytulu, data_zarejestrowania, data_wyrejestrowania, prawo_emerytura, niepelnosprawnosc, kod_pocztowy, miejscowosc, gmina, ulica, nr_domu, nr_lokalu, data_urodzenia, ub_zdrowotne, oddzial_nfz FROM zgloszenia"
+            + Where(Person(su, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, data_zarejestrowania");
+    }
+
+    private void LoadProfileClick(object sender, EventArgs e)
+    {
+        LoadProfileGrid("SELECT nazwisko, imie, pesel, nip, data_zatrudnienia, data_zwolnienia, kod_zwolnienia, stanowisko, kod_zawodu, oddzial_nfz, kod_nfz, urzad_skarbowy, kod_urzedu, obywatelstwo, kod_kraju, etat, placa_zasadnicza, stawka_godzinowa, ulga_podatkowa, ppk, rachunek, koszty_uzyskania FROM pracownicy"
+            + Where(Person(lu, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
+    }
+
+    private void LoadHistoryClick(object sender, EventArgs e)
+    {
+        LoadHistoryGrid("SELECT okres, nr_deklaracji, wersja, nazwisko, imie, pesel, data_zlozenia, ub_emerytalne, ub_rentowe, ub_chorobowe, ub_wypadkowe, wymiar_etatu, kod_tytulu, prawo_emerytura, data_zgloszenia, podstawa_wymiaru, skladki, dni_swiadczenia, swiadczenie_od, kod_swiadczenia, swiadczenie_do, ub_zdrowotne, kwota_swiadczenia FROM historia_ubezpieczen"
+            + Where(Person(sb, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, pesel, okres, nr_deklaracji, wersja");
+    }
+
+    private void LoadTotalsClick(object sender, EventArgs e)
+    {
+        LoadTotalsGrid("SELECT wersja, kod_swiadczenia, imie, nazwisko, pesel, liczba_dni, data_od, data_do, etat, data_zatrudnienia FROM rsa"
+            + Where(Starts("okres", PeriodBox.Text), SortCheckBox.Checked ? Starts("pesel", keyFilterBox.Text) : string.Empty) + " ORDER BY nazwisko, imie, data_od");
+    }
+
+    private void LoadTotalsByKindClick(object sender, EventArgs e)
+    {
+        string month = PeriodMonthUpDown.Value.ToString().PadLeft(2, '0') + PeriodYearUpDown.Value;
+        LoadTotalsGrid2(RcaPerson + "podstawa_er, podstawa_zdr, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, zdrowotna FROM rca"
+            + Where(Starts("okres", PeriodBox.Text), PeriodFilterCheck.Checked && PeriodEnabledCheck.Checked ? "identyfikator LIKE '%" + month + "'" : string.Empty,
+                SortCheckBox.Checked ? Starts("pesel", keyFilterBox.Text) : string.Empty) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+    }
+
+    private void LoadDetailClick(object sender, EventArgs e)
+    {
+        LoadDetailGrid(RcaPerson + "okres, podstawa_zdr, zdrowotna, odliczenie, zdrowotna_bp" + (ExtendedColumnsCheck.Checked ? DocumentColumns : string.Empty) + " FROM rca"
+            + Where(Person(resourceFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+    }
+
+    private void LoadBenefitsClick(object sender, EventArgs e)
+    {
+        LoadDetailGrid2(RcaPerson + "kod_swiadczenia, kwota_swiadczenia, data_od, data_do, liczba_dni FROM rsa"
+            + Where(Person(resourceFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie, data_od");
+    }
+
+    private void LoadContributionsClick(object sender, EventArgs e)
+    {
+        LoadMainGrid2(RcaPerson + "podstawa_er, podstawa_chor, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, rentowa_pl, podstawa_wyp, wypadkowa_pl, zdrowotna, spoleczne_ub, spoleczne_pl, podstawa_zdr, zdrowotna_bp, laczna, podstawa_fp, fp, fgsp, fep, spoleczne_bp, etat"
+            + (AdditionalInfoCheck.Checked ? DocumentColumns : ", niepelnosprawnosc, uwagi") + " FROM rca"
+            + Where(Starts("okres", mq.Text), Person(versionFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+    }
+
+    private void LoadRecordsClick(object sender, EventArgs e)
+    {
+        LoadRecordsGrid("SELECT id, nazwisko_ubezpieczonego, imie_ubezpieczonego, pesel_ubezpieczonego, nip_ubezpieczonego, data_ur_ubezpieczonego, data_zgloszenia, kod_pokrewienstwa, imie_czlonka, nazwisko_czlonka, data_ur_czlonka, pesel_czlonka, nip_czlonka, kod_pocztowy, miejscowosc, gmina, ulica, nr_domu, nr_lokalu, niepelnosprawnosc, wspolne_gospodarstwo, adres_wspolny, typ_identyfikatora, stan FROM czlonkowie_rodziny ORDER BY id");
+    }
+
+    private void LoadSortedListClick(object sender, EventArgs e)
+    {
+        LoadSortedListGrid("SELECT id, nazwisko_ubezpieczonego, imie_ubezpieczonego, pesel_ubezpieczonego, nip_ubezpieczonego, data_ur_ubezpieczonego, kod_pokrewienstwa, nazwisko_czlonka, pesel_czlonka, nip_czlonka, data_ur_czlonka, data_wyrejestrowania FROM czlonkowie_rodziny ORDER BY nazwisko_ubezpieczonego, imie_ubezpieczonego, id");
+    }
+
+    // the trial shows the first five rows of a view; from the sixth on its texts and amounts are hidden,
+    // as BuildDocumentFromTemplates and ApplyPairHighlighting hide them
+    private static void MaskTrialRows(DataGridView grid)
+    {
+        for (int row = 5; row < grid.Rows.Count; row++)
+        {
+            for (int column = 0; column < grid.ColumnCount; column++)
+            {
+                grid[column, row].Value = grid.Columns[column].ValueType == typeof(string) ? StringDecoder.DecodeString(-925222049) : (object)0;
+            }
+        }
+    }
+
+    private void ajt() { MaskTrialRows(MainGrid); }
+    private void ajx() { MaskTrialRows(ItemGrid); }
+    private void ajr() { MaskTrialRows(SummaryGrid2); }
+    private void ajs() { MaskTrialRows(ProfileGrid); }
+    private void aju() { MaskTrialRows(HistoryGrid); }
+    private void ajw() { MaskTrialRows(TotalsGrid); }
+    private void ajp() { MaskTrialRows(DetailGrid); }
+    private void UpdateSortedListTotals() { MaskTrialRows(SortedListGrid); }
+
+    private static void ColorRows(DataGridView grid, Func<DataGridViewRow, bool> when, Color color)
+    {
+        foreach (DataGridViewRow row in grid.Rows)
+        {
+            if (when(row))
+            {
+                row.DefaultCellStyle.BackColor = color;
+            }
+        }
+    }
+
+    // every version stays; the rows of a version (column 0) of a document (column 1) that a later one replaced get the color
+    private static void MarkOlderVersions(DataGridView grid, Color color)
+    {
+        ColorRows(grid, row => grid.Rows.Cast<DataGridViewRow>().Any(other => Equals(other.Cells[1].Value, row.Cells[1].Value)
+            && Convert.ToInt32(other.Cells[0].Value) > Convert.ToInt32(row.Cells[0].Value)), color);
+    }
+
+    // the compact view: the key columns and those that hold a value in some row
+    private void aio()
+    {
+        foreach (DataGridViewColumn column in MainGrid.Columns)
+        {
+            column.Visible = column.Index < 2 || MainGrid.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[column.Index].Value) != "0" && Convert.ToString(row.Cells[column.Index].Value).Length > 0);
+        }
+    }
+
+    private void aim() { MarkOlderVersions(DetailGrid, Color.LightGray); }
+    private void ShowHistoryRows() { MarkOlderVersions(resultGrid, Color.LightSalmon); }
+
+    // a correction (a version after the first) shows in yellow
+    private void ColorMainGrid() { ColorRows(resultGrid, row => Convert.ToInt32(row.Cells[0].Value) > 1, Color.LightYellow); }
+
+    // a break without pay (no amount of benefit) shows in grey
+    private void ColorDetailGrid() { ColorRows(DetailGrid, row => Convert.ToString(row.Cells[8].Value).Length == 0, Color.LightGray); }
+
+    // the persons with days of benefits or breaks in the period
+    private void ColorTotalsGrid() { ColorRows(TotalsGrid, row => new[] { 15, 17, 18 }.Any(column => Convert.ToString(row.Cells[column].Value) != "0"), Color.LightGreen); }
+
+    // a family member deregistered (W) shows in grey
+    private void ColorRecordsGrid() { ColorRows(RecordsGrid, row => Convert.ToString(row.Cells[23].Value) == "W", Color.LightGray); }
+
+    // the comparison: a family member (PESEL, column 11) reported by more than one insured person is marked
+    private void ProcessRecordsTable(DataTable table)
+    {
+        ColorRows(RecordsGrid, row => table.Rows.Cast<DataRow>().Count(other => Equals(other[11], row.Cells[11].Value)) > 1, Color.LightCoral);
+    }
+
+    // the accounts: the amounts paid with two decimals
+    private void FormatResultGrid()
+    {
+        ResultGrid.Columns[7].DefaultCellStyle.Format = "N2";
+    }
+
     private void OpenKeduViewer(object sender, EventArgs e)
     {
         new MainForm2().ShowDialog();
@@ -125,25 +307,8 @@ public sealed partial class MainForm : Form
 
     private void aij(string mainQuery, string secondQuery, string thirdQuery) { throw new NotImplementedException(); }
     private void aik(string period, string year, string month) { throw new NotImplementedException(); }
-    private void aim() { throw new NotImplementedException(); }
-    private void aio() { throw new NotImplementedException(); }
-    private void ajp() { throw new NotImplementedException(); }
-    private void ajr() { throw new NotImplementedException(); }
-    private void ajs() { throw new NotImplementedException(); }
-    private void ajt() { throw new NotImplementedException(); }
-    private void aju() { throw new NotImplementedException(); }
-    private void ajw() { throw new NotImplementedException(); }
-    private void ajx() { throw new NotImplementedException(); }
-    private void UpdateSortedListTotals() { throw new NotImplementedException(); }
     private void ApplyRateToTemplate() { throw new NotImplementedException(); }
     private void BuildReport(string mainQuery, string secondQuery, string thirdQuery) { throw new NotImplementedException(); }
-    private void ColorDetailGrid() { throw new NotImplementedException(); }
-    private void ColorMainGrid() { throw new NotImplementedException(); }
-    private void ColorRecordsGrid() { throw new NotImplementedException(); }
-    private void ColorTotalsGrid() { throw new NotImplementedException(); }
-    private void ShowHistoryRows() { throw new NotImplementedException(); }
-    private void ProcessRecordsTable(DataTable table) { throw new NotImplementedException(); }
-    private void FormatResultGrid() { throw new NotImplementedException(); }
     private void ExportSelectedRecord() { throw new NotImplementedException(); }
     private string GetOutputFileName(int line) { throw new NotImplementedException(); }
     private void ImportAddresses(string query) { throw new NotImplementedException(); }

@@ -85,7 +85,7 @@ public static class StringDecoder
         { -925128769, "Liczba dni" },
         { -925128796, "Inne świadczenia" },
         { -925128759, "Urlop bezpłatny (dni)" },
-        { -925128938, "Liczba urlopów" },
+        { -925128938, "Urlop bezpłatny (zł)" },
         { -925108897, "0,00" },
         { -925112815, "0" },
         { -925128907, " WHERE okres LIKE '" },

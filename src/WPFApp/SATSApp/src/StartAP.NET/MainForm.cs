@@ -403,7 +403,7 @@ public sealed partial class MainForm : Form
 			if (this.ItemGrid[num, i].Value.ToString().ToUpper().IndexOf(text) > -1)
 			{
 				this.ItemGrid.Rows[i].Selected = true;
-				this.ItemGrid.CurrentCell = this.ItemGrid.Rows[0].Cells[0];
+				this.ItemGrid.CurrentCell = this.ItemGrid.Rows[i].Cells[0];
 				this.ItemGrid.FirstDisplayedScrollingRowIndex = i;
 				break;
 			}
