@@ -801,7 +801,7 @@ public sealed partial class MainForm : Form
         this.AccumulateSubtotals(detailTable, currentTaxId, this.CurrentPeriod);
         if (this.SortedItemsCombo.Items.Count == 0)
         {
-            string padding = "";
+            string padding = StringDecoder.DecodeString(-925108985);
             this.ItemComboBox.Items.Clear();
             for (int row = 0; row < this.ReportGrid.RowCount; row++)
             {

@@ -72,12 +72,14 @@ public sealed partial class MainForm : Form
     private int DefaultLimit;
     public string fp, fq, fr, fs, ft, fu, fv;
 
-    private string insuranceCodeField = string.Empty;
-    private string bankAccountField = string.Empty;
-    private string cityField = string.Empty;
-    private string emailField = string.Empty;
-    private string HeaderQuery = string.Empty;
-    private string DetailQuery = string.Empty;
+    // the payroll of a period: the payouts (for Access's report {ZRODLO} and the department filters), their
+    // components, the detailed list and the persons' transfer data; the placeholders are StringDecoder's
+    private string insuranceCodeField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM wyplaty WHERE okres = '{OKRES_LISTY}' AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K1}){WYPLACONE} AND wyplaty.okres = wyplaty.okres AND wyplaty.dzial = wyplaty.dzial#FILTR# ORDER BY onip, fundzus, kwota";
+    private string bankAccountField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM {ZRODLO} WHERE okres = '{OKRES_LISTY}' AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K1}){WYPLACONE}{DZ1}{DZIAL_2}#FILTR# ORDER BY onip, fundzus, kwota";
+    private string cityField = "SELECT kodwyj, nrkons, nip, fundzus, rodzwyj, KODROZLP, kodrozsp FROM skladniki WHERE okres = '{OKRES_LISTY}' AND rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K3})#FILTR# ORDER BY nrkons, fundzus, nip";
+    private string emailField = "SELECT nazwisko, imie, onip, okres, kwota, wynagrodzenie, przychod, evroz, evrzsp, evrzem FROM wyplaty WHERE okres = '{OKRES_LISTY}' AND rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K2}) ORDER BY nazwisko, imie";
+    private string HeaderQuery = "SELECT ONIP, TYPCZAS, NAZWISKO, IMIE, NAZWA, NRKONS, NIP, REGON FROM naglowki WHERE okres = '{OKRES_LISTY}'";
+    private string DetailQuery = "SELECT ONIP, NRKONS FROM naglowki WHERE okres = '{OKRES_LISTY}'";
     // the transfers of a month (#ROK#, #M#), the persons of a period (#FILTR#), the accounts (by {KONTO})
     private string taxOfficeField = "SELECT id, okres, okres_zobowiazania, nip, kwota, nazwa_platnika, liczba_osob, podstawa, termin_platnosci, odbiorca, adres_odbiorcy, symbol_formularza, id_platnika, cyfry_kontrolne, rachunek_podatkowy, rachunek, rodzaj_rachunku, opis, data_zaplaty FROM przelewy WHERE okres = '#ROK#-#M#' ORDER BY id_platnika, okres, symbol_formularza";
     private string secondaryText = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR#%' ORDER BY nazwisko, imie";
@@ -300,15 +302,61 @@ public sealed partial class MainForm : Form
         ResultGrid.Columns[7].DefaultCellStyle.Format = "N2";
     }
 
+    // ---- the payroll ----
+
+    // the detailed report: the payroll list, then the period's payouts one a line in the report window
+    private void aij(string mainQuery, string secondQuery, string thirdQuery)
+    {
+        LoadAllTables(mainQuery, secondQuery, thirdQuery);
+        DataTable table = new DataTable();
+        new OleDbDataAdapter(new OleDbCommand { CommandText = thirdQuery, Connection = Connection }).Fill(table);
+        loadedFiles.Clear();
+        loadedFiles.Add(string.Join(";", table.Columns.Cast<DataColumn>().Select(column => column.ColumnName)));
+        foreach (DataRow row in table.Rows)
+        {
+            loadedFiles.Add(string.Join(";", row.ItemArray));
+        }
+        ReportForm.Title = "Lista płac " + mq.Text + ": wypłaty";
+        new ReportForm().ShowDialog();
+    }
+
+    // the payroll list of a period, printed with the print settings of the Wydruki tab
+    private void aik(string period, string year, string month)
+    {
+        if (ReportGrid.Rows.Count < 1)
+        {
+            MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
+            return;
+        }
+        historyList.Clear();
+        historyList.Add("Lista płac " + period + " za " + month + "." + year);
+        foreach (DataGridViewRow row in ReportGrid.Rows)
+        {
+            historyList.Add(string.Join(" ", row.Cells.Cast<DataGridViewCell>().Take(17).Select(cell => Convert.ToString(cell.Value))));
+        }
+        DefaultPadding = (int)FontSizeSpinner.Value;
+        DefaultSpacing = (int)wn.Value;
+        DefaultLimit = (int)xw.Value;
+        defaultFontName = wq.Text.Trim();
+        xc.DefaultPageSettings.Landscape = xu.Checked;
+        xa.Document = xc;
+        if (xa.ShowDialog() == DialogResult.OK)
+        {
+            xc.Print();
+        }
+    }
+
+    // the payroll list again, with the rates and amounts as they now stand in their boxes
+    private void ApplyRateToTemplate()
+    {
+        BuildDocumentFromTemplates(this, EventArgs.Empty);
+    }
+
     private void OpenKeduViewer(object sender, EventArgs e)
     {
         new MainForm2().ShowDialog();
     }
 
-    private void aij(string mainQuery, string secondQuery, string thirdQuery) { throw new NotImplementedException(); }
-    private void aik(string period, string year, string month) { throw new NotImplementedException(); }
-    private void ApplyRateToTemplate() { throw new NotImplementedException(); }
-    private void BuildReport(string mainQuery, string secondQuery, string thirdQuery) { throw new NotImplementedException(); }
     private void ExportSelectedRecord() { throw new NotImplementedException(); }
     private string GetOutputFileName(int line) { throw new NotImplementedException(); }
     private void ImportAddresses(string query) { throw new NotImplementedException(); }

@@ -124,7 +124,7 @@ public sealed partial class DetailsForm
         this.label7.Location = new global::System.Drawing.Point(12, 198);
         this.label7.Name = "label7";
         this.label7.TabIndex = 12;
-        this.label7.Text = "Okres:";
+        this.label7.Text = "Formularz:";
         // 
         // textBox7
         // 

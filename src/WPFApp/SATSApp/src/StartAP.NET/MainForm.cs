@@ -647,7 +647,7 @@ public sealed partial class MainForm : Form
 			}
 			else
 			{
-				this.BuildReport(text, secondQuery, thirdQuery);
+				this.LoadAllTables(text, secondQuery, thirdQuery);
 			}
 		}
 		catch

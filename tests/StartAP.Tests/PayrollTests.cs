@@ -1,0 +1,114 @@
+using System;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The payroll, jobs C1 to C5, on the example database's period 2024-01: KOWALSKI under a contract of
+// employment (15 000,00 + a 500,00 bonus; an earlier, lower payout of the same fund is dropped) and NOWAK
+// under a contract of the second kind (KODROZLP 01..., 3 250,75 + 120,50). The taxes, worked out by hand
+// from LoadAllTables' formula with the rates 12 % and 20 %, the costs 300,00 and the deduction 300,00:
+// KOWALSKI (15500 - 2056,50 - 300) * 0,12 - 300 = 1277,22, less the health 1162,50 = 114,72 -> 115;
+// NOWAK costs (3371,25 - 366,03) * 0,20 = 601,04, tax (3371,25 - 366,03 - 601,04) * 0,12 = 288,50,
+// less the health 251,93 = 36,57 -> 37.
+public class PayrollTests : IDisposable
+{
+    private readonly MainForm main = new MainForm();
+    private readonly DataGridView grid;
+
+    public PayrollTests()
+    {
+        StartTests.Start(main);
+        Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabPayroll");
+        Ui.Get<TextBox>(main, "mq").Text = "2024-01";
+        grid = Ui.Get<DataGridView>(main, "ReportGrid");
+    }
+
+    public void Dispose()
+    {
+        main.Dispose();
+    }
+
+    private string[] Row(int row, params int[] columns)
+    {
+        return columns.Select(column => Convert.ToString(grid[column, row].Value)).ToArray();
+    }
+
+    [Fact]
+    public void ListOfThePeriodWithTaxesCostsAndContributions()
+    {
+        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Equal(2, grid.Rows.Count);
+        Assert.Equal(new[] { "KOWALSKI", "15000,00", "300,00", "115,00", "2056,50", "1162,50" }, Row(0, 0, 3, 4, 5, 9, 10));
+        Assert.Equal(new[] { "NOWAK", "3371,25", "601,04", "37,00", "251,93", "120,50" }, Row(1, 0, 6, 7, 8, 10, 15));
+        Assert.Equal(new[] { "Robotnicy", "12102010260000042270201111" }, Row(0, 17, 19));
+        Assert.Equal(2, Ui.Get<ComboBox>(main, "SortedItemsCombo").Items.Count);
+
+        // before 2014 (the Access family's expressions): 4200 - 575,82 - 300 = 3324,18; 12 % - 300 = 98,90,
+        // under the health 325,50, so the tax is the health
+        Ui.Get<TextBox>(main, "mq").Text = "2013-12";
+        Ui.Get<NumericUpDown>(main, "PageNumberSpinner").Value = 2013;
+        Ui.Get<NumericUpDown>(main, "wi").Value = 2013;
+        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Equal(new[] { "KOWALSKI", "4200,00", "326,00" }, Row(0, 0, 3, 5));
+    }
+
+    [Fact]
+    public void ReportOfADepartmentOrItsPayoutsInTheReportWindow()
+    {
+        Ui.Get<TextBox>(main, "ahl").Text = "PROD";
+        Ui.Click(main, "BuildPreviewDocument");
+        Assert.Equal(new[] { "KOWALSKI" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
+        Assert.True(Ui.Get<Label>(main, "xb").Visible);
+
+        Ui.Get<TextBox>(main, "ahl").Text = string.Empty;
+        Ui.Get<CheckBox>(main, "agf").Checked = true;
+        string title = null;
+        Assert.Empty(Ui.Click(main, "BuildPreviewDocument", (Action<Form>)(form => { title = form.Text; form.Close(); })));
+        Assert.Equal("Lista płac 2024-01: wypłaty", title);
+        Assert.Equal(4, main.loadedFiles.Count);
+        Assert.StartsWith("nazwisko;imie;onip;okres;kwota", main.loadedFiles[0]);
+    }
+
+    [Fact]
+    public void PeriodIsPrintedWithTheSettings()
+    {
+        Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "PrintWithSettings"));
+        Ui.Click(main, "BuildDocumentFromTemplates");
+        Ui.Get<NumericUpDown>(main, "td").Value = 1;
+        Ui.Click(main, "PrintWithSettings", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
+        Assert.Equal(3, Ui.Get<System.Collections.Generic.List<string>>(main, "historyList").Count);
+        Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "xc")));
+        Assert.Empty(Ui.Get<System.Collections.Generic.List<string>>(main, "historyList"));
+    }
+
+    [Fact]
+    public void NewRateIsAppliedToTheList()
+    {
+        Ui.Click(main, "BuildDocumentFromTemplates");
+        Ui.Get<TextBox>(main, "RateOnePercentBox").Text = "18";
+        Ui.Click(main, "ReloadTable");
+        Assert.Equal(new[] { "KOWALSKI", "903,00" }, Row(0, 0, 5));
+    }
+
+    [Fact]
+    public void TransferDetailsWithTheAmountInWords()
+    {
+        Ui.Get<CheckBox>(main, "aeg").Checked = true;
+        Ui.Get<NumericUpDown>(main, "aef").Value = 1;
+        Ui.Get<NumericUpDown>(main, "aeh").Value = 2024;
+        Ui.Click(main, "ApplyDimensionReplacements");
+        DataGridView transfers = Ui.Get<DataGridView>(main, "SummaryGrid");
+        transfers.CurrentCell = transfers[0, 2];
+        string[] boxes = null;
+        Ui.Click(main, "ShowRowDetails", (Action<Form>)(form =>
+        {
+            boxes = Enumerable.Range(1, 7).Select(box => Ui.Get<TextBox>(form, "textBox" + box).Text).ToArray();
+            form.Close();
+        }));
+        Assert.Equal("27 1010 0071 2225 2726 4893 0000", boxes[0]);
+        Assert.Equal("/TI/N5272648930/OKR/24M01/SFP/PIT4R/TXT/wynagrodzenia", boxes[2]);
+        Assert.Equal("jeden tysiąc dwieście osiemdziesiąt osiem zł, zero gr", boxes[4]);
+        Assert.Equal("PIT4R", boxes[6]);
+    }
+}
