@@ -12,7 +12,7 @@ public class FormsTests
             StartTests.Start(main);
             Assert.Equal(18, Ui.Get<TabControl>(main, "tabControl").TabCount);
             string viewer = null;
-            Ui.Click(main, "OpenKeduViewer", (Action<Form>)(form => { viewer = form.Text; form.Close(); }));
+            Ui.Click(main, "OpenKeduViewer", (Action<Form>)(form => { viewer = form.Text; form.DialogResult = DialogResult.Cancel; }));
             Assert.Equal("KEDU", viewer);
         }
     }

@@ -64,7 +64,7 @@ public class PayrollTests : IDisposable
         Ui.Get<TextBox>(main, "ahl").Text = string.Empty;
         Ui.Get<CheckBox>(main, "agf").Checked = true;
         string title = null;
-        Assert.Empty(Ui.Click(main, "BuildPreviewDocument", (Action<Form>)(form => { title = form.Text; form.Close(); })));
+        Assert.Empty(Ui.Click(main, "BuildPreviewDocument", (Action<Form>)(form => { title = form.Text; form.DialogResult = DialogResult.Cancel; })));
         Assert.Equal("Lista płac 2024-01: wypłaty", title);
         Assert.Equal(4, main.loadedFiles.Count);
         Assert.StartsWith("nazwisko;imie;onip;okres;kwota", main.loadedFiles[0]);
@@ -104,7 +104,7 @@ public class PayrollTests : IDisposable
         Ui.Click(main, "ShowRowDetails", (Action<Form>)(form =>
         {
             boxes = Enumerable.Range(1, 7).Select(box => Ui.Get<TextBox>(form, "textBox" + box).Text).ToArray();
-            form.Close();
+            form.DialogResult = DialogResult.Cancel;
         }));
         Assert.Equal("27 1010 0071 2225 2726 4893 0000", boxes[0]);
         Assert.Equal("/TI/N5272648930/OKR/24M01/SFP/PIT4R/TXT/wynagrodzenia", boxes[2]);

@@ -10,7 +10,7 @@ public sealed partial class MainForm : Form
     private void GeneratePdfReport()
     {
         string folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-        folder += @"\APLikwidacja";
+        folder += Path.DirectorySeparatorChar + "APLikwidacja";
         bool attachmentMode = true;
 
         try
@@ -81,7 +81,7 @@ public sealed partial class MainForm : Form
         }
 
         string fileName = this.GetOutputFileName(0).Replace(".pdf", string.Empty);
-        PdfWriter.GetInstance(document, new FileStream(folder + "\\" + fileName + ".pdf", FileMode.Create));
+        PdfWriter.GetInstance(document, new FileStream(folder + Path.DirectorySeparatorChar + fileName + ".pdf", FileMode.Create));
 
         document.AddTitle(this.TitleBox.Text);
         document.AddSubject("List płac generowany programem AP-Płace");
@@ -94,7 +94,7 @@ public sealed partial class MainForm : Form
         int lineIndex = -1;
         bool bold = false;
 
-        iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\callibri.ttf");
+        if (File.Exists("c:\\windows\\fonts\\callibri.ttf")) iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\callibri.ttf");
         iTextSharp.text.FontFactory.GetFont("Calibri");
 
         foreach (string line in this.PrintLines)
@@ -174,7 +174,7 @@ public sealed partial class MainForm : Form
                     document.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
                 }
                 fileName = this.GetOutputFileName(lineIndex).Replace(".pdf", string.Empty);
-                PdfWriter.GetInstance(document, new FileStream(folder + "\\" + fileName + ".pdf", FileMode.Create));
+                PdfWriter.GetInstance(document, new FileStream(folder + Path.DirectorySeparatorChar + fileName + ".pdf", FileMode.Create));
                 document.Open();
                 document.AddTitle(this.TitleBox.Text);
                 document.AddSubject("List płac generowany programem AP-Płace");

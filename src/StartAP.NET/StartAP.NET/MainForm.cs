@@ -7,6 +7,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -88,7 +89,8 @@ public sealed partial class MainForm : Form
     private string CancelText = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = '{OKRES}' AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
     // the benefits and breaks that LoadTotalsGrid2 counts and sums by kind
     private string NoteText = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, kod_swiadczenia, data_od, data_do, liczba_dni, kwota_swiadczenia FROM rsa";
-    private string primaryText = string.Empty;
+    // the persons whose addresses ImportAddresses looks up
+    private string primaryText = "SELECT pesel, nazwisko, imie FROM ubezpieczeni ORDER BY nazwisko, imie";
 
     // the start: the settings, the licence, the database and the login. A refused login ends the program;
     // without a database the window stays, so that the settings can make one (CreateSqlDatabase).
@@ -320,6 +322,21 @@ public sealed partial class MainForm : Form
         new ReportForm().ShowDialog();
     }
 
+    // the lines of historyList printed through RenderPrintPage with the print settings of the Wydruki tab
+    private void PrintHistoryList()
+    {
+        DefaultPadding = (int)FontSizeSpinner.Value;
+        DefaultSpacing = (int)wn.Value;
+        DefaultLimit = (int)xw.Value;
+        defaultFontName = wq.Text.Trim();
+        xc.DefaultPageSettings.Landscape = xu.Checked;
+        xa.Document = xc;
+        if (xa.ShowDialog() == DialogResult.OK)
+        {
+            xc.Print();
+        }
+    }
+
     // the payroll list of a period, printed with the print settings of the Wydruki tab
     private void aik(string period, string year, string month)
     {
@@ -334,16 +351,7 @@ public sealed partial class MainForm : Form
         {
             historyList.Add(string.Join(" ", row.Cells.Cast<DataGridViewCell>().Take(17).Select(cell => Convert.ToString(cell.Value))));
         }
-        DefaultPadding = (int)FontSizeSpinner.Value;
-        DefaultSpacing = (int)wn.Value;
-        DefaultLimit = (int)xw.Value;
-        defaultFontName = wq.Text.Trim();
-        xc.DefaultPageSettings.Landscape = xu.Checked;
-        xa.Document = xc;
-        if (xa.ShowDialog() == DialogResult.OK)
-        {
-            xc.Print();
-        }
+        PrintHistoryList();
     }
 
     // the payroll list again, with the rates and amounts as they now stand in their boxes
@@ -352,14 +360,86 @@ public sealed partial class MainForm : Form
         BuildDocumentFromTemplates(this, EventArgs.Empty);
     }
 
+    // ---- files, documents and prints ----
+
+    private void ExportExcelClick(object sender, EventArgs e)
+    {
+        ExportToExcel(ReportGrid, true);
+    }
+
+    // the name of the PDF file that begins at a line of the list: the first, and one more at each page break
+    private string GetOutputFileName(int line)
+    {
+        return line == 0 ? "wynagr.pdf" : "wynagr_" + line + ".pdf";
+    }
+
+    // the history of the insured, printed with the print settings
+    private void PrintDriveGrid()
+    {
+        historyList.Clear();
+        foreach (DataGridViewRow row in HistoryGrid.Rows)
+        {
+            historyList.Add(string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value))));
+        }
+        PrintHistoryList();
+    }
+
+    // the address of each person of the query, from a file of lines "PESEL#address", shown in the report window
+    private void ImportAddresses(string query)
+    {
+        OpenDialog.Title = StringDecoder.DecodeString(-925108736);
+        OpenDialog.Filter = StringDecoder.DecodeString(-925108690);
+        OpenDialog.FileName = string.Empty;
+        if (OpenDialog.ShowDialog() == DialogResult.Cancel)
+        {
+            return;
+        }
+        ImportLines.Clear();
+        ImportLines.AddRange(File.ReadAllLines(OpenDialog.FileName, System.Text.Encoding.GetEncoding(StringDecoder.DecodeString(-925182640))));
+        DataTable persons = new DataTable();
+        new OleDbDataAdapter(new OleDbCommand { CommandText = query, Connection = Connection }).Fill(persons);
+        loadedFiles.Clear();
+        loadedFiles.Add("Nazwisko;Imię;PESEL;Adres");
+        foreach (DataRow person in persons.Rows)
+        {
+            string address = FindLookupRow(person[0].ToString());
+            loadedFiles.Add(person[1] + ";" + person[2] + ";" + person[0] + ";" + (address.Length == 0 ? string.Empty : address.Substring(address.IndexOf('#') + 1).Replace('#', ' ')));
+        }
+        ReportForm.Title = "Adresy";
+        new ReportForm().ShowDialog();
+    }
+
+    // the chosen rows of the registrations (or the current one) written to a CSV file
+    private void ExportSelectedRecord()
+    {
+        DataTable table = ((DataTable)SummaryGrid2.DataSource).Clone();
+        foreach (DataGridViewRow row in SummaryGrid2.SelectedRows.Count > 0 ? SummaryGrid2.SelectedRows.Cast<DataGridViewRow>() : new[] { SummaryGrid2.CurrentRow })
+        {
+            table.ImportRow(((DataRowView)row.DataBoundItem).Row);
+        }
+        SaveFileDialog dialog = new SaveFileDialog { Title = StringDecoder.DecodeString(-925182528), DefaultExt = StringDecoder.DecodeString(-925131091), Filter = StringDecoder.DecodeString(-925131101) };
+        if (dialog.ShowDialog() == DialogResult.OK)
+        {
+            WriteViewToCsv(dialog.FileName, new DataView(table));
+            MessageBox.Show(StringDecoder.DecodeString(-925182593), StringDecoder.DecodeString(-925182812));
+        }
+    }
+
+    // the list file of the PDF and print jobs, chosen in a dialog
+    private void ImportSourceFile()
+    {
+        OpenDialog.Title = StringDecoder.DecodeString(-925147096);
+        OpenDialog.Filter = StringDecoder.DecodeString(-925108690);
+        OpenDialog.FileName = string.Empty;
+        if (OpenDialog.ShowDialog() != DialogResult.Cancel)
+        {
+            NoteTextBox.Text = OpenDialog.FileName;
+        }
+    }
+
     private void OpenKeduViewer(object sender, EventArgs e)
     {
         new MainForm2().ShowDialog();
     }
 
-    private void ExportSelectedRecord() { throw new NotImplementedException(); }
-    private string GetOutputFileName(int line) { throw new NotImplementedException(); }
-    private void ImportAddresses(string query) { throw new NotImplementedException(); }
-    private void ImportSourceFile() { throw new NotImplementedException(); }
-    private void PrintDriveGrid() { throw new NotImplementedException(); }
 }
