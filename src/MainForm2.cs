@@ -581,6 +581,8 @@ public sealed class MainForm2 : Form
         int pov = CurrentKey.IndexOf(StringDecoder.DecodeString(-925310569));
         if (pov != -1)
         {
+          CurrentKey = CurrentKey.Remove(1, pov + 2);
+          pov = CurrentKey.IndexOf(StringDecoder.DecodeString(-925310569));
           ItemSuffix = CurrentKey.Substring(pov - 2, 2);
         }
         pov = CurrentKey.IndexOf(StringDecoder.DecodeString(-925310581));

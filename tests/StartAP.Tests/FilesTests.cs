@@ -52,10 +52,11 @@ public class FilesTests : IDisposable
         File.WriteAllLines(input, new[]
         {
             "nr\tokres\tlista\tdzial\tpesel\tnazwisko\tx\tx\tx\tx\tkwota",
-            "1\t2024-01\t1\tPROD\t85030512314\tKOWALSKI JAN\t\t\t\t\t3000,00",
-            "2\t2024-01\t1\tPROD\t85030512314\tKOWALSKI JAN\t\t\t\t\t3250,00",
-            "3\t2024-01\t1\tBIURO\t90071445682\tNOWAK ANNA\t\t\t\t\t7000,00",
-            "4\t2024-01\t1\tPROD\t92010112345\tZIELIŃSKA EWA\t\t\t\t\t4100,00",
+            "1\t2024-01\t1\tBIURO\t90071445682\tNOWAK ANNA\t\t\t\t\t7000,00",
+            "2\t2024-01\t1\tPROD\t85030512314\tKOWALSKI JAN\t\t\t\t\t3000,00",
+            "3\t2024-01\t1\tPROD\t85030512314\tKOWALSKI JAN\t\t\t\t\t3250,00",
+            "4\t2024-01\t1\tPROD\t78111203456\tWIŚNIEWSKI PIOTR\t\t\t\t\t3000",
+            "5\t2024-01\t1\tPROD\t92010112345\tZIELIŃSKA EWA\t\t\t\t\t4100,00",
         }, Encoding.GetEncoding(1250));
         Ui.Click(main, "LoadContributionsClick");
         Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "ReloadLists", input, report));

@@ -47,7 +47,7 @@ public class KeduViewerTests : IDisposable
     public void OpenFillsTheFourListsWithEachDocumentsKey()
     {
         Open("kedu-line.xml");
-        Assert.Equal(new[] { "2024-01-01", "2024-02-01" }, Items("lstPages"));
+        Assert.Equal(new[] { "2024-01-01", "2024-01-02", "2024-02-01" }, Items("lstPages"));
         Assert.Equal(new[] { "2024-01-01" }, Items("lstRecords"));
         Assert.Equal(new[] { "2024-01-01" }, Items("lstListings"));
         Assert.Equal(new[] { "2024-01-01" }, Items("lstReports"));
@@ -67,6 +67,9 @@ public class KeduViewerTests : IDisposable
         Assert.Equal("1054.08", Ui.Get<Label>(viewer, "lblRow1Value").Text.Trim());
         Choose("lstPages", "2024-01-01", "LstPages_Click");
         Assert.Equal("1024.80", Ui.Get<Label>(viewer, "lblRow1Value").Text.Trim());
+        // the month's second declaration (identifier 02 after the version 001)
+        Choose("lstPages", "2024-01-02", "LstPages_Click");
+        Assert.Equal("97.60", Ui.Get<Label>(viewer, "lblRow1Value").Text.Trim());
     }
 
     [Fact]

@@ -39,7 +39,7 @@ public class PayrollTests : IDisposable
     {
         Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
         Assert.Equal(2, grid.Rows.Count);
-        Assert.Equal(new[] { "KOWALSKI", "15000,00", "300,00", "115,00", "2056,50", "1162,50" }, Row(0, 0, 3, 4, 5, 9, 10));
+        Assert.Equal(new[] { "KOWALSKI", "15000,00", "300,00", "115,00", "2056,50", "1162,50", "500,00" }, Row(0, 0, 3, 4, 5, 9, 10, 15));
         Assert.Equal(new[] { "NOWAK", "3371,25", "601,04", "37,00", "251,93", "120,50" }, Row(1, 0, 6, 7, 8, 10, 15));
         Assert.Equal(new[] { "Robotnicy", "12102010260000042270201111" }, Row(0, 17, 19));
         Assert.Equal(2, Ui.Get<ComboBox>(main, "SortedItemsCombo").Items.Count);

@@ -77,6 +77,17 @@ public class ViewsTests : IDisposable
         DataGridView grid = Grid("ItemGrid");
         Assert.Equal("WIŚNIEWSKI", grid[1, 4].Value);
         Assert.Equal(new object[] { 0L, "DEMO", "DEMO", "DEMO" }, new[] { grid[0, 5].Value, grid[1, 5].Value, grid[2, 5].Value, grid[3, 5].Value });
+
+        // a sorted view: the masked rows hold no real value, the shown ones are whole (name with its own PESEL)
+        Db.Execute(Ui.Get<string>(main, "DbUser"), "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ZIELIŃSKA', 'EWA', '92010112345');"
+            + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ADAMSKI', 'ADAM', '80010112345');"
+            + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('BAK', 'OLA', '99010112345');");
+        Ui.Click(main, "LoadRegistrationsClick");
+        grid = Grid("SummaryGrid2");
+        string[] shown = grid.Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells[0].Value != "DEMO").Select(row => row.Cells[0].Value + " " + row.Cells[2].Value).ToArray();
+        Assert.Equal(new[] { "ADAMSKI 80010112345", "BAK 99010112345", "KOWALSKI 85030512314", "NOWAK 90071445682", "WIŚNIEWSKI 78111203456" }, shown.OrderBy(x => x));
+        Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells[0].Value == "DEMO").SelectMany(row => row.Cells.Cast<DataGridViewCell>()),
+            cell => Assert.Contains(Convert.ToString(cell.Value), new[] { "DEMO", "0" }));
     }
 
     [Fact]

@@ -53,6 +53,7 @@ public sealed partial class MainForm : Form
                 this.OutputLines[i] = this.OutputLines[i].Replace('ć', 'c');
                 this.OutputLines[i] = this.OutputLines[i].Replace('ź', 'z');
                 this.OutputLines[i] = this.OutputLines[i].Replace('ą', 'a');
+                this.OutputLines[i] = this.OutputLines[i].Replace('ń', 'n');
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ł', 'L');
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ż', 'Z');
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ę', 'E');
@@ -60,6 +61,7 @@ public sealed partial class MainForm : Form
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ź', 'Z');
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ą', 'A');
                 this.OutputLines[i] = this.OutputLines[i].Replace('Ś', 'S');
+                this.OutputLines[i] = this.OutputLines[i].Replace('Ń', 'N');
             }
             this.OutputLines[i] = indent + this.OutputLines[i];
         }
@@ -655,6 +657,9 @@ public sealed partial class MainForm : Form
                     });
                     firstRow = false;
                     currentTaxId = taxId;
+                    this.AccumulateSubtotals(detailTable, currentTaxId, period);
+                    this.Totals[11] = this.PrimarySubtotal;
+                    this.Totals[12] = this.Subtotal;
                     rowText = string.Concat(new string[]
                     {
                         lastName,

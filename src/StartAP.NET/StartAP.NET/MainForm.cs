@@ -230,13 +230,36 @@ public sealed partial class MainForm : Form
 
     // the trial shows the first five rows of a view; from the sixth on its texts and amounts are hidden,
     // as BuildDocumentFromTemplates and ApplyPairHighlighting hide them
+    // The rows to hide are taken first and each is masked whole: on a sorted bound grid a masked cell re-sorts
+    // the view, so the row under an index changes while it is written.
     private static void MaskTrialRows(DataGridView grid)
     {
+        List<DataGridViewRow> rows = new List<DataGridViewRow>();
+        List<DataRow> boundRows = new List<DataRow>();
         for (int row = 5; row < grid.Rows.Count; row++)
+        {
+            DataRowView item = grid.Rows[row].DataBoundItem as DataRowView;
+            if (item != null)
+            {
+                boundRows.Add(item.Row);
+            }
+            else
+            {
+                rows.Add(grid.Rows[row]);
+            }
+        }
+        foreach (DataRow row in boundRows)
+        {
+            for (int column = 0; column < row.Table.Columns.Count; column++)
+            {
+                row[column] = row.Table.Columns[column].DataType == typeof(string) ? StringDecoder.DecodeString(-925222049) : (object)0;
+            }
+        }
+        foreach (DataGridViewRow row in rows)
         {
             for (int column = 0; column < grid.ColumnCount; column++)
             {
-                grid[column, row].Value = grid.Columns[column].ValueType == typeof(string) ? StringDecoder.DecodeString(-925222049) : (object)0;
+                row.Cells[column].Value = grid.Columns[column].ValueType == typeof(string) ? StringDecoder.DecodeString(-925222049) : (object)0;
             }
         }
     }
