@@ -7,7 +7,8 @@ using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
-// Files, documents and prints, jobs D1 to D10, on the example database in the trial mode.
+// Files, documents and prints: the exports, the report of differences, the PDF files, the prints and the
+// lists of the report window, on the example database in the trial mode.
 public class FilesTests : IDisposable
 {
     private readonly MainForm main = new MainForm();

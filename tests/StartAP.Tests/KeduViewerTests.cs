@@ -4,8 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// The KEDU viewer (MainForm2), jobs E1 to E7, on a file with two ZUSDRA, a ZUSRCA with two insured
-// persons, a ZUSRZA and a ZUSRSA, in the line layout and in the raw layout.
+// The KEDU viewer (MainForm2) on a file with three ZUSDRA (two of them of one month), a ZUSRCA with two
+// insured persons, a ZUSRZA and a ZUSRSA, in the line layout and in the raw layout.
 public class KeduViewerTests : IDisposable
 {
     private readonly MainForm2 viewer = new MainForm2();

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// The payroll, jobs C1 to C5, on the example database's period 2024-01: KOWALSKI under a contract of
+// The payroll (the Lista płac tab) on the example database's period 2024-01: KOWALSKI under a contract of
 // employment (15 000,00 + a 500,00 bonus; an earlier, lower payout of the same fund is dropped) and NOWAK
 // under a contract of the second kind (KODROZLP 01..., 3 250,75 + 120,50). The taxes, worked out by hand
 // from LoadAllTables' formula with the rates 12 % and 20 %, the costs 300,00 and the deduction 300,00:

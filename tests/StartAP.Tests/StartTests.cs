@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// The start (A1), the licence (A2), the log (A3), the exit (A4) and a new database on the server (A5),
+// The start, the licence, the log, the exit and a new database on the server,
 // on the example database, in the trial mode that every user without a licence has.
 public class StartTests : IDisposable
 {

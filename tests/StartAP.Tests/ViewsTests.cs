@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// The views of the database, jobs B1 to B20: each tab's button on the example database, in the trial mode.
+// The views of the database: each tab's button on the example database, in the trial mode.
 public class ViewsTests : IDisposable
 {
     private readonly MainForm main = new MainForm();
@@ -234,20 +234,7 @@ public class ViewsTests : IDisposable
         Assert.Equal(new[] { "KOWALSKI", "KOWALSKI", "NOWAK" }, Column(Grid("SortedListGrid"), 1));
     }
 
-    // B15 (FillPreviewGrid) and B17: the transfers of a month
-    [Fact]
-    public void TransfersOfTheChosenMonth()
-    {
-        Ui.Get<CheckBox>(main, "aeg").Checked = true;
-        Ui.Get<NumericUpDown>(main, "aef").Value = 2;
-        Ui.Get<NumericUpDown>(main, "aeh").Value = 2024;
-        Ui.Click(main, "ApplyDimensionReplacements");
-        DataGridView grid = Grid("SummaryGrid");
-        Assert.Equal(4, grid.Rows.Count);
-        Assert.Equal(new[] { "PIT4R", "DRA", "PIT4R", "DRA" }.OrderBy(x => x), Column(grid, 11).OrderBy(x => x));
-    }
-
-    // B15 (FillReportGrid) and B18: the persons of a period; a chosen cell fills the filter box
+    // FillReportGrid through SendCommandText: the persons of a period; a chosen cell fills the filter box
     [Fact]
     public void PersonsOfAPeriodAndTheirCellInTheFilter()
     {

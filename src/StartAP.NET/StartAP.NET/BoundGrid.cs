@@ -2,8 +2,8 @@
 // Windows Forms on .NET does. Mono's DataGridView only drops the grid's own row object and keeps showing the
 // data by position, and drops the selection with the current row, so the views that drop old versions or
 // empty rows would lose the wrong rows there.
+using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 public class BoundGrid : DataGridView
@@ -27,7 +27,14 @@ public class BoundGrid : DataGridView
                 base.Remove(row);
                 return;
             }
-            DataGridViewRow[] selected = DataGridView.SelectedRows.Cast<DataGridViewRow>().Where(other => other != row).ToArray();
+            List<DataGridViewRow> selected = new List<DataGridViewRow>();
+            foreach (DataGridViewRow other in DataGridView.SelectedRows)
+            {
+                if (other != row)
+                {
+                    selected.Add(other);
+                }
+            }
             item.Delete();
             DataGridView.ClearSelection();
             foreach (DataGridViewRow other in selected)

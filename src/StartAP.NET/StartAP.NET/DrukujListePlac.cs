@@ -96,7 +96,10 @@ public sealed partial class MainForm : Form
         int lineIndex = -1;
         bool bold = false;
 
-        if (File.Exists("c:\\windows\\fonts\\callibri.ttf")) iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\callibri.ttf");
+        if (File.Exists("c:\\windows\\fonts\\callibri.ttf"))
+        {
+            iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\callibri.ttf");
+        }
         iTextSharp.text.FontFactory.GetFont("Calibri");
 
         foreach (string line in this.PrintLines)

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 public sealed partial class MainForm : Form
@@ -133,8 +132,15 @@ public sealed partial class MainForm : Form
 
     private static string Where(params string[] conditions)
     {
-        string[] used = conditions.Where(condition => condition.Length > 0).ToArray();
-        return used.Length == 0 ? string.Empty : " WHERE " + string.Join(" AND ", used);
+        List<string> used = new List<string>();
+        foreach (string condition in conditions)
+        {
+            if (condition.Length > 0)
+            {
+                used.Add(condition);
+            }
+        }
+        return used.Count == 0 ? string.Empty : " WHERE " + string.Join(" AND ", used.ToArray());
     }
 
     // the rows whose column starts with the typed text (names are kept in capitals); no condition without a text
@@ -264,31 +270,60 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void ajt() { MaskTrialRows(MainGrid); }
-    private void ajx() { MaskTrialRows(ItemGrid); }
-    private void ajr() { MaskTrialRows(SummaryGrid2); }
-    private void ajs() { MaskTrialRows(ProfileGrid); }
-    private void aju() { MaskTrialRows(HistoryGrid); }
-    private void ajw() { MaskTrialRows(TotalsGrid); }
-    private void ajp() { MaskTrialRows(DetailGrid); }
-    private void UpdateSortedListTotals() { MaskTrialRows(SortedListGrid); }
-
-    private static void ColorRows(DataGridView grid, Func<DataGridViewRow, bool> when, Color color)
+    private void ajt()
     {
-        foreach (DataGridViewRow row in grid.Rows)
-        {
-            if (when(row))
-            {
-                row.DefaultCellStyle.BackColor = color;
-            }
-        }
+        MaskTrialRows(MainGrid);
+    }
+
+    private void ajx()
+    {
+        MaskTrialRows(ItemGrid);
+    }
+
+    private void ajr()
+    {
+        MaskTrialRows(SummaryGrid2);
+    }
+
+    private void ajs()
+    {
+        MaskTrialRows(ProfileGrid);
+    }
+
+    private void aju()
+    {
+        MaskTrialRows(HistoryGrid);
+    }
+
+    private void ajw()
+    {
+        MaskTrialRows(TotalsGrid);
+    }
+
+    private void ajp()
+    {
+        MaskTrialRows(DetailGrid);
+    }
+
+    private void UpdateSortedListTotals()
+    {
+        MaskTrialRows(SortedListGrid);
     }
 
     // every version stays; the rows of a version (column 0) of a document (column 1) that a later one replaced get the color
     private static void MarkOlderVersions(DataGridView grid, Color color)
     {
-        ColorRows(grid, row => grid.Rows.Cast<DataGridViewRow>().Any(other => Equals(other.Cells[1].Value, row.Cells[1].Value)
-            && Convert.ToInt32(other.Cells[0].Value) > Convert.ToInt32(row.Cells[0].Value)), color);
+        foreach (DataGridViewRow row in grid.Rows)
+        {
+            foreach (DataGridViewRow other in grid.Rows)
+            {
+                if (Equals(other.Cells[1].Value, row.Cells[1].Value) && Convert.ToInt32(other.Cells[0].Value) > Convert.ToInt32(row.Cells[0].Value))
+                {
+                    row.DefaultCellStyle.BackColor = color;
+                    break;
+                }
+            }
+        }
     }
 
     // the compact view: the key columns and those that hold a value in some row
@@ -296,29 +331,92 @@ public sealed partial class MainForm : Form
     {
         foreach (DataGridViewColumn column in MainGrid.Columns)
         {
-            column.Visible = column.Index < 2 || MainGrid.Rows.Cast<DataGridViewRow>().Any(row => Convert.ToString(row.Cells[column.Index].Value) != "0" && Convert.ToString(row.Cells[column.Index].Value).Length > 0);
+            bool used = column.Index < 2;
+            for (int row = 0; row < MainGrid.Rows.Count && !used; row++)
+            {
+                string value = Convert.ToString(MainGrid[column.Index, row].Value);
+                used = value != "0" && value.Length > 0;
+            }
+            column.Visible = used;
         }
     }
 
-    private void aim() { MarkOlderVersions(DetailGrid, Color.LightGray); }
-    private void ShowHistoryRows() { MarkOlderVersions(resultGrid, Color.LightSalmon); }
+    private void aim()
+    {
+        MarkOlderVersions(DetailGrid, Color.LightGray);
+    }
+
+    private void ShowHistoryRows()
+    {
+        MarkOlderVersions(resultGrid, Color.LightSalmon);
+    }
 
     // a correction (a version after the first) shows in yellow
-    private void ColorMainGrid() { ColorRows(resultGrid, row => Convert.ToInt32(row.Cells[0].Value) > 1, Color.LightYellow); }
+    private void ColorMainGrid()
+    {
+        foreach (DataGridViewRow row in resultGrid.Rows)
+        {
+            if (Convert.ToInt32(row.Cells[0].Value) > 1)
+            {
+                row.DefaultCellStyle.BackColor = Color.LightYellow;
+            }
+        }
+    }
 
     // a break without pay (no amount of benefit) shows in grey
-    private void ColorDetailGrid() { ColorRows(DetailGrid, row => Convert.ToString(row.Cells[8].Value).Length == 0, Color.LightGray); }
+    private void ColorDetailGrid()
+    {
+        foreach (DataGridViewRow row in DetailGrid.Rows)
+        {
+            if (Convert.ToString(row.Cells[8].Value).Length == 0)
+            {
+                row.DefaultCellStyle.BackColor = Color.LightGray;
+            }
+        }
+    }
 
     // the persons with days of benefits or breaks in the period
-    private void ColorTotalsGrid() { ColorRows(TotalsGrid, row => new[] { 15, 17, 18 }.Any(column => Convert.ToString(row.Cells[column].Value) != "0"), Color.LightGreen); }
+    private void ColorTotalsGrid()
+    {
+        foreach (DataGridViewRow row in TotalsGrid.Rows)
+        {
+            if (Convert.ToString(row.Cells[15].Value) != "0" || Convert.ToString(row.Cells[17].Value) != "0" || Convert.ToString(row.Cells[18].Value) != "0")
+            {
+                row.DefaultCellStyle.BackColor = Color.LightGreen;
+            }
+        }
+    }
 
     // a family member deregistered (W) shows in grey
-    private void ColorRecordsGrid() { ColorRows(RecordsGrid, row => Convert.ToString(row.Cells[23].Value) == "W", Color.LightGray); }
+    private void ColorRecordsGrid()
+    {
+        foreach (DataGridViewRow row in RecordsGrid.Rows)
+        {
+            if (Convert.ToString(row.Cells[23].Value) == "W")
+            {
+                row.DefaultCellStyle.BackColor = Color.LightGray;
+            }
+        }
+    }
 
     // the comparison: a family member (PESEL, column 11) reported by more than one insured person is marked
     private void ProcessRecordsTable(DataTable table)
     {
-        ColorRows(RecordsGrid, row => table.Rows.Cast<DataRow>().Count(other => Equals(other[11], row.Cells[11].Value)) > 1, Color.LightCoral);
+        foreach (DataGridViewRow row in RecordsGrid.Rows)
+        {
+            int reported = 0;
+            foreach (DataRow other in table.Rows)
+            {
+                if (Equals(other[11], row.Cells[11].Value))
+                {
+                    reported++;
+                }
+            }
+            if (reported > 1)
+            {
+                row.DefaultCellStyle.BackColor = Color.LightCoral;
+            }
+        }
     }
 
     // the accounts: the amounts paid with two decimals
@@ -333,10 +431,18 @@ public sealed partial class MainForm : Form
     private void aij(string mainQuery, string secondQuery, string thirdQuery)
     {
         LoadAllTables(mainQuery, secondQuery, thirdQuery);
+        OleDbCommand command = new OleDbCommand();
+        command.Connection = Connection;
+        command.CommandText = thirdQuery;
         DataTable table = new DataTable();
-        new OleDbDataAdapter(new OleDbCommand { CommandText = thirdQuery, Connection = Connection }).Fill(table);
+        new OleDbDataAdapter(command).Fill(table);
         loadedFiles.Clear();
-        loadedFiles.Add(string.Join(";", table.Columns.Cast<DataColumn>().Select(column => column.ColumnName)));
+        string[] names = new string[table.Columns.Count];
+        for (int column = 0; column < table.Columns.Count; column++)
+        {
+            names[column] = table.Columns[column].ColumnName;
+        }
+        loadedFiles.Add(string.Join(";", names));
         foreach (DataRow row in table.Rows)
         {
             loadedFiles.Add(string.Join(";", row.ItemArray));
@@ -372,7 +478,12 @@ public sealed partial class MainForm : Form
         historyList.Add("Lista płac " + period + " za " + month + "." + year);
         foreach (DataGridViewRow row in ReportGrid.Rows)
         {
-            historyList.Add(string.Join(" ", row.Cells.Cast<DataGridViewCell>().Take(17).Select(cell => Convert.ToString(cell.Value))));
+            string[] cells = new string[Math.Min(17, row.Cells.Count)];
+            for (int column = 0; column < cells.Length; column++)
+            {
+                cells[column] = Convert.ToString(row.Cells[column].Value);
+            }
+            historyList.Add(string.Join(" ", cells));
         }
         PrintHistoryList();
     }
@@ -402,7 +513,12 @@ public sealed partial class MainForm : Form
         historyList.Clear();
         foreach (DataGridViewRow row in HistoryGrid.Rows)
         {
-            historyList.Add(string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => Convert.ToString(cell.Value))));
+            string[] cells = new string[row.Cells.Count];
+            for (int column = 0; column < cells.Length; column++)
+            {
+                cells[column] = Convert.ToString(row.Cells[column].Value);
+            }
+            historyList.Add(string.Join(" ", cells));
         }
         PrintHistoryList();
     }
@@ -419,8 +535,11 @@ public sealed partial class MainForm : Form
         }
         ImportLines.Clear();
         ImportLines.AddRange(File.ReadAllLines(OpenDialog.FileName, System.Text.Encoding.GetEncoding(StringDecoder.DecodeString(-925182640))));
+        OleDbCommand command = new OleDbCommand();
+        command.Connection = Connection;
+        command.CommandText = query;
         DataTable persons = new DataTable();
-        new OleDbDataAdapter(new OleDbCommand { CommandText = query, Connection = Connection }).Fill(persons);
+        new OleDbDataAdapter(command).Fill(persons);
         loadedFiles.Clear();
         loadedFiles.Add("Nazwisko;Imię;PESEL;Adres");
         foreach (DataRow person in persons.Rows)
@@ -436,9 +555,16 @@ public sealed partial class MainForm : Form
     private void ExportSelectedRecord()
     {
         DataTable table = ((DataTable)SummaryGrid2.DataSource).Clone();
-        foreach (DataGridViewRow row in SummaryGrid2.SelectedRows.Count > 0 ? SummaryGrid2.SelectedRows.Cast<DataGridViewRow>() : new[] { SummaryGrid2.CurrentRow })
+        if (SummaryGrid2.SelectedRows.Count > 0)
         {
-            table.ImportRow(((DataRowView)row.DataBoundItem).Row);
+            foreach (DataGridViewRow row in SummaryGrid2.SelectedRows)
+            {
+                table.ImportRow(((DataRowView)row.DataBoundItem).Row);
+            }
+        }
+        else
+        {
+            table.ImportRow(((DataRowView)SummaryGrid2.CurrentRow.DataBoundItem).Row);
         }
         SaveFileDialog dialog = new SaveFileDialog { Title = StringDecoder.DecodeString(-925182528), DefaultExt = StringDecoder.DecodeString(-925131091), Filter = StringDecoder.DecodeString(-925131101) };
         if (dialog.ShowDialog() == DialogResult.OK)

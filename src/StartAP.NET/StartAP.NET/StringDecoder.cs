@@ -1,5 +1,5 @@
-// StringDecoder: the string table of the obfuscated build. The table itself was lost; each value was
-// worked out from every line that uses its id (see shared/string-uses.txt), one value an id.
+// StringDecoder: the program's string table, one text an id: the texts, tags, headers, file names and
+// queries that the program reads through DecodeString.
 using System.Collections.Generic;
 
 public static class StringDecoder

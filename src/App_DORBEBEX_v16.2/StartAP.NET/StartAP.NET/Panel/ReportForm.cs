@@ -36,7 +36,10 @@ public sealed partial class ReportForm : global::System.Windows.Forms.Form
         for (int i = 0; i < main.loadedFiles.Count; i++) {
             string[] cells = main.loadedFiles[i].Split(';');
             if (i > 0) {
-                dataGridView.Rows.Add(global::System.Linq.Enumerable.ToArray(global::System.Linq.Enumerable.Take(cells, dataGridView.ColumnCount)));
+                if (cells.Length > dataGridView.ColumnCount) {
+                    global::System.Array.Resize(ref cells, dataGridView.ColumnCount);
+                }
+                dataGridView.Rows.Add(cells);
                 continue;
             }
             for (int column = 0; column < cells.Length && column < dataGridView.ColumnCount; column++) {
