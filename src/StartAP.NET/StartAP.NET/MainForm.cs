@@ -235,9 +235,8 @@ public sealed partial class MainForm : Form
     }
 
     // the trial shows the first five rows of a view; from the sixth on its texts and amounts are hidden,
-    // as BuildDocumentFromTemplates and ApplyPairHighlighting hide them
-    // The rows to hide are taken first and each is masked whole: on a sorted bound grid a masked cell re-sorts
-    // the view, so the row under an index changes while it is written.
+    // as BuildDocumentFromTemplates and ApplyPairHighlighting hide them. The rows to hide are taken first and
+    // each is masked whole: on a sorted bound grid a masked cell re-sorts the view under the row indexes.
     private static void MaskTrialRows(DataGridView grid)
     {
         List<DataGridViewRow> rows = new List<DataGridViewRow>();
@@ -466,6 +465,17 @@ public sealed partial class MainForm : Form
         }
     }
 
+    // the first cells of a row, one line for the print
+    private static string JoinCells(DataGridViewRow row, int count)
+    {
+        string[] cells = new string[count];
+        for (int column = 0; column < count; column++)
+        {
+            cells[column] = Convert.ToString(row.Cells[column].Value);
+        }
+        return string.Join(" ", cells);
+    }
+
     // the payroll list of a period, printed with the print settings of the Wydruki tab
     private void aik(string period, string year, string month)
     {
@@ -478,12 +488,7 @@ public sealed partial class MainForm : Form
         historyList.Add("Lista płac " + period + " za " + month + "." + year);
         foreach (DataGridViewRow row in ReportGrid.Rows)
         {
-            string[] cells = new string[Math.Min(17, row.Cells.Count)];
-            for (int column = 0; column < cells.Length; column++)
-            {
-                cells[column] = Convert.ToString(row.Cells[column].Value);
-            }
-            historyList.Add(string.Join(" ", cells));
+            historyList.Add(JoinCells(row, Math.Min(17, row.Cells.Count)));
         }
         PrintHistoryList();
     }
@@ -513,12 +518,7 @@ public sealed partial class MainForm : Form
         historyList.Clear();
         foreach (DataGridViewRow row in HistoryGrid.Rows)
         {
-            string[] cells = new string[row.Cells.Count];
-            for (int column = 0; column < cells.Length; column++)
-            {
-                cells[column] = Convert.ToString(row.Cells[column].Value);
-            }
-            historyList.Add(string.Join(" ", cells));
+            historyList.Add(JoinCells(row, row.Cells.Count));
         }
         PrintHistoryList();
     }
