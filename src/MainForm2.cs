@@ -377,6 +377,7 @@ public sealed class MainForm2 : Form
       string line;
       while ((line = sr.ReadLine()) != null)
         AllLines.Add(line);
+      sr.Close();
     }
   }
   // --------------------------------------------
@@ -782,6 +783,10 @@ public sealed class MainForm2 : Form
         {
           info[4] = AlignAmount(workS);
         }
+        else
+        {
+          info[4] = workS;
+        }
         info[5] = AlignAmount(TextBetween(s, StringDecoder.DecodeString(-925310712), StringDecoder.DecodeString(-925310657), 4, 4));
         info[6] = AlignAmount(TextBetween(s, StringDecoder.DecodeString(-925310669), StringDecoder.DecodeString(-925310682), 4, 4));
         info[7] = AlignAmount(TextBetween(s, StringDecoder.DecodeString(-925310630), StringDecoder.DecodeString(-925310639), 4, 4));
@@ -1061,6 +1066,7 @@ public sealed class MainForm2 : Form
     if (gridRecords.Rows.Count < 1)
     {
       MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925131023));
+      d.Dispose();
       return;
     }
 
@@ -1069,7 +1075,7 @@ public sealed class MainForm2 : Form
     {
       for (int j = 0; j < gridRecords.Rows[i].Cells.Count; j++)
       {
-        if (!string.IsNullOrEmpty(gridRecords[j, i].Value.ToString()))
+        if (!string.IsNullOrEmpty(Convert.ToString(gridRecords[j, i].Value)))
         {
           if (j > 0)
             s += StringDecoder.DecodeString(-925106312) + (gridRecords[j, i].Value.ToString());
@@ -1086,6 +1092,7 @@ public sealed class MainForm2 : Form
       MessageBox.Show(StringDecoder.DecodeString(-925182593), StringDecoder.DecodeString(-925182812));
     }
     else MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925182728));
+    d.Dispose();
   }
 
   //   ----   EVENT   ---------
@@ -1175,6 +1182,7 @@ public sealed class MainForm2 : Form
     if (gridReports.Rows.Count < 1)
     {
       MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925131023));
+      d.Dispose();
       return;
     }
     //Заповняемо рядки
@@ -1182,7 +1190,7 @@ public sealed class MainForm2 : Form
     {
       for (int j = 0; j < gridReports.Rows[i].Cells.Count; j++)
       {
-        if (!string.IsNullOrEmpty(gridReports[j, i].Value.ToString()))
+        if (!string.IsNullOrEmpty(Convert.ToString(gridReports[j, i].Value)))
         {
           if (j > 0)
             s += StringDecoder.DecodeString(-925106312) + (gridReports[j, i].Value.ToString());
@@ -1199,6 +1207,7 @@ public sealed class MainForm2 : Form
       MessageBox.Show(StringDecoder.DecodeString(-925182593), StringDecoder.DecodeString(-925182812));
     }
     else MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925182728));
+    d.Dispose();
   }
 
   //Записати результат переліку   ----   EVENT   ---------
@@ -1224,6 +1233,7 @@ public sealed class MainForm2 : Form
     if (gridListings.Rows.Count < 1)
     {
       MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925131023));
+      saveFileDialog1.Dispose();
       return;
     }
     //Заповняемо рядки
@@ -1232,7 +1242,7 @@ public sealed class MainForm2 : Form
     {
       for (int j = 0; j < gridListings.Rows[i].Cells.Count; j++)
       {
-        if (!string.IsNullOrEmpty(gridListings[j, i].Value.ToString()))
+        if (!string.IsNullOrEmpty(Convert.ToString(gridListings[j, i].Value)))
         {
           if (j > 0)
             s += StringDecoder.DecodeString(-925106312) + (gridListings[j, i].Value.ToString());
@@ -1249,6 +1259,7 @@ public sealed class MainForm2 : Form
       MessageBox.Show(StringDecoder.DecodeString(-925182593), StringDecoder.DecodeString(-925182812));
     }
     else MessageBox.Show(StringDecoder.DecodeString(-925182773), StringDecoder.DecodeString(-925182728));
+    saveFileDialog1.Dispose();
   }
 
   //Вибір партії сторінок  -------------------   EVENT  --------------

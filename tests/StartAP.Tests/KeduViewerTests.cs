@@ -114,6 +114,16 @@ public class KeduViewerTests : IDisposable
         Assert.StartsWith("Dokument ZUSRZA: 2024-01-01", lines[0]);
         Assert.Contains(lines, l => l.StartsWith("KOWALSKI;JAN;"));
         Assert.Contains(lines, l => l.StartsWith("NOWAK;ANNA;"));
+
+        // a person of the listing without the days (<p5>) leaves the cell empty, and the grid is saved
+        string kedu = Path.Combine(Path.GetTempPath(), "kedu-" + Guid.NewGuid() + ".xml");
+        File.WriteAllText(kedu, File.ReadAllText(Ui.Data("kedu-line.xml")).Replace("<p4>401.25</p4><p5>31</p5>", "<p4>401.25</p4>"));
+        Ui.Click(viewer, "BtnOpen_Click", kedu);
+        Choose("lstListings", "2024-01-01", "LstListings_Click");
+        Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(viewer, "BtnSaveListings_Click", file));
+        Assert.Contains(File.ReadAllLines(file), l => l.StartsWith("KOWALSKI;JAN;"));
+        File.Delete(file);
+        File.Delete(kedu);
     }
 
     [Fact]
