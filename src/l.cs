@@ -126,7 +126,7 @@ public sealed partial class MainForm : Form
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
-		this.SummaryGrid2.DataSource = null;
+		this.resultGrid.DataSource = null;
 		command.Connection = null;
 		this.resultGrid.Columns.Clear();
 		command.CommandText = query;
@@ -228,10 +228,11 @@ public sealed partial class MainForm : Form
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
-		this.SummaryGrid2.DataSource = null;
+		this.OverviewGrid.DataSource = null;
 		command.Connection = null;
 		this.OverviewGrid.Columns.Clear();
 		command.CommandText = query;
+		this.BindQueryValues(command);
 		command.Connection = this.Connection;
 		table = new DataTable();
 		table.TableName = StringDecoder.DecodeString(-925128056);
@@ -283,7 +284,7 @@ public sealed partial class MainForm : Form
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
-		this.SummaryGrid2.DataSource = null;
+		this.DetailGrid.DataSource = null;
 		command.Connection = null;
 		this.DetailGrid.Columns.Clear();
 		command.CommandText = query;
@@ -331,7 +332,7 @@ public sealed partial class MainForm : Form
 	public void LoadLookupGrid()
 	{
 		OleDbCommand command = new OleDbCommand();
-		this.SummaryGrid2.DataSource = null;
+		this.LookupGrid.DataSource = null;
 		command.Connection = null;
 		DataTable table = null;
 		command.Connection = this.Connection;
@@ -557,7 +558,7 @@ public sealed partial class MainForm : Form
 		catch (Exception ex)
 		{
 			string message = StringDecoder.DecodeString(-925128983) + ex.Message;
-			MessageBox.Show(StringDecoder.DecodeString(-925132371), message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(message, StringDecoder.DecodeString(-925132371), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 		finally
 		{

@@ -2,6 +2,7 @@
 // Only the members that StartAP calls, handing the work on to SQLite (Mono.Data.Sqlite):
 // an Access connection's "Data Source" is the database file; a SQL Server connection's "Data Source"
 // is a folder that stands for the server, and its database is the file "<Initial Catalog>.db" in it.
+using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -66,11 +67,22 @@ namespace System.Data.OleDb
 
     public sealed class OleDbTransaction { }
 
+    // the values of a command's "?" markers, in their order, as OLE DB takes them
+    public sealed class OleDbParameterCollection
+    {
+        internal readonly List<object> Values = new List<object>();
+
+        public void AddWithValue(string parameterName, object value) { Values.Add(value); }
+    }
+
     public sealed class OleDbCommand : IDisposable
     {
+        private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
+
         public OleDbConnection Connection { get; set; }
         public string CommandText { get; set; }
         public int CommandTimeout { get; set; }
+        public OleDbParameterCollection Parameters { get { return parameters; } }
 
         internal SqliteCommand ToSqlite()
         {
@@ -78,7 +90,14 @@ namespace System.Data.OleDb
             {
                 throw new InvalidOperationException("Połączenie z bazą danych nie jest otwarte.");
             }
-            return new SqliteCommand(CommandText, Connection.Sqlite);
+            SqliteCommand command = new SqliteCommand(CommandText, Connection.Sqlite);
+            foreach (object value in parameters.Values)
+            {
+                SqliteParameter parameter = new SqliteParameter();
+                parameter.Value = value;
+                command.Parameters.Add(parameter);
+            }
+            return command;
         }
 
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)

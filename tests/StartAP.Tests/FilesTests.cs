@@ -109,6 +109,8 @@ public class FilesTests : IDisposable
     {
         Ui.Get<TextBox>(main, "NoteTextBox").Text = Ui.Data("lista.txt");
         Ui.Click(main, "PrintDocumentFromFile", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
+        // printed again after the cancel: the file's lines once
+        Ui.Click(main, "PrintDocumentFromFile", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(7, History.Count);
         Assert.Equal(2, Printing.Pages(Ui.Get<PrintDocument>(main, "xc")));
         Ui.Click(main, "ChooseInputFile", Ui.Data("logo.png"));

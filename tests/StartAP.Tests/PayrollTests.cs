@@ -1,5 +1,6 @@
 using System;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -29,6 +30,12 @@ public class PayrollTests : IDisposable
         main.Dispose();
     }
 
+    // the example database that the program opened (the first field of its settings line)
+    private static string Database
+    {
+        get { return File.ReadAllText(Db.Home + "/baza.txt").Split(';')[0]; }
+    }
+
     private string[] Row(int row, params int[] columns)
     {
         return columns.Select(column => Convert.ToString(grid[column, row].Value)).ToArray();
@@ -51,6 +58,20 @@ public class PayrollTests : IDisposable
         Ui.Get<NumericUpDown>(main, "wi").Value = 2013;
         Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
         Assert.Equal(new[] { "KOWALSKI", "4200,00", "326,00" }, Row(0, 0, 3, 5));
+    }
+
+    // the filters are the query's parameters: a name with an apostrophe is found like any other
+    [Fact]
+    public void PersonAndDepartmentWithAnApostrophe()
+    {
+        Db.Execute(Database, "UPDATE wyplaty SET nazwisko = 'D''ARC', dzial = 'D''ARC' WHERE nazwisko = 'NOWAK'; UPDATE skladniki SET nazwisko = 'D''ARC' WHERE nazwisko = 'NOWAK'");
+        Ui.Get<CheckBox>(main, "adt").Checked = true;
+        Ui.Get<TextBox>(main, "adu").Text = "D'ARC";
+        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Equal(new[] { "D'ARC", "3371,25" }, Row(0, 0, 6));
+        Ui.Get<TextBox>(main, "ahl").Text = "D'ARC";
+        Assert.Empty(Ui.Click(main, "BuildPreviewDocument"));
+        Assert.Equal(new[] { "D'ARC" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
     }
 
     [Fact]

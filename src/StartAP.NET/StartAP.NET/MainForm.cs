@@ -73,19 +73,20 @@ public sealed partial class MainForm : Form
     public string fp, fq, fr, fs, ft, fu, fv;
 
     // the payroll of a period: the payouts (for Access's report {ZRODLO} and the department filters), their
-    // components, the detailed list and the persons' transfer data; the placeholders are StringDecoder's
-    private string insuranceCodeField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM wyplaty WHERE okres = '{OKRES_LISTY}' AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K1}){WYPLACONE} AND wyplaty.okres = wyplaty.okres AND wyplaty.dzial = wyplaty.dzial#FILTR# ORDER BY onip, fundzus, kwota";
-    private string bankAccountField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM {ZRODLO} WHERE okres = '{OKRES_LISTY}' AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K1}){WYPLACONE}{DZ1}{DZIAL_2}#FILTR# ORDER BY onip, fundzus, kwota";
-    private string cityField = "SELECT kodwyj, nrkons, nip, fundzus, rodzwyj, KODROZLP, kodrozsp FROM skladniki WHERE okres = '{OKRES_LISTY}' AND rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K3})#FILTR# ORDER BY nrkons, fundzus, nip";
-    private string emailField = "SELECT nazwisko, imie, onip, okres, kwota, wynagrodzenie, przychod, evroz, evrzsp, evrzem FROM wyplaty WHERE okres = '{OKRES_LISTY}' AND rok = {ROK_PIT} AND nazwisko LIKE '{OSOBA}%' AND (korekta = 0{K2}) ORDER BY nazwisko, imie";
-    private string HeaderQuery = "SELECT ONIP, TYPCZAS, NAZWISKO, IMIE, NAZWA, NRKONS, NIP, REGON FROM naglowki WHERE okres = '{OKRES_LISTY}'";
-    private string DetailQuery = "SELECT ONIP, NRKONS FROM naglowki WHERE okres = '{OKRES_LISTY}'";
+    // components, the detailed list and the persons' transfer data; the placeholders are StringDecoder's, and
+    // those of the period and the person become the markers of their parameters (QueryValue)
+    private string insuranceCodeField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM wyplaty WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE} AND wyplaty.okres = wyplaty.okres AND wyplaty.dzial = wyplaty.dzial#FILTR# ORDER BY onip, fundzus, kwota";
+    private string bankAccountField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM {ZRODLO} WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE}{DZ1}{DZIAL_2}#FILTR# ORDER BY onip, fundzus, kwota";
+    private string cityField = "SELECT kodwyj, nrkons, nip, fundzus, rodzwyj, KODROZLP, kodrozsp FROM skladniki WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K3})#FILTR# ORDER BY nrkons, fundzus, nip";
+    private string emailField = "SELECT nazwisko, imie, onip, okres, kwota, wynagrodzenie, przychod, evroz, evrzsp, evrzem FROM wyplaty WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K2}) ORDER BY nazwisko, imie";
+    private string HeaderQuery = "SELECT ONIP, TYPCZAS, NAZWISKO, IMIE, NAZWA, NRKONS, NIP, REGON FROM naglowki WHERE okres = {OKRES_LISTY}";
+    private string DetailQuery = "SELECT ONIP, NRKONS FROM naglowki WHERE okres = {OKRES_LISTY}";
     // the transfers of a month (#ROK#, #M#), the persons of a period (#FILTR#), the accounts (by {KONTO})
     private string taxOfficeField = "SELECT id, okres, okres_zobowiazania, nip, kwota, nazwa_platnika, liczba_osob, podstawa, termin_platnosci, odbiorca, adres_odbiorcy, symbol_formularza, id_platnika, cyfry_kontrolne, rachunek_podatkowy, rachunek, rodzaj_rachunku, opis, data_zaplaty FROM przelewy WHERE okres = '#ROK#-#M#' ORDER BY id_platnika, okres, symbol_formularza";
-    private string secondaryText = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR#%' ORDER BY nazwisko, imie";
+    private string secondaryText = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR# ORDER BY nazwisko, imie";
     private string nameField = "SELECT nr, konto, nazwa, data_ksiegowania, termin, wn, ma, zaplacono FROM ksiegowania WHERE konto ={KONTO}";
     // the versions of a period ({OKRES}) filled in up to a day ({DZIEN}), a person's versions next to each other
-    private string CancelText = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = '{OKRES}' AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
+    private string CancelText = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = {OKRES} AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
     // the benefits and breaks that LoadTotalsGrid2 counts and sums by kind
     private string NoteText = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, kod_swiadczenia, data_od, data_do, liczba_dni, kwota_swiadczenia FROM rsa";
     // the persons whose addresses ImportAddresses looks up
@@ -117,6 +118,43 @@ public sealed partial class MainForm : Form
     private void CreateDatabaseClick(object sender, EventArgs e)
     {
         CreateSqlDatabase();
+    }
+
+    // what the user types reaches the queries as parameters, never as SQL: the query holds the marker of each
+    // value (":okres", ":osoba", ":dzial", ":nip"), and BindQueryValues makes each marker, in the order of the
+    // text, a "?" of the command with its value
+    private Dictionary<string, string> QueryValues = new Dictionary<string, string>();
+
+    private string QueryValue(string marker, string value)
+    {
+        QueryValues[marker] = value;
+        return marker;
+    }
+
+    private void BindQueryValues(OleDbCommand command)
+    {
+        string text = command.CommandText;
+        string marker = string.Empty;
+        while (marker != null)
+        {
+            marker = null;
+            int first = -1;
+            foreach (KeyValuePair<string, string> value in QueryValues)
+            {
+                int index = text.IndexOf(value.Key, StringComparison.Ordinal);
+                if (index > -1 && (first == -1 || index < first))
+                {
+                    first = index;
+                    marker = value.Key;
+                }
+            }
+            if (marker != null)
+            {
+                text = text.Substring(0, first) + "?" + text.Substring(first + marker.Length);
+                command.Parameters.AddWithValue(marker, QueryValues[marker]);
+            }
+        }
+        command.CommandText = text;
     }
 
     // the passwords of the users table are kept in Base64
@@ -433,6 +471,7 @@ public sealed partial class MainForm : Form
         OleDbCommand command = new OleDbCommand();
         command.Connection = Connection;
         command.CommandText = thirdQuery;
+        BindQueryValues(command);
         DataTable table = new DataTable();
         new OleDbDataAdapter(command).Fill(table);
         loadedFiles.Clear();

@@ -22,19 +22,19 @@ public sealed partial class MainForm : Form
 		string[] headerLetters = new string[grid.ColumnCount];
 		int index = 0;
 		int col = 0;
-		for (col = 0; col < grid.ColumnCount - 1; col++)
+		for (col = 0; col < grid.ColumnCount; col++)
 		{
 			columnNames[col] = grid.Columns[col].Name.ToString();
-			index = col + 65;
-			columnLetters[col] = Convert.ToString((char)index);
+			index = col % 26 + 65;
+			columnLetters[col] = (col < 26 ? string.Empty : Convert.ToString((char)(col / 26 + 64))) + Convert.ToString((char)index);
 		}
 		col = 0;
 		index = 0;
 		foreach (DataGridViewColumn column in grid.Columns)
 		{
 			headerTexts[col] = column.HeaderText.ToString();
-			index = col + 65;
-			headerLetters[col] = Convert.ToString((char)index);
+			index = col % 26 + 65;
+			headerLetters[col] = (col < 26 ? string.Empty : Convert.ToString((char)(col / 26 + 64))) + Convert.ToString((char)index);
 			col++;
 		}
 		try
@@ -48,7 +48,7 @@ public sealed partial class MainForm : Form
 			if (includeHeaders)
 			{
 				col = 0;
-				while (col < grid.ColumnCount - 1)
+				while (col < grid.ColumnCount)
 				{
 					object[] cellArgs = new object[2]
 					{
@@ -63,7 +63,7 @@ public sealed partial class MainForm : Form
 			}
 			for (index = 0; index < grid.RowCount; index++)
 			{
-				for (col = 0; col < grid.ColumnCount - 1; col++)
+				for (col = 0; col < grid.ColumnCount; col++)
 				{
 					args = new object[2]
 					{
@@ -160,7 +160,7 @@ public sealed partial class MainForm : Form
 	{
 		OleDbCommand oleDbCommand = new OleDbCommand();
 		DataTable dataTable = null;
-		SummaryGrid2.DataSource = null;
+		MainGrid.DataSource = null;
 		oleDbCommand.Connection = null;
 		MainGrid.Columns.Clear();
 		oleDbCommand.CommandText = query;
@@ -310,9 +310,9 @@ public sealed partial class MainForm : Form
 		DataGridViewColumn dataGridViewColumn = SummaryGrid2.Columns[17];
 		dataGridViewColumn.Width = 40;
 		SummaryGrid2.Columns[17].HeaderText = StringDecoder.DecodeString(-925134423);
-		dataGridViewColumn.Width = 40;
+		SummaryGrid2.Columns[18].Width = 40;
 		SummaryGrid2.Columns[18].HeaderText = StringDecoder.DecodeString(-925134658);
-		dataGridViewColumn.Width = 60;
+		SummaryGrid2.Columns[19].Width = 60;
 		SummaryGrid2.Columns[19].HeaderText = StringDecoder.DecodeString(-925134674);
 		for (int i = 0; i < SummaryGrid2.RowCount; i++)
 		{
@@ -429,7 +429,7 @@ public sealed partial class MainForm : Form
 		HistoryGrid.Columns[1].Width = 30;
 		DataGridViewColumn dataGridViewColumn = HistoryGrid.Columns[1];
 		HistoryGrid.Columns[1].HeaderText = StringDecoder.DecodeString(-925134175);
-		dataGridViewColumn.Width = 30;
+		HistoryGrid.Columns[2].Width = 30;
 		HistoryGrid.Columns[2].HeaderText = StringDecoder.DecodeString(-925134123);
 		dataGridViewColumn.Width = 30;
 		HistoryGrid.Columns[3].HeaderText = StringDecoder.DecodeString(-925110698);
@@ -609,7 +609,7 @@ public sealed partial class MainForm : Form
 	{
 		OleDbCommand oleDbCommand = new OleDbCommand();
 		DataTable dataTable = null;
-		SummaryGrid2.DataSource = null;
+		DetailGrid.DataSource = null;
 		oleDbCommand.Connection = null;
 		DetailGrid.Columns.Clear();
 		oleDbCommand.CommandText = query;

@@ -40,6 +40,7 @@ public sealed class NotesForm : global::System.Windows.Forms.Form
         }
         catch (global::System.Exception ex) {
             global::System.Windows.Forms.MessageBox.Show(StringDecoder.DecodeString(-925183060) + ex.Message);
+            return;
         }
         global::System.IO.StreamWriter writer = global::System.IO.File.CreateText(folder + StringDecoder.DecodeString(-925183213));
         writer.WriteLine(firstTextBox.Text);

@@ -14,7 +14,7 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			string period = mq.Text;
+			string period = this.QueryValue(":okres", mq.Text);
 			string mainQuery = insuranceCodeField;
 			string secondQuery = cityField;
 			string thirdQuery = emailField;
@@ -31,7 +31,7 @@ public sealed partial class MainForm : Form
 			}
 			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
-			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150541), (this.adt.Checked ? this.adu.Text.Trim() : string.Empty));
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.adt.Checked ? this.adu.Text.Trim() : string.Empty) + "%"));
 			if (this.zw.Checked)
 			{
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
@@ -46,7 +46,7 @@ public sealed partial class MainForm : Form
 			}
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), (this.adt.Checked ? this.adu.Text.Trim() : string.Empty));
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.adt.Checked ? this.adu.Text.Trim() : string.Empty) + "%"));
 			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			if (this.abb.Checked)
@@ -241,8 +241,9 @@ public sealed partial class MainForm : Form
 			fileStream.Close();
 			this.GeneratePdfReport();
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(StringDecoder.DecodeString(-925182773) + ex.Message);
 		}
 	}
 
@@ -275,7 +276,7 @@ public sealed partial class MainForm : Form
 		string text4 = text + text2 + text3;
 		string text5 = this.CancelText;
 		text5 = text5.Replace(StringDecoder.DecodeString(-925145627), text4);
-		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.mq.Text);
+		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.mq.Text));
 		text5 = text5.Replace('@', '\n');
 		try
 		{
@@ -302,7 +303,7 @@ public sealed partial class MainForm : Form
 			}
 			else
 			{
-				for (int k = 0; k < this.OverviewGrid.Rows.Count; k += 2)
+				for (int k = 0; k < this.OverviewGrid.Rows.Count - 1; k += 2)
 				{
 					for (int l = 7; l < this.OverviewGrid.Columns.Count; l++)
 					{
@@ -316,8 +317,9 @@ public sealed partial class MainForm : Form
 				}
 			}
 		}
-		catch
+		catch (Exception ex)
 		{
+			MessageBox.Show(StringDecoder.DecodeString(-925137127) + ex.Message);
 		}
 	}
 
@@ -527,7 +529,7 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			string period = this.mq.Text;
+			string period = this.QueryValue(":okres", this.mq.Text);
 			string text;
 			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
 			{
@@ -542,7 +544,7 @@ public sealed partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			if (DisplayMode != 0)
 			{
-				string filter = StringDecoder.DecodeString(-925150384) + this.wy.Text.Trim() + StringDecoder.DecodeString(-925150353);
+				string filter = StringDecoder.DecodeString(-925150384) + this.QueryValue(":nip", this.wy.Text.Trim() + StringDecoder.DecodeString(-925150353));
 				text = text.Replace(StringDecoder.DecodeString(-925106632), filter);
 				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
 				thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
@@ -555,7 +557,7 @@ public sealed partial class MainForm : Form
 			}
 			text = text.Replace(StringDecoder.DecodeString(-925106676), period);
 			text = text.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			text = text.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			text = text.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
 			if (this.zw.Checked)
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
@@ -571,10 +573,10 @@ public sealed partial class MainForm : Form
 			}
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
 			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150541), (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty));
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
 			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			if (this.abb.Checked)
@@ -631,9 +633,9 @@ public sealed partial class MainForm : Form
 			text = text.Replace(StringDecoder.DecodeString(-925145219), StringDecoder.DecodeString(-925145237));
 			if (this.ahl.Text.Length > 2)
 			{
-				string text2 = StringDecoder.DecodeString(-925145466) + this.ahl.Text + StringDecoder.DecodeString(-925125368);
+				string text2 = StringDecoder.DecodeString(-925145466) + this.QueryValue(":dzial", this.ahl.Text);
 				text = text.Replace(StringDecoder.DecodeString(-925145387), text2);
-				text2 = StringDecoder.DecodeString(-925145399) + this.ahl.Text + StringDecoder.DecodeString(-925125368);
+				text2 = StringDecoder.DecodeString(-925145399) + this.QueryValue(":dzial", this.ahl.Text);
 				text = text.Replace(StringDecoder.DecodeString(-925145580), text2);
 			}
 			else
@@ -661,6 +663,7 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
+			this.historyList.Clear();
 			FileStream fileStream = new FileStream(this.NoteTextBox.Text.ToString(), FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
@@ -697,6 +700,7 @@ public sealed partial class MainForm : Form
 	private void RenderPrintPage(object sender, PrintPageEventArgs e)
 	{
 		float num = 10f;
+		Font font = new Font(this.defaultFontName, (float)DefaultPadding, FontStyle.Regular);
 		while (this.historyList.Count > 0)
 		{
 			string text = this.historyList[0];
@@ -705,9 +709,10 @@ public sealed partial class MainForm : Form
 			{
 				break;
 			}
-			e.Graphics.DrawString(text, new Font(this.defaultFontName, (float)DefaultPadding, FontStyle.Regular), Brushes.Black, (float)this.DefaultLimit, num);
+			e.Graphics.DrawString(text, font, Brushes.Black, (float)this.DefaultLimit, num);
 			num += (float)this.DefaultSpacing;
 		}
+		font.Dispose();
 		e.HasMorePages = (this.historyList.Count > 0);
 	}
 
@@ -881,7 +886,7 @@ public sealed partial class MainForm : Form
 		try
 		{
 			string text = this.secondaryText;
-			string str = StringDecoder.DecodeString(-925147126) + period;
+			string str = StringDecoder.DecodeString(-925147126) + this.QueryValue(":okres", period + "%");
 			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
 			this.FillReportGrid(text);
 		}
