@@ -101,6 +101,9 @@ public class FilesTests : IDisposable
         string first = File.ReadAllText(output + "/wynagr.pdf", Encoding.GetEncoding(1252));
         Assert.Contains("/Image", first);
         Assert.Contains("AP-P", first);
+        // the lines from the attachment's mark on (ZAL:) leave the attachment's font for the list's Courier
+        Assert.DoesNotContain("/Courier", first);
+        Assert.Contains("/Courier", File.ReadAllText(output + "/wynagr_4.pdf", Encoding.GetEncoding(1252)));
         Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "ReloadFile"));
     }
 

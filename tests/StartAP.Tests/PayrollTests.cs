@@ -74,6 +74,17 @@ public class PayrollTests : IDisposable
         Assert.Equal(new[] { "D'ARC" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
     }
 
+    // a component of kind P is the list's "Dodatki P"; a component without a kind is no bonus and stops nothing
+    [Fact]
+    public void ComponentsOfKindPAndWithoutAKind()
+    {
+        Db.Execute(Database, "INSERT INTO skladniki VALUES ('2024-01', 2024, 'KOWALSKI', '1234563218', 11500.00, '012401', 'P', '10001', 250.00, '02-Składnik', 0, '5272648930');"
+            + "INSERT INTO skladniki VALUES ('2024-01', 2024, 'NOWAK', '9876543210', 2547.61, '012401', '', '01000', 50.00, '02-Składnik', 0, '5272648930')");
+        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Equal(new[] { "KOWALSKI", "250,00", "500,00" }, Row(0, 0, 14, 15));
+        Assert.Equal(new[] { "NOWAK", "37,00", "120,50" }, Row(1, 0, 8, 15));
+    }
+
     [Fact]
     public void ReportOfADepartmentOrItsPayoutsInTheReportWindow()
     {

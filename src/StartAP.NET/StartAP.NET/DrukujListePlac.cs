@@ -96,9 +96,9 @@ public sealed partial class MainForm : Form
         int lineIndex = -1;
         bool bold = false;
 
-        if (File.Exists("c:\\windows\\fonts\\callibri.ttf"))
+        if (File.Exists("c:\\windows\\fonts\\calibri.ttf"))
         {
-            iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\callibri.ttf");
+            iTextSharp.text.FontFactory.Register("c:\\windows\\fonts\\calibri.ttf");
         }
         iTextSharp.text.FontFactory.GetFont("Calibri");
 
@@ -108,7 +108,7 @@ public sealed partial class MainForm : Form
             {
                 attachmentMode = false;
             }
-            if (!attachmentMode && line.IndexOf("ZAL:") > -1)
+            else if (!attachmentMode && line.IndexOf("ZAL:") > -1)
             {
                 attachmentMode = true;
             }
@@ -192,7 +192,6 @@ public sealed partial class MainForm : Form
             {
                 lineFont = iTextSharp.text.FontFactory.GetFont("Arial", 8f, iTextSharp.text.BaseColor.Black);
             }
-            MainForm.DefaultPadding = 8;
             iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.DefaultPadding, 0);
             if (attachmentMode)
             {
@@ -309,7 +308,7 @@ public sealed partial class MainForm : Form
                             if (!(table.Rows[i]["KODROZLP"].ToString() != settlementCode))
                             {
                                 value = table.Rows[i]["kodrozsp"].ToString();
-                                if (kind.Substring(0, 1) == "1")
+                                if (kind.StartsWith("1"))
                                 {
                                     double parsed = this.ParseDouble(value, 0.0);
                                     this.Subtotal += parsed;
@@ -345,7 +344,7 @@ public sealed partial class MainForm : Form
                             settlementCode = "00";
                         }
                         value = table.Rows[i]["kodrozsp"].ToString();
-                        if (kind.Substring(0, 1) == "1")
+                        if (kind.StartsWith("1") || kind == "P")
                         {
                             double amount = this.ParseDouble(value, 0.0);
                             if (kind == "P")
