@@ -1,5 +1,5 @@
 // Stand-in for the OutlookBar control of OutlookStyleControls, a third-party control that no package
-// registry serves. It holds only the members that MainForm2 calls, under the names it calls them:
+// registry serves. It holds only the members that MainForm2 uses:
 // a stack of buttons, each with its image and text, drawn in the colours given, raising ButtonClick
 // with the button that was clicked.
 using System.Collections.Generic;
@@ -15,11 +15,6 @@ namespace OutlookStyleControls
         public Image Image;
         public object Tag;
         public string Text = string.Empty;
-
-        public void axo(bool enabled) { Enabled = enabled; }
-        public void axo(Image image) { Image = image; }
-        public void axo(object tag) { Tag = tag; }
-        public void axo(string text) { Text = text; }
     }
 
     public class BarButtonCollection
@@ -32,15 +27,14 @@ namespace OutlookStyleControls
         public int Count { get { return buttons.Count; } }
         public BarButton this[int index] { get { return buttons[index]; } }
 
-        // adds a button
-        public void bbz(BarButton button)
+        public void Add(BarButton button)
         {
             buttons.Add(button);
             owner.Invalidate();
         }
 
         // the place of a button, -1 when it is not in the bar
-        public int bbz(object button) { return buttons.IndexOf(button as BarButton); }
+        public int IndexOf(BarButton button) { return buttons.IndexOf(button); }
     }
 
     public class OutlookBar : UserControl
@@ -69,17 +63,16 @@ namespace OutlookStyleControls
             DoubleBuffered = true;
         }
 
-        public BarButtonCollection ben() { return buttons; }
+        public BarButtonCollection Buttons { get { return buttons; } }
 
-        public void bbs(int height) { buttonHeight = height; Invalidate(); }
-        public void bbs(BarButton button) { selected = button; Invalidate(); }
-        public void bbs(ButtonClickEventHandler handler) { ButtonClick += handler; }
-        public void bbs(Color color) { normalTop = color; Invalidate(); }
-        public void bbt(Color color) { normalBottom = color; Invalidate(); }
-        public void bbu(Color color) { hoverTop = color; Invalidate(); }
-        public void bbv(Color color) { hoverBottom = color; Invalidate(); }
-        public void bbw(Color color) { selectedTop = color; Invalidate(); }
-        public void bbx(Color color) { selectedBottom = color; Invalidate(); }
+        public int ButtonHeight { set { buttonHeight = value; Invalidate(); } }
+        public BarButton SelectedButton { set { selected = value; Invalidate(); } }
+        public Color NormalTopColor { set { normalTop = value; Invalidate(); } }
+        public Color NormalBottomColor { set { normalBottom = value; Invalidate(); } }
+        public Color HoverTopColor { set { hoverTop = value; Invalidate(); } }
+        public Color HoverBottomColor { set { hoverBottom = value; Invalidate(); } }
+        public Color SelectedTopColor { set { selectedTop = value; Invalidate(); } }
+        public Color SelectedBottomColor { set { selectedBottom = value; Invalidate(); } }
 
         private int ButtonAt(Point point)
         {

@@ -486,7 +486,7 @@ public sealed class MainForm2 : Form
   //Вибір у головному меню   -------------EVENT----------
   private void OutlookBar_ButtonClick(object sender, OutlookBar.ButtonClickEventArgs e)
   {
-    switch (outlookBar.ben().bbz((object)e.SelectedButton))
+    switch (outlookBar.Buttons.IndexOf(e.SelectedButton))
     {
       case 2:
         Close();
@@ -2027,38 +2027,38 @@ public sealed class MainForm2 : Form
     splitMain.SplitterDistance = 173;
     splitMain.TabIndex = 0;
     outlookBar.BackColor = SystemColors.Highlight;
-    outlookBar.bbs(30);
-    barButton1.axo(true);
-    barButton1.axo((Image)resources.GetObject(StringDecoder.DecodeString(-925307280)));
-    barButton1.axo((object)null);
-    barButton1.axo(StringDecoder.DecodeString(-925139349));
-    barButton2.axo(true);
-    barButton2.axo((Image)resources.GetObject(StringDecoder.DecodeString(-925308537)));
-    barButton2.axo((object)null);
-    barButton2.axo(StringDecoder.DecodeString(-925303893));
-    barButton3.axo(true);
-    barButton3.axo((Image)resources.GetObject(StringDecoder.DecodeString(-925308454)));
-    barButton3.axo((object)null);
-    barButton3.axo(StringDecoder.DecodeString(-925180998));
-    outlookBar.ben().bbz(barButton1);
-    outlookBar.ben().bbz(barButton2);
-    outlookBar.ben().bbz(barButton3);
+    outlookBar.ButtonHeight = 30;
+    barButton1.Enabled = true;
+    barButton1.Image = (Image)resources.GetObject(StringDecoder.DecodeString(-925307280));
+    barButton1.Tag = null;
+    barButton1.Text = StringDecoder.DecodeString(-925139349);
+    barButton2.Enabled = true;
+    barButton2.Image = (Image)resources.GetObject(StringDecoder.DecodeString(-925308537));
+    barButton2.Tag = null;
+    barButton2.Text = StringDecoder.DecodeString(-925303893);
+    barButton3.Enabled = true;
+    barButton3.Image = (Image)resources.GetObject(StringDecoder.DecodeString(-925308454));
+    barButton3.Tag = null;
+    barButton3.Text = StringDecoder.DecodeString(-925180998);
+    outlookBar.Buttons.Add(barButton1);
+    outlookBar.Buttons.Add(barButton2);
+    outlookBar.Buttons.Add(barButton3);
     outlookBar.Cursor = Cursors.Hand;
     outlookBar.Dock = DockStyle.Bottom;
     outlookBar.Font = new Font(StringDecoder.DecodeString(-925181624), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 238);
-    outlookBar.bbu(Color.FromArgb(247, 192, 91));
-    outlookBar.bbv(Color.FromArgb(255, 255, 220));
-    outlookBar.bbs(Color.FromArgb(178, 193, 140));
-    outlookBar.bbt(Color.FromArgb(234, 240, 207));
-    outlookBar.bbw(Color.FromArgb(239, 150, 21));
-    outlookBar.bbx(Color.FromArgb(251, 230, 148));
+    outlookBar.HoverTopColor = Color.FromArgb(247, 192, 91);
+    outlookBar.HoverBottomColor = Color.FromArgb(255, 255, 220);
+    outlookBar.NormalTopColor = Color.FromArgb(178, 193, 140);
+    outlookBar.NormalBottomColor = Color.FromArgb(234, 240, 207);
+    outlookBar.SelectedTopColor = Color.FromArgb(239, 150, 21);
+    outlookBar.SelectedBottomColor = Color.FromArgb(251, 230, 148);
     outlookBar.Location = new Point(0, 360);
     outlookBar.Margin = new Padding(4);
     outlookBar.Name = StringDecoder.DecodeString(-925303841);
-    outlookBar.bbs((BarButton)null);
+    outlookBar.SelectedButton = null;
     outlookBar.Size = new Size(173, 104);
     outlookBar.TabIndex = 2;
-    outlookBar.bbs(OutlookBar_ButtonClick);
+    outlookBar.ButtonClick += OutlookBar_ButtonClick;
     outlookBar.Load += OutlookBar_Load;
     AutoScaleDimensions = new SizeF(6f, 13f);
     AutoScaleMode = AutoScaleMode.Font;
