@@ -18,7 +18,7 @@ public class FilesTests : IDisposable
     {
         Directory.CreateDirectory(folder);
         StartTests.Start(main);
-        Ui.Get<TextBox>(main, "mq").Text = "2024-01";
+        Ui.Get<TextBox>(main, "MainPeriodBox").Text = "2024-01";
     }
 
     public void Dispose()
@@ -70,7 +70,7 @@ public class FilesTests : IDisposable
     public void RowsAreShownUnderTheTitleAndPrinted()
     {
         Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "ShowRowsPreview"));
-        Ui.Get<TextBox>(main, "versionFilterBox").Text = "NOWAK";
+        Ui.Get<TextBox>(main, "ContributionsFilterBox").Text = "NOWAK";
         Ui.Click(main, "LoadContributionsClick");
         string[] shown = null;
         int pages = 0;
@@ -93,7 +93,7 @@ public class FilesTests : IDisposable
     public void ListFileBecomesPdfFilesSplitAtThePageBreak()
     {
         string output = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/APLikwidacja";
-        Ui.Get<TextBox>(main, "NoteTextBox").Text = Ui.Data("lista.txt");
+        Ui.Get<TextBox>(main, "ListFileBox").Text = Ui.Data("lista.txt");
         Ui.Get<CheckBox>(main, "IncludeLogoCheck").Checked = true;
         Ui.Get<TextBox>(main, "LogoPathBox").Text = Ui.Data("logo.png");
         Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "LoadLinesFromFile"));
@@ -110,12 +110,12 @@ public class FilesTests : IDisposable
     [Fact]
     public void ListFileIsPrintedPageByPage()
     {
-        Ui.Get<TextBox>(main, "NoteTextBox").Text = Ui.Data("lista.txt");
+        Ui.Get<TextBox>(main, "ListFileBox").Text = Ui.Data("lista.txt");
         Ui.Click(main, "PrintDocumentFromFile", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         // printed again after the cancel: the file's lines once
         Ui.Click(main, "PrintDocumentFromFile", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(7, History.Count);
-        Assert.Equal(2, Printing.Pages(Ui.Get<PrintDocument>(main, "xc")));
+        Assert.Equal(2, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
         Ui.Click(main, "ChooseInputFile", Ui.Data("logo.png"));
         Assert.Equal(Ui.Data("logo.png"), Ui.Get<TextBox>(main, "LogoPathBox").Text);
     }
@@ -128,7 +128,7 @@ public class FilesTests : IDisposable
         Ui.Click(main, "StartBatchProcessing", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(9, History.Count);
         Assert.StartsWith("2024-01 01 1 KOWALSKI JAN 85030512314", History[0]);
-        Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "xc")));
+        Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
     }
 
     [Fact]
@@ -157,6 +157,6 @@ public class FilesTests : IDisposable
     public void SourceFileIsChosenForTheListJobs()
     {
         Ui.Click(main, "ResetSizes", Ui.Data("lista.txt"));
-        Assert.Equal(Ui.Data("lista.txt"), Ui.Get<TextBox>(main, "NoteTextBox").Text);
+        Assert.Equal(Ui.Data("lista.txt"), Ui.Get<TextBox>(main, "ListFileBox").Text);
     }
 }

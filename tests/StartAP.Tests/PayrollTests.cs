@@ -21,7 +21,7 @@ public class PayrollTests : IDisposable
     {
         StartTests.Start(main);
         Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabPayroll");
-        Ui.Get<TextBox>(main, "mq").Text = "2024-01";
+        Ui.Get<TextBox>(main, "MainPeriodBox").Text = "2024-01";
         grid = Ui.Get<DataGridView>(main, "ReportGrid");
     }
 
@@ -53,9 +53,9 @@ public class PayrollTests : IDisposable
 
         // before 2014 (the Access family's expressions): 4200 - 575,82 - 300 = 3324,18; 12 % - 300 = 98,90,
         // under the health 325,50, so the tax is the health
-        Ui.Get<TextBox>(main, "mq").Text = "2013-12";
-        Ui.Get<NumericUpDown>(main, "PageNumberSpinner").Value = 2013;
-        Ui.Get<NumericUpDown>(main, "wi").Value = 2013;
+        Ui.Get<TextBox>(main, "MainPeriodBox").Text = "2013-12";
+        Ui.Get<NumericUpDown>(main, "ListYearUpDown").Value = 2013;
+        Ui.Get<NumericUpDown>(main, "ReportYearUpDown").Value = 2013;
         Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
         Assert.Equal(new[] { "KOWALSKI", "4200,00", "326,00" }, Row(0, 0, 3, 5));
     }
@@ -65,11 +65,11 @@ public class PayrollTests : IDisposable
     public void PersonAndDepartmentWithAnApostrophe()
     {
         Db.Execute(Database, "UPDATE wyplaty SET nazwisko = 'D''ARC', dzial = 'D''ARC' WHERE nazwisko = 'NOWAK'; UPDATE skladniki SET nazwisko = 'D''ARC' WHERE nazwisko = 'NOWAK'");
-        Ui.Get<CheckBox>(main, "adt").Checked = true;
-        Ui.Get<TextBox>(main, "adu").Text = "D'ARC";
+        Ui.Get<CheckBox>(main, "ListPersonCheck").Checked = true;
+        Ui.Get<TextBox>(main, "ListPersonBox").Text = "D'ARC";
         Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
         Assert.Equal(new[] { "D'ARC", "3371,25" }, Row(0, 0, 6));
-        Ui.Get<TextBox>(main, "ahl").Text = "D'ARC";
+        Ui.Get<TextBox>(main, "DepartmentBox").Text = "D'ARC";
         Assert.Empty(Ui.Click(main, "BuildPreviewDocument"));
         Assert.Equal(new[] { "D'ARC" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
     }
@@ -88,13 +88,13 @@ public class PayrollTests : IDisposable
     [Fact]
     public void ReportOfADepartmentOrItsPayoutsInTheReportWindow()
     {
-        Ui.Get<TextBox>(main, "ahl").Text = "PROD";
+        Ui.Get<TextBox>(main, "DepartmentBox").Text = "PROD";
         Ui.Click(main, "BuildPreviewDocument");
         Assert.Equal(new[] { "KOWALSKI" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
         Assert.True(Ui.Get<Label>(main, "xb").Visible);
 
-        Ui.Get<TextBox>(main, "ahl").Text = string.Empty;
-        Ui.Get<CheckBox>(main, "agf").Checked = true;
+        Ui.Get<TextBox>(main, "DepartmentBox").Text = string.Empty;
+        Ui.Get<CheckBox>(main, "DetailedReportCheck").Checked = true;
         string title = null;
         Assert.Empty(Ui.Click(main, "BuildPreviewDocument", (Action<Form>)(form => { title = form.Text; form.DialogResult = DialogResult.Cancel; })));
         Assert.Equal("Lista płac 2024-01: wypłaty", title);
@@ -107,10 +107,10 @@ public class PayrollTests : IDisposable
     {
         Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "PrintWithSettings"));
         Ui.Click(main, "BuildDocumentFromTemplates");
-        Ui.Get<NumericUpDown>(main, "td").Value = 1;
+        Ui.Get<NumericUpDown>(main, "PrintMonthUpDown").Value = 1;
         Ui.Click(main, "PrintWithSettings", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(3, Ui.Get<System.Collections.Generic.List<string>>(main, "historyList").Count);
-        Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "xc")));
+        Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
         Assert.Empty(Ui.Get<System.Collections.Generic.List<string>>(main, "historyList"));
     }
 
@@ -126,9 +126,9 @@ public class PayrollTests : IDisposable
     [Fact]
     public void TransferDetailsWithTheAmountInWords()
     {
-        Ui.Get<CheckBox>(main, "aeg").Checked = true;
-        Ui.Get<NumericUpDown>(main, "aef").Value = 1;
-        Ui.Get<NumericUpDown>(main, "aeh").Value = 2024;
+        Ui.Get<CheckBox>(main, "TransferPeriodCheck").Checked = true;
+        Ui.Get<NumericUpDown>(main, "TransferMonthUpDown").Value = 1;
+        Ui.Get<NumericUpDown>(main, "TransferYearUpDown").Value = 2024;
         Ui.Click(main, "ApplyDimensionReplacements");
         DataGridView transfers = Ui.Get<DataGridView>(main, "SummaryGrid");
         transfers.CurrentCell = transfers[0, 2];

@@ -54,7 +54,7 @@ public class StartTests : IDisposable
         Start(main);
         Assert.True(main.Visible);
         Assert.Equal(ConnectionState.Open, State(Ui.Get<object>(main, "Connection")));
-        Assert.Equal("101,102", Ui.Get<string>(main, "PendingNoteI"));
+        Assert.Equal("101,102", Ui.Get<string>(main, "UserPayerIds"));
         Assert.Equal(0, MainForm.DisplayMode);
     }
 

@@ -61,7 +61,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void InsuredPersonsFillTheGridAndTheList()
     {
-        Type("nj", "now");
+        Type("ItemsFilterBox", "now");
         Ui.Click(main, "LoadItemsClick");
         Assert.Equal(new[] { "NOWAK" }, Column(Grid("ItemGrid"), 1));
         Assert.Equal("NOWAK          ANNA         PESEL 90071445682", Ui.Get<ComboBox>(main, "ItemComboBox").Items[0]);
@@ -93,7 +93,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void RegistrationsCutTheirDates()
     {
-        Type("su", "WIŚ");
+        Type("RegistrationsFilterBox", "WIŚ");
         Ui.Click(main, "LoadRegistrationsClick");
         DataGridView grid = Grid("SummaryGrid2");
         Assert.Equal(2, grid.Rows.Count);
@@ -111,7 +111,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void HistoryShowsEveryVersion()
     {
-        Type("sb", "85030512314");
+        Type("HistoryFilterBox", "85030512314");
         Ui.Click(main, "LoadHistoryClick");
         DataGridView grid = Grid("HistoryGrid");
         Assert.Equal(3, grid.Rows.Count);
@@ -125,7 +125,7 @@ public class ViewsTests : IDisposable
         Ui.Click(main, "LoadTotalsClick");
         Assert.Equal(new[] { "312", "331" }, Column(Grid("TotalsGrid"), 1));
         Check("SortCheckBox", true);
-        Type("keyFilterBox", "90071445682");
+        Type("PeselFilterBox", "90071445682");
         Ui.Click(main, "LoadTotalsClick");
         Assert.Equal(new[] { "331" }, Column(Grid("TotalsGrid"), 1));
     }
@@ -151,7 +151,7 @@ public class ViewsTests : IDisposable
     public void ContributionsOfAPeriodWithTheirHistory()
     {
         Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabResult");
-        Type("mq", "2024-01");
+        Type("MainPeriodBox", "2024-01");
         Ui.Click(main, "LoadContributionsClick");
         DataGridView grid = Grid("resultGrid");
         Assert.Equal(new[] { "2", "2", "2" }, Column(grid, 0));
@@ -167,10 +167,10 @@ public class ViewsTests : IDisposable
     [Fact]
     public void OverviewMasksTheTrialRowsAndKeepsTheMarkedOnes()
     {
-        Type("mq", "2024-01");
-        Ui.Get<NumericUpDown>(main, "aia").Value = 2024;
-        Ui.Get<NumericUpDown>(main, "ahz").Value = 3;
-        Ui.Get<NumericUpDown>(main, "ahy").Value = 31;
+        Type("MainPeriodBox", "2024-01");
+        Ui.Get<NumericUpDown>(main, "OverviewYearUpDown").Value = 2024;
+        Ui.Get<NumericUpDown>(main, "OverviewMonthUpDown").Value = 3;
+        Ui.Get<NumericUpDown>(main, "OverviewDayUpDown").Value = 31;
         Ui.Click(main, "ApplyPairHighlighting");
         DataGridView grid = Grid("OverviewGrid");
         Assert.Equal(6, grid.Rows.Count);
@@ -183,7 +183,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void BenefitsWithoutPayAreGrey()
     {
-        Type("resourceFilterBox", "NOWAK");
+        Type("DetailFilterBox", "NOWAK");
         Ui.Click(main, "LoadBenefitsClick");
         DataGridView grid = Grid("DetailGrid");
         Assert.Equal(new[] { "111", "111", "331" }, Column(grid, 7));
@@ -238,15 +238,15 @@ public class ViewsTests : IDisposable
     [Fact]
     public void PersonsOfAPeriodAndTheirCellInTheFilter()
     {
-        Type("mq", "2024-01");
+        Type("MainPeriodBox", "2024-01");
         Ui.Click(main, "SendCommandText");
         DataGridView grid = Grid("reportGrid");
         Assert.Equal(new[] { "WIŚNIEWSKI" }, Column(grid, 0));
         grid.CurrentCell = grid[3, 0];
         Ui.Click(main, "CopySelectedCellToInput");
-        Assert.Equal("78111203456", Ui.Get<TextBox>(main, "vs").Text);
-        Assert.True(Ui.Get<RadioButton>(main, "vr").Checked);
-        Assert.Equal("78111203456", Ui.Get<TextBox>(main, "versionFilterBox").Text);
+        Assert.Equal("78111203456", Ui.Get<TextBox>(main, "PersonsFilterBox").Text);
+        Assert.True(Ui.Get<RadioButton>(main, "PeselRadio").Checked);
+        Assert.Equal("78111203456", Ui.Get<TextBox>(main, "ContributionsFilterBox").Text);
     }
 
     [Fact]
@@ -257,9 +257,9 @@ public class ViewsTests : IDisposable
         Assert.Equal(new[] { "12800", "12500", "6782,38", "1288", "0" }, Column(grid, 7));
         Assert.Equal("***", grid[5, 0].Value);
 
-        Ui.Get<CheckBox>(main, "zs").Checked = true;
-        Ui.Get<NumericUpDown>(main, "zt").Value = 229;
-        Ui.Get<CheckBox>(main, "zu").Checked = true;
+        Ui.Get<CheckBox>(main, "AccountCheck").Checked = true;
+        Ui.Get<NumericUpDown>(main, "AccountUpDown").Value = 229;
+        Ui.Get<CheckBox>(main, "UnpaidOnlyCheck").Checked = true;
         Ui.Click(main, "ApplyFormatAndSort");
         Assert.Equal(new[] { "Składki ZUS 02/2024" }, Column(grid, 2));
         Assert.Equal("N2", grid.Columns[7].DefaultCellStyle.Format);
@@ -270,11 +270,11 @@ public class ViewsTests : IDisposable
     {
         Ui.Click(main, "LoadItemsClick");
         DataGridView grid = Grid("ItemGrid");
-        Type("agv", "ski");
+        Type("FindTextBox", "ski");
         Ui.Click(main, "FindNextMatch");
         Assert.Equal(2, grid.CurrentCell.RowIndex);
-        Ui.Get<CheckBox>(main, "agx").Checked = true;
-        Type("agv", "ann");
+        Ui.Get<CheckBox>(main, "FindInFirstNameCheck").Checked = true;
+        Type("FindTextBox", "ann");
         grid.CurrentCell = grid[0, 0];
         Ui.Click(main, "FindNextMatch");
         Assert.Equal(1, grid.CurrentCell.RowIndex);
@@ -283,14 +283,14 @@ public class ViewsTests : IDisposable
     [Fact]
     public void FilterBoxesAreKeptInStep()
     {
-        Type("sb", "NOWAK");
-        Assert.Equal(new[] { "NOWAK", "NOWAK", "NOWAK", "NOWAK" }, new[] { "qw", "nj", "resourceFilterBox", "we" }.Select(box => Ui.Get<TextBox>(main, box).Text));
+        Type("HistoryFilterBox", "NOWAK");
+        Assert.Equal(new[] { "NOWAK", "NOWAK", "NOWAK", "NOWAK" }, new[] { "QuickSearchBox", "ItemsFilterBox", "DetailFilterBox", "ReportPersonBox" }.Select(box => Ui.Get<TextBox>(main, box).Text));
         Assert.Equal("NOWAK", Ui.Get<Label>(main, "infoLabelOne").Text);
         Ui.Click(main, "ClearInputText");
-        Assert.Equal(string.Empty, Ui.Get<TextBox>(main, "su").Text);
-        Check("yl", true);
-        Check("yn", true);
-        Check("yl", false);
-        Assert.False(Ui.Get<CheckBox>(main, "yn").Checked);
+        Assert.Equal(string.Empty, Ui.Get<TextBox>(main, "RegistrationsFilterBox").Text);
+        Check("PrintHeaderCheck", true);
+        Check("PrintDateCheck", true);
+        Check("PrintHeaderCheck", false);
+        Assert.False(Ui.Get<CheckBox>(main, "PrintDateCheck").Checked);
     }
 }

@@ -29,17 +29,17 @@ public sealed partial class DetailsForm : global::System.Windows.Forms.Form
         InitializeComponent();
     }
 
-    // the transfer details that MainForm.ShowRowDetails keeps in fp..fv
+    // the transfer details that MainForm.ShowRowDetails keeps in its Transfer fields
     private void DetailsForm_Load(object sender, global::System.EventArgs e) {
         MainForm main = (MainForm)global::System.Windows.Forms.Application.OpenForms["MainForm"];
-        textBox1.Text = main.fp;
-        textBox2.Text = main.fq;
-        textBox3.Text = main.fr;
-        textBox4.Text = main.fs;
-        textBox5.Text = main.ft;
-        textBox6.Text = main.fu;
-        textBox7.Text = main.fv;
-        textBox8.Text = main.fq + global::System.Environment.NewLine + main.fp + global::System.Environment.NewLine + main.fr;
+        textBox1.Text = main.TransferAccount;
+        textBox2.Text = main.TransferName;
+        textBox3.Text = main.TransferTitle;
+        textBox4.Text = main.TransferAmount;
+        textBox5.Text = main.TransferAmountInWords;
+        textBox6.Text = main.TransferDescription;
+        textBox7.Text = main.TransferForm;
+        textBox8.Text = main.TransferName + global::System.Environment.NewLine + main.TransferAccount + global::System.Environment.NewLine + main.TransferTitle;
     }
 
     private void Button1_Click(object sender, global::System.EventArgs e) {

@@ -20,8 +20,8 @@ public sealed partial class InputForm : global::System.Windows.Forms.Form
     // hands the user name and password to MainForm, whose ValidateUser checks them
     private void Button1_Click(object sender, global::System.EventArgs e) {
         MainForm main = (MainForm)global::System.Windows.Forms.Application.OpenForms["MainForm"];
-        main.PendingNoteE = textBox1.Text;
-        main.PendingNoteF = textBox2.Text;
+        main.LoginName = textBox1.Text;
+        main.LoginPassword = textBox2.Text;
         Close();
     }
 

@@ -14,7 +14,7 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			string period = this.QueryValue(":okres", mq.Text);
+			string period = this.QueryValue(":okres", MainPeriodBox.Text);
 			string mainQuery = insuranceCodeField;
 			string secondQuery = cityField;
 			string thirdQuery = emailField;
@@ -30,9 +30,9 @@ public sealed partial class MainForm : Form
 				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), string.Empty);
 			}
 			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
-			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.adt.Checked ? this.adu.Text.Trim() : string.Empty) + "%"));
-			if (this.zw.Checked)
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.ListYearUpDown.Value.ToString());
+			mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.ListPersonCheck.Checked ? this.ListPersonBox.Text.Trim() : string.Empty) + "%"));
+			if (this.CorrectionsCheck.Checked)
 			{
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150474), StringDecoder.DecodeString(-925150483));
@@ -45,11 +45,11 @@ public sealed partial class MainForm : Form
 				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), string.Empty);
 			}
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.PageNumberSpinner.Value.ToString());
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.adt.Checked ? this.adu.Text.Trim() : string.Empty) + "%"));
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.ListYearUpDown.Value.ToString());
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.ListPersonCheck.Checked ? this.ListPersonBox.Text.Trim() : string.Empty) + "%"));
 			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			if (this.abb.Checked)
+			if (this.PaidOnlyCheck.Checked)
 			{
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150644));
 			}
@@ -57,7 +57,7 @@ public sealed partial class MainForm : Form
 			{
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150622));
 			}
-			if (this.wi.Value > 2013m)
+			if (this.ReportYearUpDown.Value > 2013m)
 			{
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
 				mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
@@ -130,7 +130,7 @@ public sealed partial class MainForm : Form
 		this.loadedFiles.Clear();
 		string line = StringDecoder.DecodeString(-925144417);
 		string text = StringDecoder.DecodeString(-925144572);
-		if (!this.my.Checked && this.versionFilterBox.Text.Length != 0)
+		if (!this.ListAllCheck.Checked && this.ContributionsFilterBox.Text.Length != 0)
 		{
 			this.loadedFiles.Add(line);
 			for (int i = 0; i < this.resultGrid.Rows.Count; i++)
@@ -198,15 +198,15 @@ public sealed partial class MainForm : Form
 		string text = this.taxOfficeField;
 		try
 		{
-			if (this.aeg.Checked)
+			if (this.TransferPeriodCheck.Checked)
 			{
-				string text2 = ((double)this.aef.Value).ToString();
+				string text2 = ((double)this.TransferMonthUpDown.Value).ToString();
 				if (text2.Length == 1)
 				{
 					text2 = StringDecoder.DecodeString(-925112815) + text2;
 				}
 				text = text.Replace(StringDecoder.DecodeString(-925136913), text2);
-				text = text.Replace(StringDecoder.DecodeString(-925136923), this.aeh.Value.ToString());
+				text = text.Replace(StringDecoder.DecodeString(-925136923), this.TransferYearUpDown.Value.ToString());
 			}
 			this.FillPreviewGrid(text);
 		}
@@ -222,7 +222,7 @@ public sealed partial class MainForm : Form
 		{
 			return;
 		}
-		string name = StringDecoder.DecodeString(-925145660) + this.aeh.Value.ToString() + StringDecoder.DecodeString(-925110604) + this.aef.Value.ToString();
+		string name = StringDecoder.DecodeString(-925145660) + this.TransferYearUpDown.Value.ToString() + StringDecoder.DecodeString(-925110604) + this.TransferMonthUpDown.Value.ToString();
 		this.ExportGridToCsv(name, this.SummaryGrid, false);
 	}
 
@@ -231,7 +231,7 @@ public sealed partial class MainForm : Form
 		try
 		{
 			this.OutputLines.Clear();
-			FileStream fileStream = new FileStream(this.NoteTextBox.Text.ToString(), FileMode.Open);
+			FileStream fileStream = new FileStream(this.ListFileBox.Text.ToString(), FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
 			while ((text = streamReader.ReadLine()) != null)
@@ -262,9 +262,9 @@ public sealed partial class MainForm : Form
 
     private void ApplyPairHighlighting(object sender, EventArgs e)
 	{
-		string text = this.aia.Value.ToString();
-		string text2 = this.ahz.Value.ToString();
-		string text3 = this.ahy.Value.ToString();
+		string text = this.OverviewYearUpDown.Value.ToString();
+		string text2 = this.OverviewMonthUpDown.Value.ToString();
+		string text3 = this.OverviewDayUpDown.Value.ToString();
 		if (text2.Length == 1)
 		{
 			text2 = StringDecoder.DecodeString(-925112815) + text2;
@@ -276,7 +276,7 @@ public sealed partial class MainForm : Form
 		string text4 = text + text2 + text3;
 		string text5 = this.CancelText;
 		text5 = text5.Replace(StringDecoder.DecodeString(-925145627), text4);
-		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.mq.Text));
+		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.MainPeriodBox.Text));
 		text5 = text5.Replace('@', '\n');
 		try
 		{
@@ -350,26 +350,26 @@ public sealed partial class MainForm : Form
 		{
 			return;
 		}
-		this.recordCount = this.SummaryGrid.CurrentCell.RowIndex;
-		if (this.SummaryGrid[16, this.recordCount].Value.ToString() == StringDecoder.DecodeString(-925123964))
+		this.selectedRow = this.SummaryGrid.CurrentCell.RowIndex;
+		if (this.SummaryGrid[16, this.selectedRow].Value.ToString() == StringDecoder.DecodeString(-925123964))
 		{
-			this.fp = this.SummaryGrid[13, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.SummaryGrid[14, this.recordCount].Value.ToString();
+			this.TransferAccount = this.SummaryGrid[13, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.SummaryGrid[14, this.selectedRow].Value.ToString();
 		}
 		else
 		{
-			this.fp = this.SummaryGrid[15, this.recordCount].Value.ToString();
+			this.TransferAccount = this.SummaryGrid[15, this.selectedRow].Value.ToString();
 		}
-		this.fq = this.SummaryGrid[9, this.recordCount].Value.ToString();
-		this.fr = StringDecoder.DecodeString(-925145833) + this.SummaryGrid[3, this.recordCount].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.SummaryGrid[2, this.recordCount].Value.ToString();
-		this.fs = this.SummaryGrid[4, this.recordCount].Value.ToString();
-		this.fv = this.SummaryGrid[11, this.recordCount].Value.ToString();
-		this.ft = this.SummaryGrid[17, this.recordCount].Value.ToString();
-		this.fr = this.fr + StringDecoder.DecodeString(-925145812) + this.fv + StringDecoder.DecodeString(-925145772);
-		double num = this.ParseDouble(this.fs, 0.0);
+		this.TransferName = this.SummaryGrid[9, this.selectedRow].Value.ToString();
+		this.TransferTitle = StringDecoder.DecodeString(-925145833) + this.SummaryGrid[3, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.SummaryGrid[2, this.selectedRow].Value.ToString();
+		this.TransferAmount = this.SummaryGrid[4, this.selectedRow].Value.ToString();
+		this.TransferForm = this.SummaryGrid[11, this.selectedRow].Value.ToString();
+		this.TransferAmountInWords = this.SummaryGrid[17, this.selectedRow].Value.ToString();
+		this.TransferTitle = this.TransferTitle + StringDecoder.DecodeString(-925145812) + this.TransferForm + StringDecoder.DecodeString(-925145772);
+		double num = this.ParseDouble(this.TransferAmount, 0.0);
 		string str = ResourceTables.axf((int)num);
 		int num2 = (int)Math.Round(100.0 * num) % 100;
-		this.ft = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
-		this.fu = this.SummaryGrid[17, this.recordCount].Value.ToString();
+		this.TransferAmountInWords = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
+		this.TransferDescription = this.SummaryGrid[17, this.selectedRow].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
 		detailsForm.ShowDialog();
 	}
@@ -393,10 +393,10 @@ public sealed partial class MainForm : Form
 
     private void FindNextMatch(object sender, EventArgs e)
 	{
-		string text = this.agv.Text.ToUpper();
+		string text = this.FindTextBox.Text.ToUpper();
 		int rowIndex = this.ItemGrid.CurrentCell.RowIndex;
 		int num = 1;
-		if (this.agx.Checked)
+		if (this.FindInFirstNameCheck.Checked)
 		{
 			num = 2;
 		}
@@ -452,13 +452,13 @@ public sealed partial class MainForm : Form
 		}
 		if (this.reportGrid.CurrentCell.ColumnIndex == 3)
 		{
-			this.vs.Text = (string)this.reportGrid.CurrentCell.Value;
-			this.vr.Checked = true;
+			this.PersonsFilterBox.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.PeselRadio.Checked = true;
 		}
 		if (this.reportGrid.CurrentCell.ColumnIndex == 4)
 		{
-			this.vs.Text = (string)this.reportGrid.CurrentCell.Value;
-			this.vq.Checked = true;
+			this.PersonsFilterBox.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.NipRadio.Checked = true;
 		}
 	}
 
@@ -472,38 +472,38 @@ public sealed partial class MainForm : Form
 
     private void ClearInputText(object sender, EventArgs e)
 	{
-		this.vs.Text = string.Empty;
+		this.PersonsFilterBox.Text = string.Empty;
 	}
 
     private void PropagateInputText(object sender, EventArgs e)
 	{
-		this.versionFilterBox.Text = this.vs.Text;
-		this.keyFilterBox.Text = this.vs.Text;
-		this.nj.Text = this.vs.Text;
-		this.pp.Text = this.vs.Text;
-		this.vs.Text = this.vs.Text;
-		this.resourceFilterBox.Text = this.vs.Text;
-		this.su.Text = this.vs.Text;
-		this.sb.Text = this.vs.Text;
-		this.we.Text = this.vs.Text;
+		this.ContributionsFilterBox.Text = this.PersonsFilterBox.Text;
+		this.PeselFilterBox.Text = this.PersonsFilterBox.Text;
+		this.ItemsFilterBox.Text = this.PersonsFilterBox.Text;
+		this.PayerFilterBox.Text = this.PersonsFilterBox.Text;
+		this.PersonsFilterBox.Text = this.PersonsFilterBox.Text;
+		this.DetailFilterBox.Text = this.PersonsFilterBox.Text;
+		this.RegistrationsFilterBox.Text = this.PersonsFilterBox.Text;
+		this.HistoryFilterBox.Text = this.PersonsFilterBox.Text;
+		this.ReportPersonBox.Text = this.PersonsFilterBox.Text;
 	}
 
     private void PropagateQuickText(object sender, EventArgs e)
 	{
-		this.infoLabelOne.Text = this.qw.Text;
-		this.infoLabelThree.Text = this.js;
-		this.infoLabelTwo.Text = this.jt;
-		this.versionFilterBox.Text = this.qw.Text;
-		this.keyFilterBox.Text = this.qw.Text;
-		this.nj.Text = this.qw.Text;
-		this.pp.Text = this.qw.Text;
-		this.lu.Text = this.qw.Text;
-		this.nj.Text = this.qw.Text;
-		this.vs.Text = this.qw.Text;
-		this.resourceFilterBox.Text = this.qw.Text;
-		this.su.Text = this.qw.Text;
-		this.sb.Text = this.qw.Text;
-		this.we.Text = this.qw.Text;
+		this.infoLabelOne.Text = this.QuickSearchBox.Text;
+		this.infoLabelThree.Text = this.infoTextThree;
+		this.infoLabelTwo.Text = this.infoTextTwo;
+		this.ContributionsFilterBox.Text = this.QuickSearchBox.Text;
+		this.PeselFilterBox.Text = this.QuickSearchBox.Text;
+		this.ItemsFilterBox.Text = this.QuickSearchBox.Text;
+		this.PayerFilterBox.Text = this.QuickSearchBox.Text;
+		this.ProfileFilterBox.Text = this.QuickSearchBox.Text;
+		this.ItemsFilterBox.Text = this.QuickSearchBox.Text;
+		this.PersonsFilterBox.Text = this.QuickSearchBox.Text;
+		this.DetailFilterBox.Text = this.QuickSearchBox.Text;
+		this.RegistrationsFilterBox.Text = this.QuickSearchBox.Text;
+		this.HistoryFilterBox.Text = this.QuickSearchBox.Text;
+		this.ReportPersonBox.Text = this.QuickSearchBox.Text;
 	}
 
     private void BrowseForFolder(object sender, EventArgs e)
@@ -516,7 +516,7 @@ public sealed partial class MainForm : Form
 			folderBrowserDialog.RootFolder = Environment.SpecialFolder.Personal;
 			if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
 			{
-				this.NoteTextBox.Text = folderBrowserDialog.SelectedPath;
+				this.ListFileBox.Text = folderBrowserDialog.SelectedPath;
 			}
 		}
 		catch (Exception ex)
@@ -529,7 +529,7 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			string period = this.QueryValue(":okres", this.mq.Text);
+			string period = this.QueryValue(":okres", this.MainPeriodBox.Text);
 			string text;
 			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
 			{
@@ -544,7 +544,7 @@ public sealed partial class MainForm : Form
 			Cursor.Current = Cursors.WaitCursor;
 			if (DisplayMode != 0)
 			{
-				string filter = StringDecoder.DecodeString(-925150384) + this.QueryValue(":nip", this.wy.Text.Trim() + StringDecoder.DecodeString(-925150353));
+				string filter = StringDecoder.DecodeString(-925150384) + this.QueryValue(":nip", this.PayerNipBox.Text.Trim() + StringDecoder.DecodeString(-925150353));
 				text = text.Replace(StringDecoder.DecodeString(-925106632), filter);
 				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
 				thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106632), filter);
@@ -556,9 +556,9 @@ public sealed partial class MainForm : Form
 				this.xb.Visible = true;
 			}
 			text = text.Replace(StringDecoder.DecodeString(-925106676), period);
-			text = text.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			text = text.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
-			if (this.zw.Checked)
+			text = text.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.ReportYearUpDown.Value.ToString());
+			text = text.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.ReportPersonCheck.Checked ? this.ReportPersonBox.Text.Trim() : string.Empty) + "%"));
+			if (this.CorrectionsCheck.Checked)
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925150558), StringDecoder.DecodeString(-925150503));
 				text = text.Replace(StringDecoder.DecodeString(-925150474), StringDecoder.DecodeString(-925150483));
@@ -572,14 +572,14 @@ public sealed partial class MainForm : Form
 				secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150710), string.Empty);
 			}
 			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.ReportYearUpDown.Value.ToString());
+			secondQuery = secondQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.ReportPersonCheck.Checked ? this.ReportPersonBox.Text.Trim() : string.Empty) + "%"));
 			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.wi.Value.ToString());
-			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.StopAtFirstGroup.Checked ? this.we.Text.Trim() : string.Empty) + "%"));
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150589), this.dateFormat + this.ReportYearUpDown.Value.ToString());
+			thirdQuery = thirdQuery.Replace(StringDecoder.DecodeString(-925150541), this.QueryValue(":osoba", (this.ReportPersonCheck.Checked ? this.ReportPersonBox.Text.Trim() : string.Empty) + "%"));
 			this.DetailQuery = this.DetailQuery.Replace(StringDecoder.DecodeString(-925106676), period);
 			this.HeaderQuery = this.HeaderQuery.Replace(StringDecoder.DecodeString(-925106676), period);
-			if (this.abb.Checked)
+			if (this.PaidOnlyCheck.Checked)
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150644));
 			}
@@ -595,7 +595,7 @@ public sealed partial class MainForm : Form
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925146054), StringDecoder.DecodeString(-925145158));
 			}
-			if (this.wi.Value < 2014m)
+			if (this.ReportYearUpDown.Value < 2014m)
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
 				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
@@ -618,7 +618,7 @@ public sealed partial class MainForm : Form
 				text = text.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925143201));
 				text = text.Replace(StringDecoder.DecodeString(-925145097), StringDecoder.DecodeString(-925145327));
 			}
-			else if (this.ps.Value > 2013m || this.abg.Checked)
+			else if (this.PrintYearUpDown.Value > 2013m || this.RatesFrom2014Check.Checked)
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925125034));
 				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925126257));
@@ -631,11 +631,11 @@ public sealed partial class MainForm : Form
 			}
 			text = text.Replace(StringDecoder.DecodeString(-925150474), string.Empty);
 			text = text.Replace(StringDecoder.DecodeString(-925145219), StringDecoder.DecodeString(-925145237));
-			if (this.ahl.Text.Length > 2)
+			if (this.DepartmentBox.Text.Length > 2)
 			{
-				string text2 = StringDecoder.DecodeString(-925145466) + this.QueryValue(":dzial", this.ahl.Text);
+				string text2 = StringDecoder.DecodeString(-925145466) + this.QueryValue(":dzial", this.DepartmentBox.Text);
 				text = text.Replace(StringDecoder.DecodeString(-925145387), text2);
-				text2 = StringDecoder.DecodeString(-925145399) + this.QueryValue(":dzial", this.ahl.Text);
+				text2 = StringDecoder.DecodeString(-925145399) + this.QueryValue(":dzial", this.DepartmentBox.Text);
 				text = text.Replace(StringDecoder.DecodeString(-925145580), text2);
 			}
 			else
@@ -643,7 +643,7 @@ public sealed partial class MainForm : Form
 				text = text.Replace(StringDecoder.DecodeString(-925145387), string.Empty);
 				text = text.Replace(StringDecoder.DecodeString(-925145580), string.Empty);
 			}
-			if (this.agf.Checked)
+			if (this.DetailedReportCheck.Checked)
 			{
 				this.aij(text, secondQuery, thirdQuery);
 			}
@@ -664,7 +664,7 @@ public sealed partial class MainForm : Form
 		try
 		{
 			this.historyList.Clear();
-			FileStream fileStream = new FileStream(this.NoteTextBox.Text.ToString(), FileMode.Open);
+			FileStream fileStream = new FileStream(this.ListFileBox.Text.ToString(), FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
 			while ((text = streamReader.ReadLine()) != null)
@@ -673,23 +673,23 @@ public sealed partial class MainForm : Form
 			}
 			fileStream.Close();
 			DefaultPadding = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
-			this.DefaultSpacing = (int)this.ParseDouble(this.wn.Value.ToString(), 10.0);
-			this.DefaultLimit = (int)this.ParseDouble(this.xw.Value.ToString(), 60.0);
-			this.defaultFontName = this.wq.Text.Trim();
-			this.xa.Document = this.xc;
-			this.xa.Document.DefaultPageSettings.Margins.Left = this.DefaultLimit;
-			this.xc.DefaultPageSettings.Margins.Left = this.DefaultLimit;
-			if (this.xu.Checked)
+			this.DefaultSpacing = (int)this.ParseDouble(this.LineSpacingUpDown.Value.ToString(), 10.0);
+			this.DefaultLimit = (int)this.ParseDouble(this.MarginUpDown.Value.ToString(), 60.0);
+			this.defaultFontName = this.PrintFontBox.Text.Trim();
+			this.PrintSettingsDialog.Document = this.LinesPrintDocument;
+			this.PrintSettingsDialog.Document.DefaultPageSettings.Margins.Left = this.DefaultLimit;
+			this.LinesPrintDocument.DefaultPageSettings.Margins.Left = this.DefaultLimit;
+			if (this.LandscapeCheck.Checked)
 			{
-				this.xc.DefaultPageSettings.Landscape = true;
+				this.LinesPrintDocument.DefaultPageSettings.Landscape = true;
 			}
 			else
 			{
-				this.xc.DefaultPageSettings.Landscape = false;
+				this.LinesPrintDocument.DefaultPageSettings.Landscape = false;
 			}
-			if (this.xa.ShowDialog() == DialogResult.OK)
+			if (this.PrintSettingsDialog.ShowDialog() == DialogResult.OK)
 			{
-				this.xc.Print();
+				this.LinesPrintDocument.Print();
 			}
 		}
 		catch (Exception ex)
@@ -728,18 +728,18 @@ public sealed partial class MainForm : Form
 
     private void PropagateSecondaryText(object sender, EventArgs e)
 	{
-		this.versionFilterBox.Text = this.resourceFilterBox.Text;
-		this.keyFilterBox.Text = this.resourceFilterBox.Text;
-		this.nj.Text = this.resourceFilterBox.Text;
-		this.pp.Text = this.resourceFilterBox.Text;
-		this.lu.Text = this.resourceFilterBox.Text;
-		this.nj.Text = this.resourceFilterBox.Text;
-		this.vs.Text = this.resourceFilterBox.Text;
-		this.resourceFilterBox.Text = this.resourceFilterBox.Text;
-		this.su.Text = this.resourceFilterBox.Text;
-		this.sb.Text = this.resourceFilterBox.Text;
-		this.we.Text = this.resourceFilterBox.Text;
-		this.qw.Text = this.resourceFilterBox.Text;
+		this.ContributionsFilterBox.Text = this.DetailFilterBox.Text;
+		this.PeselFilterBox.Text = this.DetailFilterBox.Text;
+		this.ItemsFilterBox.Text = this.DetailFilterBox.Text;
+		this.PayerFilterBox.Text = this.DetailFilterBox.Text;
+		this.ProfileFilterBox.Text = this.DetailFilterBox.Text;
+		this.ItemsFilterBox.Text = this.DetailFilterBox.Text;
+		this.PersonsFilterBox.Text = this.DetailFilterBox.Text;
+		this.DetailFilterBox.Text = this.DetailFilterBox.Text;
+		this.RegistrationsFilterBox.Text = this.DetailFilterBox.Text;
+		this.HistoryFilterBox.Text = this.DetailFilterBox.Text;
+		this.ReportPersonBox.Text = this.DetailFilterBox.Text;
+		this.QuickSearchBox.Text = this.DetailFilterBox.Text;
 	}
 
 	private void HandleCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -748,57 +748,57 @@ public sealed partial class MainForm : Form
 
     private void UncheckDependentA(object sender, EventArgs e)
 	{
-		if (!this.yl.Checked)
+		if (!this.PrintHeaderCheck.Checked)
 		{
-			this.yn.Checked = false;
+			this.PrintDateCheck.Checked = false;
 		}
 	}
 
     private void UncheckDependentB(object sender, EventArgs e)
 	{
-		if (!this.yh.Checked)
+		if (!this.PrintFooterCheck.Checked)
 		{
-			this.yp.Checked = false;
+			this.PageNumbersCheck.Checked = false;
 		}
 	}
 
     private void UncheckDependentC(object sender, EventArgs e)
 	{
-		if (!this.yj.Checked)
+		if (!this.PrintSummaryCheck.Checked)
 		{
-			this.yr.Checked = false;
+			this.SignatureCheck.Checked = false;
 		}
 	}
 
     private void UncheckDependentD(object sender, EventArgs e)
 	{
-		if (!this.vg.Checked)
+		if (!this.BackupCheck.Checked)
 		{
-			this.yb.Checked = false;
+			this.BackupOnCloseCheck.Checked = false;
 		}
 	}
 
     private void PropagateFooterText(object sender, EventArgs e)
 	{
-		this.versionFilterBox.Text = this.sb.Text;
-		this.keyFilterBox.Text = this.sb.Text;
-		this.nj.Text = this.sb.Text;
-		this.pp.Text = this.sb.Text;
-		this.lu.Text = this.sb.Text;
-		this.nj.Text = this.sb.Text;
-		this.vs.Text = this.sb.Text;
-		this.resourceFilterBox.Text = this.sb.Text;
-		this.su.Text = this.sb.Text;
-		this.sb.Text = this.sb.Text;
-		this.we.Text = this.sb.Text;
-		this.qw.Text = this.sb.Text;
+		this.ContributionsFilterBox.Text = this.HistoryFilterBox.Text;
+		this.PeselFilterBox.Text = this.HistoryFilterBox.Text;
+		this.ItemsFilterBox.Text = this.HistoryFilterBox.Text;
+		this.PayerFilterBox.Text = this.HistoryFilterBox.Text;
+		this.ProfileFilterBox.Text = this.HistoryFilterBox.Text;
+		this.ItemsFilterBox.Text = this.HistoryFilterBox.Text;
+		this.PersonsFilterBox.Text = this.HistoryFilterBox.Text;
+		this.DetailFilterBox.Text = this.HistoryFilterBox.Text;
+		this.RegistrationsFilterBox.Text = this.HistoryFilterBox.Text;
+		this.HistoryFilterBox.Text = this.HistoryFilterBox.Text;
+		this.ReportPersonBox.Text = this.HistoryFilterBox.Text;
+		this.QuickSearchBox.Text = this.HistoryFilterBox.Text;
 	}
 
     private void PrintWithSettings(object sender, EventArgs e)
 	{
-		string period = this.mq.Text;
-		string year = this.ps.Value.ToString();
-		string text = this.td.Value.ToString();
+		string period = this.MainPeriodBox.Text;
+		string year = this.PrintYearUpDown.Value.ToString();
+		string text = this.PrintMonthUpDown.Value.ToString();
 		if (text.Length == 1)
 		{
 			text = StringDecoder.DecodeString(-925112815) + text;
@@ -819,29 +819,29 @@ public sealed partial class MainForm : Form
 		string text = this.nameField;
 		try
 		{
-			int selectedIndex = this.abh.SelectedIndex;
-			if (this.zs.Checked)
+			int selectedIndex = this.AccountSortBox.SelectedIndex;
+			if (this.AccountCheck.Checked)
 			{
 				string str = StringDecoder.DecodeString(-925177503);
-				text = text.Replace(StringDecoder.DecodeString(-925145476), str + this.zt.Value.ToString()) + StringDecoder.DecodeString(-925177503);
+				text = text.Replace(StringDecoder.DecodeString(-925145476), str + this.AccountUpDown.Value.ToString()) + StringDecoder.DecodeString(-925177503);
 			}
 			else
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925145476), string.Empty);
 				text = text.Replace(StringDecoder.DecodeString(-925145488), StringDecoder.DecodeString(-925146730));
 			}
-			if (this.zo.Checked)
+			if (this.AccountPeriodCheck.Checked)
 			{
 				string text2 = string.Empty;
-				double value = (double)this.zm.Value;
+				double value = (double)this.AccountYearUpDown.Value;
 				text2 = value.ToString();
-				value = (double)this.zl.Value;
+				value = (double)this.AccountMonthUpDown.Value;
 				string text3 = value.ToString();
 				if (text3.Length == 1)
 				{
 					text3 = StringDecoder.DecodeString(-925112815) + text3;
 				}
-				if (this.zn.Checked)
+				if (this.AccountWithMonthCheck.Checked)
 				{
 					if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
 					{
@@ -862,7 +862,7 @@ public sealed partial class MainForm : Form
 					text = text + StringDecoder.DecodeString(-925146874) + text2 + StringDecoder.DecodeString(-925122985);
 				}
 			}
-			if (this.zu.Checked)
+			if (this.UnpaidOnlyCheck.Checked)
 			{
 				text += StringDecoder.DecodeString(-925146815);
 			}
@@ -882,7 +882,7 @@ public sealed partial class MainForm : Form
 
     private void SendCommandText(object sender, EventArgs e)
 	{
-		string period = this.mq.Text;
+		string period = this.MainPeriodBox.Text;
 		try
 		{
 			string text = this.secondaryText;

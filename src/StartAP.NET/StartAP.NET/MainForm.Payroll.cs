@@ -73,7 +73,7 @@ public sealed partial class MainForm : Form
 
         MainForm.DefaultPadding = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
         iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 5f, 10f, 10f, 10f);
-        if (this.age.Checked)
+        if (this.PortraitCheck.Checked)
         {
             document.SetPageSize(iTextSharp.text.PageSize.A4);
         }
@@ -170,7 +170,7 @@ public sealed partial class MainForm : Form
                 }
                 document.Close();
                 document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4.Rotate(), 10f, 10f, 10f, 10f);
-                if (this.age.Checked)
+                if (this.PortraitCheck.Checked)
                 {
                     document.SetPageSize(iTextSharp.text.PageSize.A4);
                 }
@@ -616,7 +616,7 @@ public sealed partial class MainForm : Form
         lookupCommand.Connection = this.Connection;
         OleDbDataAdapter lookupAdapter = new OleDbDataAdapter(lookupCommand);
         lookupAdapter.Fill(lookupTable);
-        this.CurrentPeriod = this.PageNumberSpinner.Value.ToString();
+        this.CurrentPeriod = this.ListYearUpDown.Value.ToString();
         this.RowKeys.Clear();
         this.GroupKeys.Clear();
         this.ExcludedCodes.Clear();

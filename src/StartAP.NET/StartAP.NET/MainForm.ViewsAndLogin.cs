@@ -339,9 +339,9 @@ public sealed partial class MainForm : Form
 		string sql = StringDecoder.DecodeString(-925129286);
 		sql += StringDecoder.DecodeString(-925129233);
 		sql += StringDecoder.DecodeString(-925129395);
-		if (this.PendingNoteI.Length > 2)
+		if (this.UserPayerIds.Length > 2)
 		{
-			sql = sql + StringDecoder.DecodeString(-925129544) + this.PendingNoteI + StringDecoder.DecodeString(-925129505);
+			sql = sql + StringDecoder.DecodeString(-925129544) + this.UserPayerIds + StringDecoder.DecodeString(-925129505);
 		}
 		command.CommandText = sql;
 		table = new DataTable();
@@ -471,7 +471,7 @@ public sealed partial class MainForm : Form
 			}
 			if (this.SortCheckBox.Checked)
 			{
-				sql = sql + StringDecoder.DecodeString(-925129082) + this.keyFilterBox.Text.Replace("'", "''") + StringDecoder.DecodeString(-925106855);
+				sql = sql + StringDecoder.DecodeString(-925129082) + this.PeselFilterBox.Text.Replace("'", "''") + StringDecoder.DecodeString(-925106855);
 			}
 			sql += StringDecoder.DecodeString(-925129000);
 			readCommand.CommandText = sql;
@@ -710,14 +710,14 @@ public sealed partial class MainForm : Form
 		table = new DataTable();
 		OleDbDataAdapter adapter = new OleDbDataAdapter(command);
 		adapter.Fill(table);
-		this.PendingNoteI = string.Empty;
+		this.UserPayerIds = string.Empty;
 		int row = 0;
 		while (row < table.Rows.Count)
 		{
-			this.PendingNoteI += table.Rows[row][StringDecoder.DecodeString(-925108450)].ToString();
+			this.UserPayerIds += table.Rows[row][StringDecoder.DecodeString(-925108450)].ToString();
 			if (row < table.Rows.Count - 1)
 			{
-				this.PendingNoteI += StringDecoder.DecodeString(-925130814);
+				this.UserPayerIds += StringDecoder.DecodeString(-925130814);
 			}
 			row++;
 		}
@@ -726,9 +726,9 @@ public sealed partial class MainForm : Form
 	public bool ValidateUser()
 	{
 		new InputForm().ShowDialog();
-		if (this.PendingNoteE.ToUpper().IndexOf(StringDecoder.DecodeString(-925129768)) > -1)
+		if (this.LoginName.ToUpper().IndexOf(StringDecoder.DecodeString(-925129768)) > -1)
 		{
-			if (this.DecodedSecondaryKey == this.PendingNoteF)
+			if (this.DecodedSecondaryKey == this.LoginPassword)
 			{
 				return true;
 			}
@@ -746,22 +746,22 @@ public sealed partial class MainForm : Form
 			table = new DataTable();
 			OleDbDataAdapter adapter = new OleDbDataAdapter(command);
 			adapter.Fill(table);
-			string enteredKey = this.PendingNoteF;
+			string enteredKey = this.LoginPassword;
 			string userName = string.Empty;
-			if (this.PendingNoteE != StringDecoder.DecodeString(-925129898))
+			if (this.LoginName != StringDecoder.DecodeString(-925129898))
 			{
 				int row = 0;
 				while (row < table.Rows.Count)
 				{
 					userName = table.Rows[row][StringDecoder.DecodeString(-925129918)].ToString();
-					if (this.PendingNoteE == userName)
+					if (this.LoginName == userName)
 					{
 						string storedKey = this.DecodeKey(table.Rows[row][StringDecoder.DecodeString(-925129866)].ToString());
-						this.PendingNoteH = table.Rows[row][StringDecoder.DecodeString(-925184632)].ToString();
+						this.UserId = table.Rows[row][StringDecoder.DecodeString(-925184632)].ToString();
 						if (enteredKey != storedKey)
 						{
 							MessageBox.Show(StringDecoder.DecodeString(-925129878), StringDecoder.DecodeString(-925129745));
-							this.PendingNoteE = string.Empty;
+							this.LoginName = string.Empty;
 							return false;
 						}
 						return true;

@@ -37,15 +37,15 @@ public sealed partial class MainForm : Form
     private int LicenseLimit;
     // no master password: the secondary key stays unset
     private string DecodedSecondaryKey;
-    public string PendingNoteE = string.Empty;
-    public string PendingNoteF = string.Empty;
-    private string PendingNoteH;
-    private string PendingNoteI = string.Empty;
-    private string js = string.Empty;
-    private string jt = string.Empty;
+    public string LoginName = string.Empty;
+    public string LoginPassword = string.Empty;
+    private string UserId;
+    private string UserPayerIds = string.Empty;
+    private string infoTextThree = string.Empty;
+    private string infoTextTwo = string.Empty;
 
     private string CurrentPeriod;
-    private int recordCount;
+    private int selectedRow;
     private double PrimaryAmount;
     private double SecondaryAmount;
     private double DeductionAmount;
@@ -70,7 +70,7 @@ public sealed partial class MainForm : Form
     private string defaultFontName;
     private int DefaultSpacing;
     private int DefaultLimit;
-    public string fp, fq, fr, fs, ft, fu, fv;
+    public string TransferAccount, TransferName, TransferTitle, TransferAmount, TransferAmountInWords, TransferDescription, TransferForm;
 
     // the payroll of a period: the payouts (for Access's report {ZRODLO} and the department filters), their
     // components, the detailed list and the persons' transfer data; the placeholders are StringDecoder's, and
@@ -111,7 +111,7 @@ public sealed partial class MainForm : Form
         }
         if (IsLocked)
         {
-            LoadKeyList(PendingNoteH);
+            LoadKeyList(UserId);
         }
     }
 
@@ -202,37 +202,37 @@ public sealed partial class MainForm : Form
 
     private void LoadItemsClick(object sender, EventArgs e)
     {
-        LoadItemGrid("SELECT id, nazwisko, imie, pesel, nip, data_urodzenia, plec, kod_tytulu FROM ubezpieczeni" + Where(Person(nj, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
+        LoadItemGrid("SELECT id, nazwisko, imie, pesel, nip, data_urodzenia, plec, kod_tytulu FROM ubezpieczeni" + Where(Person(ItemsFilterBox, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
     }
 
     private void LoadMainClick(object sender, EventArgs e)
     {
         LoadMainGrid("SELECT wersja, identyfikator, liczba_ubezpieczonych, stopa_wypadkowa, emerytalna_ub, rentowa_ub, emer_rent_ub, emerytalna_pl, rentowa_pl, emer_rent_pl, emerytalna_bp, rentowa_bp, emer_rent_bp, emerytalna_pfron, rentowa_pfron, emer_rent_pfron, emerytalna_razem, rentowa_razem, emer_rent_razem, chorobowa_ub, chorobowa_bp, chorobowa_razem, wypadkowa_pl, wypadkowa_bp, wypadkowa_pfron, wypadkowa_razem, chor_wyp_razem, spoleczne_razem, zasilki, spoleczne_do_zaplaty, zdrowotna_nalezna, zdrowotna_bp, zdrowotna_do_zaplaty, fp, fgsp, fep, korekta, do_zaplaty, termin_platnosci, data_wypelnienia, nip, regon"
-            + (ExtendedHeadersCheck.Checked ? DocumentColumns : string.Empty) + " FROM dra" + Where(Starts("nip", pp.Text)) + " ORDER BY identyfikator, wersja");
+            + (ExtendedHeadersCheck.Checked ? DocumentColumns : string.Empty) + " FROM dra" + Where(Starts("nip", PayerFilterBox.Text)) + " ORDER BY identyfikator, wersja");
     }
 
     private void LoadRegistrationsClick(object sender, EventArgs e)
     {
         LoadSummaryGrid("SELECT nazwisko, imie, pesel, nip, typ_zgloszenia, rodzaj_dokumentu, kod_tytulu, data_zarejestrowania, data_wyrejestrowania, prawo_emerytura, niepelnosprawnosc, kod_pocztowy, miejscowosc, gmina, ulica, nr_domu, nr_lokalu, data_urodzenia, ub_zdrowotne, oddzial_nfz FROM zgloszenia"
-            + Where(Person(su, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, data_zarejestrowania");
+            + Where(Person(RegistrationsFilterBox, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, data_zarejestrowania");
     }
 
     private void LoadProfileClick(object sender, EventArgs e)
     {
         LoadProfileGrid("SELECT nazwisko, imie, pesel, nip, data_zatrudnienia, data_zwolnienia, kod_zwolnienia, stanowisko, kod_zawodu, oddzial_nfz, kod_nfz, urzad_skarbowy, kod_urzedu, obywatelstwo, kod_kraju, etat, placa_zasadnicza, stawka_godzinowa, ulga_podatkowa, ppk, rachunek, koszty_uzyskania FROM pracownicy"
-            + Where(Person(lu, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
+            + Where(Person(ProfileFilterBox, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie");
     }
 
     private void LoadHistoryClick(object sender, EventArgs e)
     {
         LoadHistoryGrid("SELECT okres, nr_deklaracji, wersja, nazwisko, imie, pesel, data_zlozenia, ub_emerytalne, ub_rentowe, ub_chorobowe, ub_wypadkowe, wymiar_etatu, kod_tytulu, prawo_emerytura, data_zgloszenia, podstawa_wymiaru, skladki, dni_swiadczenia, swiadczenie_od, kod_swiadczenia, swiadczenie_do, ub_zdrowotne, kwota_swiadczenia FROM historia_ubezpieczen"
-            + Where(Person(sb, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, pesel, okres, nr_deklaracji, wersja");
+            + Where(Person(HistoryFilterBox, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, pesel, okres, nr_deklaracji, wersja");
     }
 
     private void LoadTotalsClick(object sender, EventArgs e)
     {
         LoadTotalsGrid("SELECT wersja, kod_swiadczenia, imie, nazwisko, pesel, liczba_dni, data_od, data_do, etat, data_zatrudnienia FROM rsa"
-            + Where(Starts("okres", PeriodBox.Text), SortCheckBox.Checked ? Starts("pesel", keyFilterBox.Text) : string.Empty) + " ORDER BY nazwisko, imie, data_od");
+            + Where(Starts("okres", PeriodBox.Text), SortCheckBox.Checked ? Starts("pesel", PeselFilterBox.Text) : string.Empty) + " ORDER BY nazwisko, imie, data_od");
     }
 
     private void LoadTotalsByKindClick(object sender, EventArgs e)
@@ -240,26 +240,26 @@ public sealed partial class MainForm : Form
         string month = PeriodMonthUpDown.Value.ToString().PadLeft(2, '0') + PeriodYearUpDown.Value;
         LoadTotalsGrid2(RcaPerson + "podstawa_er, podstawa_zdr, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, zdrowotna FROM rca"
             + Where(Starts("okres", PeriodBox.Text), PeriodFilterCheck.Checked && PeriodEnabledCheck.Checked ? "identyfikator LIKE '%" + month + "'" : string.Empty,
-                SortCheckBox.Checked ? Starts("pesel", keyFilterBox.Text) : string.Empty) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+                SortCheckBox.Checked ? Starts("pesel", PeselFilterBox.Text) : string.Empty) + " ORDER BY identyfikator, wersja, nazwisko, imie");
     }
 
     private void LoadDetailClick(object sender, EventArgs e)
     {
         LoadDetailGrid(RcaPerson + "okres, podstawa_zdr, zdrowotna, odliczenie, zdrowotna_bp" + (ExtendedColumnsCheck.Checked ? DocumentColumns : string.Empty) + " FROM rca"
-            + Where(Person(resourceFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+            + Where(Person(DetailFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
     }
 
     private void LoadBenefitsClick(object sender, EventArgs e)
     {
         LoadDetailGrid2(RcaPerson + "kod_swiadczenia, kwota_swiadczenia, data_od, data_do, liczba_dni FROM rsa"
-            + Where(Person(resourceFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie, data_od");
+            + Where(Person(DetailFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie, data_od");
     }
 
     private void LoadContributionsClick(object sender, EventArgs e)
     {
         LoadMainGrid2(RcaPerson + "podstawa_er, podstawa_chor, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, rentowa_pl, podstawa_wyp, wypadkowa_pl, zdrowotna, spoleczne_ub, spoleczne_pl, podstawa_zdr, zdrowotna_bp, laczna, podstawa_fp, fp, fgsp, fep, spoleczne_bp, etat"
             + (AdditionalInfoCheck.Checked ? DocumentColumns : ", niepelnosprawnosc, uwagi") + " FROM rca"
-            + Where(Starts("okres", mq.Text), Person(versionFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
+            + Where(Starts("okres", MainPeriodBox.Text), Person(ContributionsFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
     }
 
     private void LoadRecordsClick(object sender, EventArgs e)
@@ -485,7 +485,7 @@ public sealed partial class MainForm : Form
         {
             loadedFiles.Add(string.Join(";", row.ItemArray));
         }
-        ReportForm.Title = "Lista płac " + mq.Text + ": wypłaty";
+        ReportForm.Title = "Lista płac " + MainPeriodBox.Text + ": wypłaty";
         new ReportForm().ShowDialog();
     }
 
@@ -493,14 +493,14 @@ public sealed partial class MainForm : Form
     private void PrintHistoryList()
     {
         DefaultPadding = (int)FontSizeSpinner.Value;
-        DefaultSpacing = (int)wn.Value;
-        DefaultLimit = (int)xw.Value;
-        defaultFontName = wq.Text.Trim();
-        xc.DefaultPageSettings.Landscape = xu.Checked;
-        xa.Document = xc;
-        if (xa.ShowDialog() == DialogResult.OK)
+        DefaultSpacing = (int)LineSpacingUpDown.Value;
+        DefaultLimit = (int)MarginUpDown.Value;
+        defaultFontName = PrintFontBox.Text.Trim();
+        LinesPrintDocument.DefaultPageSettings.Landscape = LandscapeCheck.Checked;
+        PrintSettingsDialog.Document = LinesPrintDocument;
+        if (PrintSettingsDialog.ShowDialog() == DialogResult.OK)
         {
-            xc.Print();
+            LinesPrintDocument.Print();
         }
     }
 
@@ -621,7 +621,7 @@ public sealed partial class MainForm : Form
         OpenDialog.FileName = string.Empty;
         if (OpenDialog.ShowDialog() != DialogResult.Cancel)
         {
-            NoteTextBox.Text = OpenDialog.FileName;
+            ListFileBox.Text = OpenDialog.FileName;
         }
     }
 
