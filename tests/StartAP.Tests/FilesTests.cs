@@ -28,20 +28,20 @@ public class FilesTests : IDisposable
 
     private List<string> History
     {
-        get { return Ui.Get<List<string>>(main, "historyList"); }
+        get { return Ui.Get<List<string>>(main, "linesToPrint"); }
     }
 
     [Fact]
     public void GridExportsAreOfTheFullVersionOnly()
     {
-        Assert.Empty(Ui.Click(main, "QueueSizeLabel"));
-        Assert.Empty(Ui.Click(main, "TransmitSelectedList"));
+        Assert.Empty(Ui.Click(main, "ExportTransfers"));
+        Assert.Empty(Ui.Click(main, "ExportPersons"));
     }
 
     [Fact]
     public void ExcelIsNotHereAndTheExportEndsInItsMessage()
     {
-        Ui.Click(main, "BuildDocumentFromTemplates");
+        Ui.Click(main, "BuildPayrollList");
         Assert.StartsWith("Błąd Excela: ", Ui.Click(main, "ExportExcelClick").Single());
     }
 
@@ -60,7 +60,7 @@ public class FilesTests : IDisposable
             "5\t2024-01\t1\tPROD\t92010112345\tZIELIŃSKA EWA\t\t\t\t\t4100,00",
         }, Encoding.GetEncoding(1250));
         Ui.Click(main, "LoadContributionsClick");
-        Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "ReloadLists", input, report));
+        Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "CompareWithFile", input, report));
         string[] lines = File.ReadAllLines(report, Encoding.GetEncoding(1250));
         Assert.Equal("Porównanie pliku wynagrodzeń ze składkami RCA", lines[0]);
         Assert.Equal(new[] { "Inna podstawa w RCA: 90071445682 NOWAK ANNA", "Brak w RCA: 92010112345 ZIELIŃSKA EWA" }, lines.Skip(2));
@@ -85,7 +85,7 @@ public class FilesTests : IDisposable
         Assert.Equal(1, pages);
 
         Ui.Click(main, "LoadBenefitsClick");
-        Ui.Click(main, "ShowGridExport", (Action<Form>)(form => { shown = new[] { form.Text, Ui.Get<DataGridView>(form, "dataGridView").Columns[4].HeaderText }; form.DialogResult = DialogResult.Cancel; }));
+        Ui.Click(main, "ShowDetailPreview", (Action<Form>)(form => { shown = new[] { form.Text, Ui.Get<DataGridView>(form, "dataGridView").Columns[4].HeaderText }; form.DialogResult = DialogResult.Cancel; }));
         Assert.Equal(new[] { "Raporty RCA/RSA", "Kod tytułu" }, shown);
     }
 
@@ -104,7 +104,7 @@ public class FilesTests : IDisposable
         // the lines from the attachment's mark on (ZAL:) leave the attachment's font for the list's Courier
         Assert.DoesNotContain("/Courier", first);
         Assert.Contains("/Courier", File.ReadAllText(output + "/wynagr_4.pdf", Encoding.GetEncoding(1252)));
-        Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "ReloadFile"));
+        Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "CreatePdfAgain"));
     }
 
     [Fact]
@@ -123,9 +123,9 @@ public class FilesTests : IDisposable
     [Fact]
     public void HistoryIsPrinted()
     {
-        Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "StartBatchProcessing"));
+        Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "PrintHistory"));
         Ui.Click(main, "LoadHistoryClick");
-        Ui.Click(main, "StartBatchProcessing", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
+        Ui.Click(main, "PrintHistory", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(9, History.Count);
         Assert.StartsWith("2024-01 01 1 KOWALSKI JAN 85030512314", History[0]);
         Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
@@ -134,19 +134,19 @@ public class FilesTests : IDisposable
     [Fact]
     public void AddressesOfThePersonsFromTheirFile()
     {
-        Ui.Click(main, "PrintSingleLine", Ui.Data("adresy.txt"), (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
-        Assert.Equal(new[] { "Nazwisko;Imię;PESEL;Adres", "KOWALSKI;JAN;85030512314;ul. Marszałkowska 10/5 00-950 Warszawa", "NOWAK;ANNA;90071445682;ul. Grójecka 25 02-001 Warszawa", "WIŚNIEWSKI;PIOTR;78111203456;" }, main.loadedFiles);
+        Ui.Click(main, "ShowAddresses", Ui.Data("adresy.txt"), (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
+        Assert.Equal(new[] { "Nazwisko;Imię;PESEL;Adres", "KOWALSKI;JAN;85030512314;ul. Marszałkowska 10/5 00-950 Warszawa", "NOWAK;ANNA;90071445682;ul. Grójecka 25 02-001 Warszawa", "WIŚNIEWSKI;PIOTR;78111203456;" }, main.reportLines);
     }
 
     [Fact]
     public void ChosenRegistrationIsWrittenToCsv()
     {
         string file = Path.Combine(folder, "zgloszenie.csv");
-        Assert.Empty(Ui.Click(main, "ConfirmListItems"));
+        Assert.Empty(Ui.Click(main, "ExportSelectedRegistrations"));
         Ui.Click(main, "LoadRegistrationsClick");
         DataGridView grid = Ui.Get<DataGridView>(main, "SummaryGrid2");
         grid.CurrentCell = grid[0, 1];
-        Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "ConfirmListItemsAlt", file));
+        Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "ExportRegistrationsToFile", file));
         string[] lines = File.ReadAllLines(file);
         Assert.StartsWith("nazwisko,imie,pesel,nip,", lines[0]);
         Assert.StartsWith("NOWAK,ANNA,90071445682,", lines[1]);
@@ -156,7 +156,7 @@ public class FilesTests : IDisposable
     [Fact]
     public void SourceFileIsChosenForTheListJobs()
     {
-        Ui.Click(main, "ResetSizes", Ui.Data("lista.txt"));
+        Ui.Click(main, "ChooseListFile", Ui.Data("lista.txt"));
         Assert.Equal(Ui.Data("lista.txt"), Ui.Get<TextBox>(main, "ListFileBox").Text);
     }
 }

@@ -44,7 +44,7 @@ public class PayrollTests : IDisposable
     [Fact]
     public void ListOfThePeriodWithTaxesCostsAndContributions()
     {
-        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Empty(Ui.Click(main, "BuildPayrollList"));
         Assert.Equal(2, grid.Rows.Count);
         Assert.Equal(new[] { "KOWALSKI", "15000,00", "300,00", "115,00", "2056,50", "1162,50", "500,00" }, Row(0, 0, 3, 4, 5, 9, 10, 15));
         Assert.Equal(new[] { "NOWAK", "3371,25", "601,04", "37,00", "251,93", "120,50" }, Row(1, 0, 6, 7, 8, 10, 15));
@@ -56,7 +56,7 @@ public class PayrollTests : IDisposable
         Ui.Get<TextBox>(main, "MainPeriodBox").Text = "2013-12";
         Ui.Get<NumericUpDown>(main, "ListYearUpDown").Value = 2013;
         Ui.Get<NumericUpDown>(main, "ReportYearUpDown").Value = 2013;
-        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Empty(Ui.Click(main, "BuildPayrollList"));
         Assert.Equal(new[] { "KOWALSKI", "4200,00", "326,00" }, Row(0, 0, 3, 5));
     }
 
@@ -67,10 +67,10 @@ public class PayrollTests : IDisposable
         Db.Execute(Database, "UPDATE wyplaty SET nazwisko = 'D''ARC', dzial = 'D''ARC' WHERE nazwisko = 'NOWAK'; UPDATE skladniki SET nazwisko = 'D''ARC' WHERE nazwisko = 'NOWAK'");
         Ui.Get<CheckBox>(main, "ListPersonCheck").Checked = true;
         Ui.Get<TextBox>(main, "ListPersonBox").Text = "D'ARC";
-        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Empty(Ui.Click(main, "BuildPayrollList"));
         Assert.Equal(new[] { "D'ARC", "3371,25" }, Row(0, 0, 6));
         Ui.Get<TextBox>(main, "DepartmentBox").Text = "D'ARC";
-        Assert.Empty(Ui.Click(main, "BuildPreviewDocument"));
+        Assert.Empty(Ui.Click(main, "BuildPayrollReport"));
         Assert.Equal(new[] { "D'ARC" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
     }
 
@@ -80,7 +80,7 @@ public class PayrollTests : IDisposable
     {
         Db.Execute(Database, "INSERT INTO skladniki VALUES ('2024-01', 2024, 'KOWALSKI', '1234563218', 11500.00, '012401', 'P', '10001', 250.00, '02-Składnik', 0, '5272648930');"
             + "INSERT INTO skladniki VALUES ('2024-01', 2024, 'NOWAK', '9876543210', 2547.61, '012401', '', '01000', 50.00, '02-Składnik', 0, '5272648930')");
-        Assert.Empty(Ui.Click(main, "BuildDocumentFromTemplates"));
+        Assert.Empty(Ui.Click(main, "BuildPayrollList"));
         Assert.Equal(new[] { "KOWALSKI", "250,00", "500,00" }, Row(0, 0, 14, 15));
         Assert.Equal(new[] { "NOWAK", "37,00", "120,50" }, Row(1, 0, 8, 15));
     }
@@ -89,37 +89,37 @@ public class PayrollTests : IDisposable
     public void ReportOfADepartmentOrItsPayoutsInTheReportWindow()
     {
         Ui.Get<TextBox>(main, "DepartmentBox").Text = "PROD";
-        Ui.Click(main, "BuildPreviewDocument");
+        Ui.Click(main, "BuildPayrollReport");
         Assert.Equal(new[] { "KOWALSKI" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
         Assert.True(Ui.Get<Label>(main, "xb").Visible);
 
         Ui.Get<TextBox>(main, "DepartmentBox").Text = string.Empty;
         Ui.Get<CheckBox>(main, "DetailedReportCheck").Checked = true;
         string title = null;
-        Assert.Empty(Ui.Click(main, "BuildPreviewDocument", (Action<Form>)(form => { title = form.Text; form.DialogResult = DialogResult.Cancel; })));
+        Assert.Empty(Ui.Click(main, "BuildPayrollReport", (Action<Form>)(form => { title = form.Text; form.DialogResult = DialogResult.Cancel; })));
         Assert.Equal("Lista płac 2024-01: wypłaty", title);
-        Assert.Equal(4, main.loadedFiles.Count);
-        Assert.StartsWith("nazwisko;imie;onip;okres;kwota", main.loadedFiles[0]);
+        Assert.Equal(4, main.reportLines.Count);
+        Assert.StartsWith("nazwisko;imie;onip;okres;kwota", main.reportLines[0]);
     }
 
     [Fact]
     public void PeriodIsPrintedWithTheSettings()
     {
-        Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "PrintWithSettings"));
-        Ui.Click(main, "BuildDocumentFromTemplates");
+        Assert.Equal(new[] { "Brak danych do wydruku." }, Ui.Click(main, "PrintPeriod"));
+        Ui.Click(main, "BuildPayrollList");
         Ui.Get<NumericUpDown>(main, "PrintMonthUpDown").Value = 1;
-        Ui.Click(main, "PrintWithSettings", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
-        Assert.Equal(3, Ui.Get<System.Collections.Generic.List<string>>(main, "historyList").Count);
+        Ui.Click(main, "PrintPeriod", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
+        Assert.Equal(3, Ui.Get<System.Collections.Generic.List<string>>(main, "linesToPrint").Count);
         Assert.Equal(1, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
-        Assert.Empty(Ui.Get<System.Collections.Generic.List<string>>(main, "historyList"));
+        Assert.Empty(Ui.Get<System.Collections.Generic.List<string>>(main, "linesToPrint"));
     }
 
     [Fact]
     public void NewRateIsAppliedToTheList()
     {
-        Ui.Click(main, "BuildDocumentFromTemplates");
+        Ui.Click(main, "BuildPayrollList");
         Ui.Get<TextBox>(main, "RateOnePercentBox").Text = "18";
-        Ui.Click(main, "ReloadTable");
+        Ui.Click(main, "RecalculateRates");
         Assert.Equal(new[] { "KOWALSKI", "903,00" }, Row(0, 0, 5));
     }
 
@@ -129,7 +129,7 @@ public class PayrollTests : IDisposable
         Ui.Get<CheckBox>(main, "TransferPeriodCheck").Checked = true;
         Ui.Get<NumericUpDown>(main, "TransferMonthUpDown").Value = 1;
         Ui.Get<NumericUpDown>(main, "TransferYearUpDown").Value = 2024;
-        Ui.Click(main, "ApplyDimensionReplacements");
+        Ui.Click(main, "LoadTransfers");
         DataGridView transfers = Ui.Get<DataGridView>(main, "SummaryGrid");
         transfers.CurrentCell = transfers[0, 2];
         string[] boxes = null;

@@ -70,7 +70,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void TrialHidesTheRowsAfterTheFifth()
     {
-        Db.Execute(Ui.Get<string>(main, "DbUser"), "INSERT INTO ubezpieczeni VALUES (4, 'ZIELIŃSKA', 'EWA', '92010112345', '', '1992-01-01', 'K', '0110');"
+        Db.Execute(Ui.Get<string>(main, "DbSource"), "INSERT INTO ubezpieczeni VALUES (4, 'ZIELIŃSKA', 'EWA', '92010112345', '', '1992-01-01', 'K', '0110');"
             + "INSERT INTO ubezpieczeni VALUES (5, 'ADAMSKI', 'ADAM', '80010112345', '', '1980-01-01', 'M', '0110');"
             + "INSERT INTO ubezpieczeni VALUES (6, 'BAK', 'OLA', '99010112345', '', '1999-01-01', 'K', '0110');");
         Ui.Click(main, "LoadItemsClick");
@@ -79,7 +79,7 @@ public class ViewsTests : IDisposable
         Assert.Equal(new object[] { 0L, "DEMO", "DEMO", "DEMO" }, new[] { grid[0, 5].Value, grid[1, 5].Value, grid[2, 5].Value, grid[3, 5].Value });
 
         // a sorted view: the masked rows hold no real value, the shown ones are whole (name with its own PESEL)
-        Db.Execute(Ui.Get<string>(main, "DbUser"), "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ZIELIŃSKA', 'EWA', '92010112345');"
+        Db.Execute(Ui.Get<string>(main, "DbSource"), "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ZIELIŃSKA', 'EWA', '92010112345');"
             + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ADAMSKI', 'ADAM', '80010112345');"
             + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('BAK', 'OLA', '99010112345');");
         Ui.Click(main, "LoadRegistrationsClick");
@@ -171,7 +171,7 @@ public class ViewsTests : IDisposable
         Ui.Get<NumericUpDown>(main, "OverviewYearUpDown").Value = 2024;
         Ui.Get<NumericUpDown>(main, "OverviewMonthUpDown").Value = 3;
         Ui.Get<NumericUpDown>(main, "OverviewDayUpDown").Value = 31;
-        Ui.Click(main, "ApplyPairHighlighting");
+        Ui.Click(main, "ComparePairs");
         DataGridView grid = Grid("OverviewGrid");
         Assert.Equal(6, grid.Rows.Count);
         Assert.Equal("WIŚNIEWSKI", grid[2, 0].Value);
@@ -218,7 +218,7 @@ public class ViewsTests : IDisposable
     {
         Check("CompareCheck", true);
         Check("CompareEnabledCheck", true);
-        Db.Execute(Ui.Get<string>(main, "DbUser"), "INSERT INTO czlonkowie_rodziny (id, nazwisko_ubezpieczonego, pesel_czlonka, stan) VALUES (4, 'NOWAK', '15291001238', 'Z');");
+        Db.Execute(Ui.Get<string>(main, "DbSource"), "INSERT INTO czlonkowie_rodziny (id, nazwisko_ubezpieczonego, pesel_czlonka, stan) VALUES (4, 'NOWAK', '15291001238', 'Z');");
         Ui.Click(main, "LoadRecordsClick");
         DataGridView grid = Grid("RecordsGrid");
         Assert.Equal(4, grid.Rows.Count);
@@ -234,12 +234,12 @@ public class ViewsTests : IDisposable
         Assert.Equal(new[] { "KOWALSKI", "KOWALSKI", "NOWAK" }, Column(Grid("SortedListGrid"), 1));
     }
 
-    // FillReportGrid through SendCommandText: the persons of a period; a chosen cell fills the filter box
+    // FillReportGrid through LoadPersons: the persons of a period; a chosen cell fills the filter box
     [Fact]
     public void PersonsOfAPeriodAndTheirCellInTheFilter()
     {
         Type("MainPeriodBox", "2024-01");
-        Ui.Click(main, "SendCommandText");
+        Ui.Click(main, "LoadPersons");
         DataGridView grid = Grid("reportGrid");
         Assert.Equal(new[] { "WIŚNIEWSKI" }, Column(grid, 0));
         grid.CurrentCell = grid[3, 0];
@@ -252,7 +252,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void AccountsFilteredSortedAndMasked()
     {
-        Ui.Click(main, "ApplyFormatAndSort");
+        Ui.Click(main, "LoadAccounts");
         DataGridView grid = Grid("ResultGrid");
         Assert.Equal(new[] { "12800", "12500", "6782,38", "1288", "0" }, Column(grid, 7));
         Assert.Equal("***", grid[5, 0].Value);
@@ -260,7 +260,7 @@ public class ViewsTests : IDisposable
         Ui.Get<CheckBox>(main, "AccountCheck").Checked = true;
         Ui.Get<NumericUpDown>(main, "AccountUpDown").Value = 229;
         Ui.Get<CheckBox>(main, "UnpaidOnlyCheck").Checked = true;
-        Ui.Click(main, "ApplyFormatAndSort");
+        Ui.Click(main, "LoadAccounts");
         Assert.Equal(new[] { "Składki ZUS 02/2024" }, Column(grid, 2));
         Assert.Equal("N2", grid.Columns[7].DefaultCellStyle.Format);
     }

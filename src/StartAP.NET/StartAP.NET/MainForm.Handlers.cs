@@ -10,14 +10,14 @@ using System.Windows.Forms;
 
 public sealed partial class MainForm : Form
 {
-    private void BuildDocumentFromTemplates(object sender, EventArgs e)
+    private void BuildPayrollList(object sender, EventArgs e)
 	{
 		try
 		{
 			string period = this.QueryValue(":okres", MainPeriodBox.Text);
-			string mainQuery = insuranceCodeField;
-			string secondQuery = cityField;
-			string thirdQuery = emailField;
+			string mainQuery = PayoutsQuery;
+			string secondQuery = ComponentsQuery;
+			string thirdQuery = PayoutListQuery;
 			Cursor.Current = Cursors.WaitCursor;
 			if (DisplayMode != 0)
 			{
@@ -70,7 +70,7 @@ public sealed partial class MainForm : Form
 			}
 			else
 			{
-				if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 				{
 					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925143624));
 					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925143780));
@@ -92,7 +92,7 @@ public sealed partial class MainForm : Form
 					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925144967));
 					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925144069));
 				}
-				if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 				{
 					mainQuery = mainQuery.Replace(StringDecoder.DecodeString(-925152229), StringDecoder.DecodeString(-925152204));
 				}
@@ -127,12 +127,12 @@ public sealed partial class MainForm : Form
 			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
 			return;
 		}
-		this.loadedFiles.Clear();
+		this.reportLines.Clear();
 		string line = StringDecoder.DecodeString(-925144417);
 		string text = StringDecoder.DecodeString(-925144572);
 		if (!this.ListAllCheck.Checked && this.ContributionsFilterBox.Text.Length != 0)
 		{
-			this.loadedFiles.Add(line);
+			this.reportLines.Add(line);
 			for (int i = 0; i < this.resultGrid.Rows.Count; i++)
 			{
 				line = this.resultGrid[0, i].Value.ToString() + this.resultGrid[1, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
@@ -141,13 +141,13 @@ public sealed partial class MainForm : Form
 				line = line + this.resultGrid[7, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[9, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
 				line = line + this.resultGrid[10, i].Value.ToString() + StringDecoder.DecodeString(-925106312) + this.resultGrid[11, i].Value.ToString() + StringDecoder.DecodeString(-925106312);
 				line += this.resultGrid[12, i].Value.ToString();
-				this.loadedFiles.Add(line);
+				this.reportLines.Add(line);
 			}
 			ReportForm.Title = StringDecoder.DecodeString(-925151412);
 		}
 		else
 		{
-			this.loadedFiles.Add(text);
+			this.reportLines.Add(text);
 			string title = StringDecoder.DecodeString(-925151412) + this.resultGrid[2, 0].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.resultGrid[3, 0].Value.ToString() + StringDecoder.DecodeString(-925111489);
 			title = title + this.resultGrid[5, 0].Value.ToString() + StringDecoder.DecodeString(-925145708) + this.resultGrid[6, 0].Value.ToString() + Environment.NewLine;
 			title = title + StringDecoder.DecodeString(-925145725) + this.resultGrid[0, 0].Value.ToString() + StringDecoder.DecodeString(-925110604) + this.resultGrid[1, 0].Value.ToString();
@@ -159,26 +159,26 @@ public sealed partial class MainForm : Form
 				{
 					text2 = text2 + this.resultGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
 				}
-				this.loadedFiles.Add(text2);
+				this.reportLines.Add(text2);
 			}
 		}
 		ReportForm reportForm = new ReportForm();
 		reportForm.ShowDialog();
 	}
-    private void ShowGridExport(object sender, EventArgs e)
+    private void ShowDetailPreview(object sender, EventArgs e)
 	{
 		if (this.DetailGrid.Rows.Count < 1)
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
 			return;
 		}
-		this.loadedFiles.Clear();
+		this.reportLines.Clear();
 		string line = StringDecoder.DecodeString(-925145675);
 		for (int i = 5; i < this.DetailGrid.ColumnCount; i++)
 		{
 			line = line + this.DetailGrid.Columns[i].HeaderText + StringDecoder.DecodeString(-925106312);
 		}
-		this.loadedFiles.Add(line);
+		this.reportLines.Add(line);
 		for (int j = 0; j < this.DetailGrid.Rows.Count; j++)
 		{
 			line = this.DetailGrid[0, j].Value.ToString() + this.DetailGrid[1, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
@@ -187,15 +187,15 @@ public sealed partial class MainForm : Form
 			{
 				line = line + this.DetailGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
 			}
-			this.loadedFiles.Add(line);
+			this.reportLines.Add(line);
 		}
 		ReportForm.Title = StringDecoder.DecodeString(-925152867);
 		ReportForm reportForm = new ReportForm();
 		reportForm.ShowDialog();
 	}
-    private void ApplyDimensionReplacements(object sender, EventArgs e)
+    private void LoadTransfers(object sender, EventArgs e)
 	{
-		string text = this.taxOfficeField;
+		string text = this.TransfersQuery;
 		try
 		{
 			if (this.TransferPeriodCheck.Checked)
@@ -216,7 +216,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void QueueSizeLabel(object sender, EventArgs e)
+    private void ExportTransfers(object sender, EventArgs e)
 	{
 		if (DisplayMode == 0)
 		{
@@ -247,7 +247,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void ReloadLists(object sender, EventArgs e)
+    private void CompareWithFile(object sender, EventArgs e)
 	{
 		this.ExportDifferences();
 	}
@@ -260,7 +260,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void ApplyPairHighlighting(object sender, EventArgs e)
+    private void ComparePairs(object sender, EventArgs e)
 	{
 		string text = this.OverviewYearUpDown.Value.ToString();
 		string text2 = this.OverviewMonthUpDown.Value.ToString();
@@ -274,13 +274,13 @@ public sealed partial class MainForm : Form
 			text3 = StringDecoder.DecodeString(-925112815) + text3;
 		}
 		string text4 = text + text2 + text3;
-		string text5 = this.CancelText;
+		string text5 = this.VersionsQuery;
 		text5 = text5.Replace(StringDecoder.DecodeString(-925145627), text4);
 		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.MainPeriodBox.Text));
 		text5 = text5.Replace('@', '\n');
 		try
 		{
-			this.LoadSummaryGrid2(text5);
+			this.LoadOverviewGrid(text5);
 			if (DisplayMode == 0)
 			{
 				if (this.OverviewGrid.Columns.Count > 4)
@@ -339,7 +339,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void ResetSizes(object sender, EventArgs e)
+    private void ChooseListFile(object sender, EventArgs e)
 	{
 		this.ImportSourceFile();
 	}
@@ -366,9 +366,9 @@ public sealed partial class MainForm : Form
 		this.TransferAmountInWords = this.SummaryGrid[17, this.selectedRow].Value.ToString();
 		this.TransferTitle = this.TransferTitle + StringDecoder.DecodeString(-925145812) + this.TransferForm + StringDecoder.DecodeString(-925145772);
 		double num = this.ParseDouble(this.TransferAmount, 0.0);
-		string str = ResourceTables.axf((int)num);
+		string str = ResourceTables.NumberInWords((int)num);
 		int num2 = (int)Math.Round(100.0 * num) % 100;
-		this.TransferAmountInWords = str + StringDecoder.DecodeString(-925181311) + ResourceTables.axf(num2) + StringDecoder.DecodeString(-925181266);
+		this.TransferAmountInWords = str + StringDecoder.DecodeString(-925181311) + ResourceTables.NumberInWords(num2) + StringDecoder.DecodeString(-925181266);
 		this.TransferDescription = this.SummaryGrid[17, this.selectedRow].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
 		detailsForm.ShowDialog();
@@ -412,7 +412,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void ReloadTable(object sender, EventArgs e)
+    private void RecalculateRates(object sender, EventArgs e)
 	{
 		this.ApplyRateToTemplate();
 	}
@@ -426,7 +426,7 @@ public sealed partial class MainForm : Form
 		base.Close();
 	}
 
-    private void ConfirmListItems(object sender, EventArgs e)
+    private void ExportSelectedRegistrations(object sender, EventArgs e)
 	{
 		if (this.SummaryGrid2.Rows.Count < 1)
 		{
@@ -435,7 +435,7 @@ public sealed partial class MainForm : Form
 		this.ExportSelectedRecord();
 	}
 
-    private void ConfirmListItemsAlt(object sender, EventArgs e)
+    private void ExportRegistrationsToFile(object sender, EventArgs e)
 	{
 		if (this.SummaryGrid2.Rows.Count < 1)
 		{
@@ -462,7 +462,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void TransmitSelectedList(object sender, EventArgs e)
+    private void ExportPersons(object sender, EventArgs e)
 	{
 		if (DisplayMode != 0)
 		{
@@ -525,22 +525,22 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void BuildPreviewDocument(object sender, EventArgs e)
+    private void BuildPayrollReport(object sender, EventArgs e)
 	{
 		try
 		{
 			string period = this.QueryValue(":okres", this.MainPeriodBox.Text);
 			string text;
-			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 			{
-				text = this.insuranceCodeField;
+				text = this.PayoutsQuery;
 			}
 			else
 			{
-				text = this.bankAccountField;
+				text = this.PayoutsReportQuery;
 			}
-			string secondQuery = this.cityField;
-			string thirdQuery = this.emailField;
+			string secondQuery = this.ComponentsQuery;
+			string thirdQuery = this.PayoutListQuery;
 			Cursor.Current = Cursors.WaitCursor;
 			if (DisplayMode != 0)
 			{
@@ -587,7 +587,7 @@ public sealed partial class MainForm : Form
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925150626), StringDecoder.DecodeString(-925150622));
 			}
-			if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925146054), StringDecoder.DecodeString(-925146025));
 			}
@@ -606,7 +606,7 @@ public sealed partial class MainForm : Form
 				text = text.Replace(StringDecoder.DecodeString(-925126413), StringDecoder.DecodeString(-925126644));
 				text = text.Replace(StringDecoder.DecodeString(-925126617), StringDecoder.DecodeString(-925126592));
 			}
-			else if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+			else if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 			{
 				text = text.Replace(StringDecoder.DecodeString(-925125059), StringDecoder.DecodeString(-925143624));
 				text = text.Replace(StringDecoder.DecodeString(-925125006), StringDecoder.DecodeString(-925143780));
@@ -645,7 +645,7 @@ public sealed partial class MainForm : Form
 			}
 			if (this.DetailedReportCheck.Checked)
 			{
-				this.aij(text, secondQuery, thirdQuery);
+				this.ShowDetailedReport(text, secondQuery, thirdQuery);
 			}
 			else
 			{
@@ -663,22 +663,22 @@ public sealed partial class MainForm : Form
 	{
 		try
 		{
-			this.historyList.Clear();
+			this.linesToPrint.Clear();
 			FileStream fileStream = new FileStream(this.ListFileBox.Text.ToString(), FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
 			while ((text = streamReader.ReadLine()) != null)
 			{
-				this.historyList.Add(text);
+				this.linesToPrint.Add(text);
 			}
 			fileStream.Close();
-			DefaultPadding = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
-			this.DefaultSpacing = (int)this.ParseDouble(this.LineSpacingUpDown.Value.ToString(), 10.0);
-			this.DefaultLimit = (int)this.ParseDouble(this.MarginUpDown.Value.ToString(), 60.0);
+			PrintFontSize = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
+			this.LineSpacing = (int)this.ParseDouble(this.LineSpacingUpDown.Value.ToString(), 10.0);
+			this.LeftMargin = (int)this.ParseDouble(this.MarginUpDown.Value.ToString(), 60.0);
 			this.defaultFontName = this.PrintFontBox.Text.Trim();
 			this.PrintSettingsDialog.Document = this.LinesPrintDocument;
-			this.PrintSettingsDialog.Document.DefaultPageSettings.Margins.Left = this.DefaultLimit;
-			this.LinesPrintDocument.DefaultPageSettings.Margins.Left = this.DefaultLimit;
+			this.PrintSettingsDialog.Document.DefaultPageSettings.Margins.Left = this.LeftMargin;
+			this.LinesPrintDocument.DefaultPageSettings.Margins.Left = this.LeftMargin;
 			if (this.LandscapeCheck.Checked)
 			{
 				this.LinesPrintDocument.DefaultPageSettings.Landscape = true;
@@ -700,30 +700,30 @@ public sealed partial class MainForm : Form
 	private void RenderPrintPage(object sender, PrintPageEventArgs e)
 	{
 		float num = 10f;
-		Font font = new Font(this.defaultFontName, (float)DefaultPadding, FontStyle.Regular);
-		while (this.historyList.Count > 0)
+		Font font = new Font(this.defaultFontName, (float)PrintFontSize, FontStyle.Regular);
+		while (this.linesToPrint.Count > 0)
 		{
-			string text = this.historyList[0];
-			this.historyList.RemoveAt(0);
+			string text = this.linesToPrint[0];
+			this.linesToPrint.RemoveAt(0);
 			if (!(text != StringDecoder.DecodeString(-925112570)))
 			{
 				break;
 			}
-			e.Graphics.DrawString(text, font, Brushes.Black, (float)this.DefaultLimit, num);
-			num += (float)this.DefaultSpacing;
+			e.Graphics.DrawString(text, font, Brushes.Black, (float)this.LeftMargin, num);
+			num += (float)this.LineSpacing;
 		}
 		font.Dispose();
-		e.HasMorePages = (this.historyList.Count > 0);
+		e.HasMorePages = (this.linesToPrint.Count > 0);
 	}
 
-    private void StartBatchProcessing(object sender, EventArgs e)
+    private void PrintHistory(object sender, EventArgs e)
 	{
 		if (this.HistoryGrid.Rows.Count < 1)
 		{
 			MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
 			return;
 		}
-		this.PrintDriveGrid();
+		this.PrintHistoryGrid();
 	}
 
     private void PropagateSecondaryText(object sender, EventArgs e)
@@ -794,7 +794,7 @@ public sealed partial class MainForm : Form
 		this.QuickSearchBox.Text = this.HistoryFilterBox.Text;
 	}
 
-    private void PrintWithSettings(object sender, EventArgs e)
+    private void PrintPeriod(object sender, EventArgs e)
 	{
 		string period = this.MainPeriodBox.Text;
 		string year = this.PrintYearUpDown.Value.ToString();
@@ -803,7 +803,7 @@ public sealed partial class MainForm : Form
 		{
 			text = StringDecoder.DecodeString(-925112815) + text;
 		}
-		this.aik(period, year, text);
+		this.PrintPayrollList(period, year, text);
 	}
 
     private void DoNothingOne(object sender, EventArgs e)
@@ -814,9 +814,9 @@ public sealed partial class MainForm : Form
 	{
 	}
 
-    private void ApplyFormatAndSort(object sender, EventArgs e)
+    private void LoadAccounts(object sender, EventArgs e)
 	{
-		string text = this.nameField;
+		string text = this.AccountsQuery;
 		try
 		{
 			int selectedIndex = this.AccountSortBox.SelectedIndex;
@@ -843,7 +843,7 @@ public sealed partial class MainForm : Form
 				}
 				if (this.AccountWithMonthCheck.Checked)
 				{
-					if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+					if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 					{
 						text = text + StringDecoder.DecodeString(-925146694) + text2 + StringDecoder.DecodeString(-925146663);
 					}
@@ -853,7 +853,7 @@ public sealed partial class MainForm : Form
 						text = text + StringDecoder.DecodeString(-925146673) + text2 + StringDecoder.DecodeString(-925122985);
 					}
 				}
-				else if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+				else if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 				{
 					text = text + StringDecoder.DecodeString(-925146694) + text3 + StringDecoder.DecodeString(-925146663);
 				}
@@ -880,12 +880,12 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void SendCommandText(object sender, EventArgs e)
+    private void LoadPersons(object sender, EventArgs e)
 	{
 		string period = this.MainPeriodBox.Text;
 		try
 		{
-			string text = this.secondaryText;
+			string text = this.PersonsQuery;
 			string str = StringDecoder.DecodeString(-925147126) + this.QueryValue(":okres", period + "%");
 			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
 			this.FillReportGrid(text);
@@ -896,7 +896,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void ReloadFile(object sender, EventArgs e)
+    private void CreatePdfAgain(object sender, EventArgs e)
 	{
 		this.GeneratePdfReport();
 	}
@@ -915,9 +915,9 @@ public sealed partial class MainForm : Form
 		this.LogoPathBox.Text = this.OpenDialog.FileName;
 	}
 
-    private void PrintSingleLine(object sender, EventArgs e)
+    private void ShowAddresses(object sender, EventArgs e)
 	{
-		string text = this.primaryText;
+		string text = this.AddressPersonsQuery;
 		this.ImportAddresses(text);
 	}
 }

@@ -71,7 +71,7 @@ public sealed partial class MainForm : Form
             this.PrintLines.Add(this.OutputLines[i]);
         }
 
-        MainForm.DefaultPadding = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
+        MainForm.PrintFontSize = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
         iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4, 5f, 10f, 10f, 10f);
         if (this.PortraitCheck.Checked)
         {
@@ -192,36 +192,36 @@ public sealed partial class MainForm : Form
             {
                 lineFont = iTextSharp.text.FontFactory.GetFont("Arial", 8f, iTextSharp.text.BaseColor.Black);
             }
-            iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.DefaultPadding, 0);
+            iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.PrintFontSize, 0);
             if (attachmentMode)
             {
                 lineFont = iTextSharp.text.FontFactory.GetFont("Calibri", 8f, iTextSharp.text.BaseColor.Black);
-                paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.DefaultPadding, iTextSharp.text.Font.NORMAL);
+                paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.PrintFontSize, iTextSharp.text.Font.NORMAL);
                 if (bold)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.DefaultPadding, 1);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.PrintFontSize, 1);
                 }
             }
             else
             {
                 if (this.AltFontCheck.Checked)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.DefaultPadding, 0);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.PrintFontSize, 0);
                 }
                 if (bold)
                 {
                     if (!this.AltFontCheck.Checked)
                     {
-                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.DefaultPadding, 1);
+                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.PrintFontSize, 1);
                     }
                     else
                     {
-                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.DefaultPadding, 1);
+                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.PrintFontSize, 1);
                     }
                 }
                 if (!this.AltFontSwitchCheck.Checked)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier", (float)MainForm.DefaultPadding, 0);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier", (float)MainForm.PrintFontSize, 0);
                 }
             }
 

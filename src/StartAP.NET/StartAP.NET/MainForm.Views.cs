@@ -173,7 +173,7 @@ public sealed partial class MainForm : Form
 		ConfigureMainGrid();
 		if (CompactViewCheck.Checked)
 		{
-			aio();
+			ShowCompactView();
 		}
 		if (!KeepDuplicatesCheck.Checked && !CompactViewCheck.Checked)
 		{
@@ -622,7 +622,7 @@ public sealed partial class MainForm : Form
 		ConfigureDetailGrid();
 		if (ShowAllCheck.Checked)
 		{
-			aim();
+			MarkOlderDetailVersions();
 		}
 		else if (!IncludeDuplicatesCheck.Checked)
 		{

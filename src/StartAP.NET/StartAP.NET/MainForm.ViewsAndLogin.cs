@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 public sealed partial class MainForm : Form
 {
-	private void FormatMainGridColumns()
+	private void FormatContributionsColumns()
 	{
 		this.resultGrid.Columns[0].Width = 25;
 		this.resultGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925111846);
@@ -122,7 +122,7 @@ public sealed partial class MainForm : Form
 		this.FreezeColumn(this.resultGrid.Columns[3]);
 	}
 
-	public void LoadMainGrid2(string query)
+	public void LoadContributionsGrid(string query)
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
@@ -174,7 +174,7 @@ public sealed partial class MainForm : Form
 			this.HistoryLegendLabel.Visible = true;
 			this.HistoryLegendPanel.Visible = true;
 		}
-		this.FormatMainGridColumns();
+		this.FormatContributionsColumns();
 		this.ColorMainGrid();
 		if (this.ShowHistoryCheck.Checked)
 		{
@@ -182,7 +182,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-	public void FormatSummaryGridColumns()
+	public void FormatOverviewColumns()
 	{
 		this.OverviewGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925128690);
 		this.OverviewGrid.Columns[0].Width = 40;
@@ -224,7 +224,7 @@ public sealed partial class MainForm : Form
 		this.OverviewGrid.Columns[18].Width = 70;
 	}
 
-	public void LoadSummaryGrid2(string query)
+	public void LoadOverviewGrid(string query)
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
@@ -245,10 +245,10 @@ public sealed partial class MainForm : Form
 			this.OverviewGrid.Columns[column].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 			this.OverviewGrid.Columns[column].Width = 80;
 		}
-		this.FormatSummaryGridColumns();
+		this.FormatOverviewColumns();
 	}
 
-	private void FormatDetailGridColumns()
+	private void FormatBenefitsColumns()
 	{
 		this.DetailGrid.Columns[0].Width = 25;
 		this.DetailGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925111846);
@@ -280,7 +280,7 @@ public sealed partial class MainForm : Form
 		this.FreezeColumn(this.DetailGrid.Columns[3]);
 	}
 
-	public void LoadDetailGrid2(string query)
+	public void LoadBenefitsGrid(string query)
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
@@ -294,7 +294,7 @@ public sealed partial class MainForm : Form
 		this.DetailGrid.DataSource = table;
 		this.DetailGrid.AllowUserToAddRows = false;
 		this.DetailGrid.ReadOnly = true;
-		this.FormatDetailGridColumns();
+		this.FormatBenefitsColumns();
 		this.ColorDetailGrid();
 		if (!this.DetailAllVersionsCheck.Checked && !this.DetailHistoryCheck.Checked)
 		{
@@ -369,7 +369,7 @@ public sealed partial class MainForm : Form
 		this.LookupList.Sorted.ToString();
 	}
 
-	private void FormatTotalsGridColumns()
+	private void FormatTotalsByKindColumns()
 	{
 		this.TotalsGrid.Columns[0].Width = 25;
 		this.TotalsGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925111846);
@@ -405,7 +405,7 @@ public sealed partial class MainForm : Form
 		this.FreezeColumn(this.TotalsGrid.Columns[3]);
 	}
 
-	public void LoadTotalsGrid2(string query)
+	public void LoadTotalsByKind(string query)
 	{
 		OleDbCommand command = new OleDbCommand();
 		DataTable table = null;
@@ -434,7 +434,7 @@ public sealed partial class MainForm : Form
 			this.TotalsGrid[18, row].Value = StringDecoder.DecodeString(-925112815);
 			this.TotalsGrid[19, row].Value = StringDecoder.DecodeString(-925112815);
 		}
-		this.FormatTotalsGridColumns();
+		this.FormatTotalsByKindColumns();
 		OleDbConnection connection = new OleDbConnection();
 		try
 		{
@@ -448,7 +448,7 @@ public sealed partial class MainForm : Form
 			{
 				month = StringDecoder.DecodeString(-925112815) + month;
 			}
-			string sql = this.NoteText + StringDecoder.DecodeString(-925128907) + period;
+			string sql = this.BenefitsQuery + StringDecoder.DecodeString(-925128907) + period;
 			if (this.PeriodFilterCheck.Checked && this.PeriodEnabledCheck.Checked)
 			{
 				string periodMonth = this.PeriodMonthUpDown.Value.ToString();
@@ -782,22 +782,22 @@ public sealed partial class MainForm : Form
 
 	private bool OpenConnection()
 	{
-		if (this.ImportMode == StringDecoder.DecodeString(-925112019) || this.ImportMode == StringDecoder.DecodeString(-925130099))
+		if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 		{
 			this.ServerLabel.Visible = true;
 			this.ServerBox.Visible = true;
 			this.AdditionalInfoCheck.Visible = true;
 			this.ExtendedColumnsCheck.Visible = true;
 			this.dateFormat = StringDecoder.DecodeString(-925110298);
-			this.ServerBox.Text = this.DbServer;
-			this.ConnectionString = StringDecoder.DecodeString(-925130054) + this.ImportMode + StringDecoder.DecodeString(-925130068) + this.DbUser + StringDecoder.DecodeString(-925131635) + this.DbServer + StringDecoder.DecodeString(-925130024) + this.ImportMode + StringDecoder.DecodeString(-925106312);
+			this.ServerBox.Text = this.DbName;
+			this.ConnectionString = StringDecoder.DecodeString(-925130054) + this.DbProvider + StringDecoder.DecodeString(-925130068) + this.DbSource + StringDecoder.DecodeString(-925131635) + this.DbName + StringDecoder.DecodeString(-925130024) + this.DbProvider + StringDecoder.DecodeString(-925106312);
 			if (this.AuthMode == StringDecoder.DecodeString(-925131595))
 			{
-				this.ConnectionString = this.ConnectionString + StringDecoder.DecodeString(-925131608) + this.AuxiliaryKeyData + StringDecoder.DecodeString(-925106312);
+				this.ConnectionString = this.ConnectionString + StringDecoder.DecodeString(-925131608) + this.SqlUser + StringDecoder.DecodeString(-925106312);
 			}
 			else
 			{
-				this.ConnectionString = this.ConnectionString + StringDecoder.DecodeString(-925131584) + this.AuxiliaryKeyData + StringDecoder.DecodeString(-925131533) + this.DbPassword + StringDecoder.DecodeString(-925106312);
+				this.ConnectionString = this.ConnectionString + StringDecoder.DecodeString(-925131584) + this.SqlUser + StringDecoder.DecodeString(-925131533) + this.DbPassword + StringDecoder.DecodeString(-925106312);
 			}
 			if (this.TimeoutCheck.Checked)
 			{
@@ -808,7 +808,7 @@ public sealed partial class MainForm : Form
 		{
 			this.ConnectionInfoBox.Text = this.ConnectionString;
 			this.ProcessBits = 32;
-			this.ConnectionString = StringDecoder.DecodeString(-925130003) + this.DbUser + StringDecoder.DecodeString(-925130183) + this.DbPassword;
+			this.ConnectionString = StringDecoder.DecodeString(-925130003) + this.DbSource + StringDecoder.DecodeString(-925130183) + this.DbPassword;
 		}
 		bool result;
 		try

@@ -14,19 +14,19 @@ public sealed partial class MainForm : Form
 {
     public static int DisplayMode;
     public static Color highlightColor = Color.LemonChiffon;
-    public static new int DefaultPadding = 7;
+    public static new int PrintFontSize = 7;
 
     private OleDbConnection Connection;
     private string ConnectionString = string.Empty;
     private SqlConnection ServerConnection;
     private bool IsLocked;
-    private string ImportMode = string.Empty;
+    private string DbProvider = string.Empty;
     private new string CompanyName;
-    private string DbUser = string.Empty;
-    private string DbServer = string.Empty;
+    private string DbSource = string.Empty;
+    private string DbName = string.Empty;
     private string DbPassword = string.Empty;
     private string AuthMode = string.Empty;
-    private string AuxiliaryKeyData = string.Empty;
+    private string SqlUser = string.Empty;
     private string dateFormat = string.Empty;
     private NumberFormatInfo decimalFormat = CultureInfo.CurrentCulture.NumberFormat;
     private int DebugLevel;
@@ -65,32 +65,32 @@ public sealed partial class MainForm : Form
     private List<string> PrintLines = new List<string>();
     private List<string> SummaryLines = new List<string>();
     private List<string> ImportLines = new List<string>();
-    private List<string> historyList = new List<string>();
-    public List<string> loadedFiles = new List<string>();
+    private List<string> linesToPrint = new List<string>();
+    public List<string> reportLines = new List<string>();
     private string defaultFontName;
-    private int DefaultSpacing;
-    private int DefaultLimit;
+    private int LineSpacing;
+    private int LeftMargin;
     public string TransferAccount, TransferName, TransferTitle, TransferAmount, TransferAmountInWords, TransferDescription, TransferForm;
 
     // the payroll of a period: the payouts (for Access's report {ZRODLO} and the department filters), their
     // components, the detailed list and the persons' transfer data; the placeholders are StringDecoder's, and
     // those of the period and the person become the markers of their parameters (QueryValue)
-    private string insuranceCodeField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM wyplaty WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE} AND wyplaty.okres = wyplaty.okres AND wyplaty.dzial = wyplaty.dzial#FILTR# ORDER BY onip, fundzus, kwota";
-    private string bankAccountField = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM {ZRODLO} WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE}{DZ1}{DZIAL_2}#FILTR# ORDER BY onip, fundzus, kwota";
-    private string cityField = "SELECT kodwyj, nrkons, nip, fundzus, rodzwyj, KODROZLP, kodrozsp FROM skladniki WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K3})#FILTR# ORDER BY nrkons, fundzus, nip";
-    private string emailField = "SELECT nazwisko, imie, onip, okres, kwota, wynagrodzenie, przychod, evroz, evrzsp, evrzem FROM wyplaty WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K2}) ORDER BY nazwisko, imie";
+    private string PayoutsQuery = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM wyplaty WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE} AND wyplaty.okres = wyplaty.okres AND wyplaty.dzial = wyplaty.dzial#FILTR# ORDER BY onip, fundzus, kwota";
+    private string PayoutsReportQuery = "SELECT kodwyj, onip, fundzus, wyplaty.kwota AS kwota, KODROZLP, nazwisko, imie, wyplaty.wynagrodzenie AS wynagrodzenie, wyplaty.przychod AS przychod, wyplaty.evroz AS evroz, wyplaty.evrzsp AS evrzsp, wyplaty.evrzem AS evrzem, wyplaty.fp AS fp FROM {ZRODLO} WHERE okres = {OKRES_LISTY} AND wyplaty.rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K1}){WYPLACONE}{DZ1}{DZIAL_2}#FILTR# ORDER BY onip, fundzus, kwota";
+    private string ComponentsQuery = "SELECT kodwyj, nrkons, nip, fundzus, rodzwyj, KODROZLP, kodrozsp FROM skladniki WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K3})#FILTR# ORDER BY nrkons, fundzus, nip";
+    private string PayoutListQuery = "SELECT nazwisko, imie, onip, okres, kwota, wynagrodzenie, przychod, evroz, evrzsp, evrzem FROM wyplaty WHERE okres = {OKRES_LISTY} AND rok = {ROK_PIT} AND nazwisko LIKE {OSOBA} AND (korekta = 0{K2}) ORDER BY nazwisko, imie";
     private string HeaderQuery = "SELECT ONIP, TYPCZAS, NAZWISKO, IMIE, NAZWA, NRKONS, NIP, REGON FROM naglowki WHERE okres = {OKRES_LISTY}";
     private string DetailQuery = "SELECT ONIP, NRKONS FROM naglowki WHERE okres = {OKRES_LISTY}";
     // the transfers of a month (#ROK#, #M#), the persons of a period (#FILTR#), the accounts (by {KONTO})
-    private string taxOfficeField = "SELECT id, okres, okres_zobowiazania, nip, kwota, nazwa_platnika, liczba_osob, podstawa, termin_platnosci, odbiorca, adres_odbiorcy, symbol_formularza, id_platnika, cyfry_kontrolne, rachunek_podatkowy, rachunek, rodzaj_rachunku, opis, data_zaplaty FROM przelewy WHERE okres = '#ROK#-#M#' ORDER BY id_platnika, okres, symbol_formularza";
-    private string secondaryText = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR# ORDER BY nazwisko, imie";
-    private string nameField = "SELECT nr, konto, nazwa, data_ksiegowania, termin, wn, ma, zaplacono FROM ksiegowania WHERE konto ={KONTO}";
+    private string TransfersQuery = "SELECT id, okres, okres_zobowiazania, nip, kwota, nazwa_platnika, liczba_osob, podstawa, termin_platnosci, odbiorca, adres_odbiorcy, symbol_formularza, id_platnika, cyfry_kontrolne, rachunek_podatkowy, rachunek, rodzaj_rachunku, opis, data_zaplaty FROM przelewy WHERE okres = '#ROK#-#M#' ORDER BY id_platnika, okres, symbol_formularza";
+    private string PersonsQuery = "SELECT DISTINCT nazwisko, imie, drugie_imie, pesel, nip, rodzaj_dokumentu, nr_dokumentu, nazwisko_rodowe, obywatelstwo, telefon, kod_pocztowy, poczta, gmina, ulica, nr_domu, nr_lokalu FROM zgloszenia#FILTR# ORDER BY nazwisko, imie";
+    private string AccountsQuery = "SELECT nr, konto, nazwa, data_ksiegowania, termin, wn, ma, zaplacono FROM ksiegowania WHERE konto ={KONTO}";
     // the versions of a period ({OKRES}) filled in up to a day ({DZIEN}), a person's versions next to each other
-    private string CancelText = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = {OKRES} AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
-    // the benefits and breaks that LoadTotalsGrid2 counts and sums by kind
-    private string NoteText = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, kod_swiadczenia, data_od, data_do, liczba_dni, kwota_swiadczenia FROM rsa";
+    private string VersionsQuery = "SELECT typ_dokumentu, dzien_wypelnienia, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, podstawa_er, podstawa_chor, podstawa_wyp, emerytalna_ub, rentowa_ub, chorobowa_ub, emerytalna_pl, rentowa_pl, zdrowotna, wypadkowa_pl, fep, uwagi@FROM rca@WHERE okres = {OKRES} AND dzien_wypelnienia <= '{DZIEN}'@ORDER BY pesel, kod_tytulu, wersja";
+    // the benefits and breaks that LoadTotalsByKind counts and sums by kind
+    private string BenefitsQuery = "SELECT wersja, identyfikator, nazwisko, imie, typ_identyfikatora, pesel, kod_tytulu, kod_swiadczenia, data_od, data_do, liczba_dni, kwota_swiadczenia FROM rsa";
     // the persons whose addresses ImportAddresses looks up
-    private string primaryText = "SELECT pesel, nazwisko, imie FROM ubezpieczeni ORDER BY nazwisko, imie";
+    private string AddressPersonsQuery = "SELECT pesel, nazwisko, imie FROM ubezpieczeni ORDER BY nazwisko, imie";
 
     // the start: the settings, the licence, the database and the login. A refused login ends the program;
     // without a database the window stays, so that the settings can make one (CreateSqlDatabase).
@@ -238,7 +238,7 @@ public sealed partial class MainForm : Form
     private void LoadTotalsByKindClick(object sender, EventArgs e)
     {
         string month = PeriodMonthUpDown.Value.ToString().PadLeft(2, '0') + PeriodYearUpDown.Value;
-        LoadTotalsGrid2(RcaPerson + "podstawa_er, podstawa_zdr, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, zdrowotna FROM rca"
+        LoadTotalsByKind(RcaPerson + "podstawa_er, podstawa_zdr, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, zdrowotna FROM rca"
             + Where(Starts("okres", PeriodBox.Text), PeriodFilterCheck.Checked && PeriodEnabledCheck.Checked ? "identyfikator LIKE '%" + month + "'" : string.Empty,
                 SortCheckBox.Checked ? Starts("pesel", PeselFilterBox.Text) : string.Empty) + " ORDER BY identyfikator, wersja, nazwisko, imie");
     }
@@ -251,13 +251,13 @@ public sealed partial class MainForm : Form
 
     private void LoadBenefitsClick(object sender, EventArgs e)
     {
-        LoadDetailGrid2(RcaPerson + "kod_swiadczenia, kwota_swiadczenia, data_od, data_do, liczba_dni FROM rsa"
+        LoadBenefitsGrid(RcaPerson + "kod_swiadczenia, kwota_swiadczenia, data_od, data_do, liczba_dni FROM rsa"
             + Where(Person(DetailFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie, data_od");
     }
 
     private void LoadContributionsClick(object sender, EventArgs e)
     {
-        LoadMainGrid2(RcaPerson + "podstawa_er, podstawa_chor, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, rentowa_pl, podstawa_wyp, wypadkowa_pl, zdrowotna, spoleczne_ub, spoleczne_pl, podstawa_zdr, zdrowotna_bp, laczna, podstawa_fp, fp, fgsp, fep, spoleczne_bp, etat"
+        LoadContributionsGrid(RcaPerson + "podstawa_er, podstawa_chor, emerytalna_ub, rentowa_ub, emerytalna_pl, chorobowa_ub, rentowa_pl, podstawa_wyp, wypadkowa_pl, zdrowotna, spoleczne_ub, spoleczne_pl, podstawa_zdr, zdrowotna_bp, laczna, podstawa_fp, fp, fgsp, fep, spoleczne_bp, etat"
             + (AdditionalInfoCheck.Checked ? DocumentColumns : ", niepelnosprawnosc, uwagi") + " FROM rca"
             + Where(Starts("okres", MainPeriodBox.Text), Person(ContributionsFilterBox, "nazwisko", "pesel")) + " ORDER BY identyfikator, wersja, nazwisko, imie");
     }
@@ -273,7 +273,7 @@ public sealed partial class MainForm : Form
     }
 
     // the trial shows the first five rows of a view; from the sixth on its texts and amounts are hidden,
-    // as BuildDocumentFromTemplates and ApplyPairHighlighting hide them. The rows to hide are taken first and
+    // as BuildPayrollList and ComparePairs hide them. The rows to hide are taken first and
     // each is masked whole: on a sorted bound grid a masked cell re-sorts the view under the row indexes.
     private static void MaskTrialRows(DataGridView grid)
     {
@@ -364,7 +364,7 @@ public sealed partial class MainForm : Form
     }
 
     // the compact view: the key columns and those that hold a value in some row
-    private void aio()
+    private void ShowCompactView()
     {
         foreach (DataGridViewColumn column in MainGrid.Columns)
         {
@@ -378,7 +378,7 @@ public sealed partial class MainForm : Form
         }
     }
 
-    private void aim()
+    private void MarkOlderDetailVersions()
     {
         MarkOlderVersions(DetailGrid, Color.LightGray);
     }
@@ -465,7 +465,7 @@ public sealed partial class MainForm : Form
     // ---- the payroll ----
 
     // the detailed report: the payroll list, then the period's payouts one a line in the report window
-    private void aij(string mainQuery, string secondQuery, string thirdQuery)
+    private void ShowDetailedReport(string mainQuery, string secondQuery, string thirdQuery)
     {
         LoadAllTables(mainQuery, secondQuery, thirdQuery);
         OleDbCommand command = new OleDbCommand();
@@ -474,27 +474,27 @@ public sealed partial class MainForm : Form
         BindQueryValues(command);
         DataTable table = new DataTable();
         new OleDbDataAdapter(command).Fill(table);
-        loadedFiles.Clear();
+        reportLines.Clear();
         string[] names = new string[table.Columns.Count];
         for (int column = 0; column < table.Columns.Count; column++)
         {
             names[column] = table.Columns[column].ColumnName;
         }
-        loadedFiles.Add(string.Join(";", names));
+        reportLines.Add(string.Join(";", names));
         foreach (DataRow row in table.Rows)
         {
-            loadedFiles.Add(string.Join(";", row.ItemArray));
+            reportLines.Add(string.Join(";", row.ItemArray));
         }
         ReportForm.Title = "Lista płac " + MainPeriodBox.Text + ": wypłaty";
         new ReportForm().ShowDialog();
     }
 
-    // the lines of historyList printed through RenderPrintPage with the print settings of the Wydruki tab
+    // the lines of linesToPrint printed through RenderPrintPage with the print settings of the Wydruki tab
     private void PrintHistoryList()
     {
-        DefaultPadding = (int)FontSizeSpinner.Value;
-        DefaultSpacing = (int)LineSpacingUpDown.Value;
-        DefaultLimit = (int)MarginUpDown.Value;
+        PrintFontSize = (int)FontSizeSpinner.Value;
+        LineSpacing = (int)LineSpacingUpDown.Value;
+        LeftMargin = (int)MarginUpDown.Value;
         defaultFontName = PrintFontBox.Text.Trim();
         LinesPrintDocument.DefaultPageSettings.Landscape = LandscapeCheck.Checked;
         PrintSettingsDialog.Document = LinesPrintDocument;
@@ -516,18 +516,18 @@ public sealed partial class MainForm : Form
     }
 
     // the payroll list of a period, printed with the print settings of the Wydruki tab
-    private void aik(string period, string year, string month)
+    private void PrintPayrollList(string period, string year, string month)
     {
         if (ReportGrid.Rows.Count < 1)
         {
             MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
             return;
         }
-        historyList.Clear();
-        historyList.Add("Lista płac " + period + " za " + month + "." + year);
+        linesToPrint.Clear();
+        linesToPrint.Add("Lista płac " + period + " za " + month + "." + year);
         foreach (DataGridViewRow row in ReportGrid.Rows)
         {
-            historyList.Add(JoinCells(row, Math.Min(17, row.Cells.Count)));
+            linesToPrint.Add(JoinCells(row, Math.Min(17, row.Cells.Count)));
         }
         PrintHistoryList();
     }
@@ -535,7 +535,7 @@ public sealed partial class MainForm : Form
     // the payroll list again, with the rates and amounts as they now stand in their boxes
     private void ApplyRateToTemplate()
     {
-        BuildDocumentFromTemplates(this, EventArgs.Empty);
+        BuildPayrollList(this, EventArgs.Empty);
     }
 
     // ---- files, documents and prints ----
@@ -552,12 +552,12 @@ public sealed partial class MainForm : Form
     }
 
     // the history of the insured, printed with the print settings
-    private void PrintDriveGrid()
+    private void PrintHistoryGrid()
     {
-        historyList.Clear();
+        linesToPrint.Clear();
         foreach (DataGridViewRow row in HistoryGrid.Rows)
         {
-            historyList.Add(JoinCells(row, row.Cells.Count));
+            linesToPrint.Add(JoinCells(row, row.Cells.Count));
         }
         PrintHistoryList();
     }
@@ -579,12 +579,12 @@ public sealed partial class MainForm : Form
         command.CommandText = query;
         DataTable persons = new DataTable();
         new OleDbDataAdapter(command).Fill(persons);
-        loadedFiles.Clear();
-        loadedFiles.Add("Nazwisko;Imię;PESEL;Adres");
+        reportLines.Clear();
+        reportLines.Add("Nazwisko;Imię;PESEL;Adres");
         foreach (DataRow person in persons.Rows)
         {
             string address = FindLookupRow(person[0].ToString());
-            loadedFiles.Add(person[1] + ";" + person[2] + ";" + person[0] + ";" + (address.Length == 0 ? string.Empty : address.Substring(address.IndexOf('#') + 1).Replace('#', ' ')));
+            reportLines.Add(person[1] + ";" + person[2] + ";" + person[0] + ";" + (address.Length == 0 ? string.Empty : address.Substring(address.IndexOf('#') + 1).Replace('#', ' ')));
         }
         ReportForm.Title = "Adresy";
         new ReportForm().ShowDialog();

@@ -33,8 +33,8 @@ public sealed partial class ReportForm : global::System.Windows.Forms.Form
     private void ReportForm_Load(object sender, global::System.EventArgs e) {
         MainForm main = (MainForm)global::System.Windows.Forms.Application.OpenForms["MainForm"];
         Text = Title.Replace(global::System.Environment.NewLine, " ");
-        for (int i = 0; i < main.loadedFiles.Count; i++) {
-            string[] cells = main.loadedFiles[i].Split(';');
+        for (int i = 0; i < main.reportLines.Count; i++) {
+            string[] cells = main.reportLines[i].Split(';');
             if (i > 0) {
                 if (cells.Length > dataGridView.ColumnCount) {
                     global::System.Array.Resize(ref cells, dataGridView.ColumnCount);
