@@ -144,7 +144,7 @@ public class FilesTests : IDisposable
         string file = Path.Combine(folder, "zgloszenie.csv");
         Assert.Empty(Ui.Click(main, "ExportSelectedRegistrations"));
         Ui.Click(main, "LoadRegistrationsClick");
-        DataGridView grid = Ui.Get<DataGridView>(main, "SummaryGrid2");
+        DataGridView grid = Ui.Get<DataGridView>(main, "RegistrationsGrid");
         grid.CurrentCell = grid[0, 1];
         Assert.Equal(new[] { "Dane zostały zapisane do pliku." }, Ui.Click(main, "ExportRegistrationsToFile", file));
         string[] lines = File.ReadAllLines(file);

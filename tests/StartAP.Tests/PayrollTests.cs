@@ -22,7 +22,7 @@ public class PayrollTests : IDisposable
         StartTests.Start(main);
         Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabPayroll");
         Ui.Get<TextBox>(main, "MainPeriodBox").Text = "2024-01";
-        grid = Ui.Get<DataGridView>(main, "ReportGrid");
+        grid = Ui.Get<DataGridView>(main, "PayrollGrid");
     }
 
     public void Dispose()
@@ -130,7 +130,7 @@ public class PayrollTests : IDisposable
         Ui.Get<NumericUpDown>(main, "TransferMonthUpDown").Value = 1;
         Ui.Get<NumericUpDown>(main, "TransferYearUpDown").Value = 2024;
         Ui.Click(main, "LoadTransfers");
-        DataGridView transfers = Ui.Get<DataGridView>(main, "SummaryGrid");
+        DataGridView transfers = Ui.Get<DataGridView>(main, "TransfersGrid");
         transfers.CurrentCell = transfers[0, 2];
         string[] boxes = null;
         Ui.Click(main, "ShowRowDetails", (Action<Form>)(form =>

@@ -83,7 +83,7 @@ public class ViewsTests : IDisposable
             + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('ADAMSKI', 'ADAM', '80010112345');"
             + "INSERT INTO zgloszenia (nazwisko, imie, pesel) VALUES ('BAK', 'OLA', '99010112345');");
         Ui.Click(main, "LoadRegistrationsClick");
-        grid = Grid("SummaryGrid2");
+        grid = Grid("RegistrationsGrid");
         string[] shown = grid.Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells[0].Value != "DEMO").Select(row => row.Cells[0].Value + " " + row.Cells[2].Value).ToArray();
         Assert.Equal(new[] { "ADAMSKI 80010112345", "BAK 99010112345", "KOWALSKI 85030512314", "NOWAK 90071445682", "WIŚNIEWSKI 78111203456" }, shown.OrderBy(x => x));
         Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(row => (string)row.Cells[0].Value == "DEMO").SelectMany(row => row.Cells.Cast<DataGridViewCell>()),
@@ -95,7 +95,7 @@ public class ViewsTests : IDisposable
     {
         Type("RegistrationsFilterBox", "WIŚ");
         Ui.Click(main, "LoadRegistrationsClick");
-        DataGridView grid = Grid("SummaryGrid2");
+        DataGridView grid = Grid("RegistrationsGrid");
         Assert.Equal(2, grid.Rows.Count);
         Assert.Equal("2024-02-29", grid[8, 1].Value);
         Assert.Equal("Nazwisko", grid.Columns[0].HeaderText);
@@ -234,13 +234,13 @@ public class ViewsTests : IDisposable
         Assert.Equal(new[] { "KOWALSKI", "KOWALSKI", "NOWAK" }, Column(Grid("SortedListGrid"), 1));
     }
 
-    // FillReportGrid through LoadPersons: the persons of a period; a chosen cell fills the filter box
+    // FillPersonsGrid through LoadPersons: the persons of a period; a chosen cell fills the filter box
     [Fact]
     public void PersonsOfAPeriodAndTheirCellInTheFilter()
     {
         Type("MainPeriodBox", "2024-01");
         Ui.Click(main, "LoadPersons");
-        DataGridView grid = Grid("reportGrid");
+        DataGridView grid = Grid("PersonsGrid");
         Assert.Equal(new[] { "WIŚNIEWSKI" }, Column(grid, 0));
         grid.CurrentCell = grid[3, 0];
         Ui.Click(main, "CopySelectedCellToInput");
@@ -253,7 +253,7 @@ public class ViewsTests : IDisposable
     public void AccountsFilteredSortedAndMasked()
     {
         Ui.Click(main, "LoadAccounts");
-        DataGridView grid = Grid("ResultGrid");
+        DataGridView grid = Grid("AccountsGrid");
         Assert.Equal(new[] { "12800", "12500", "6782,38", "1288", "0" }, Column(grid, 7));
         Assert.Equal("***", grid[5, 0].Value);
 

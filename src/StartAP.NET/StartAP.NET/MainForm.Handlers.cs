@@ -109,12 +109,12 @@ public sealed partial class MainForm : Form
 		}
 		if (DisplayMode == 0)
 		{
-			for (int i = 5; i < this.ReportGrid.Rows.Count; i++)
+			for (int i = 5; i < this.PayrollGrid.Rows.Count; i++)
 			{
-				this.ReportGrid[1, i].Value = StringDecoder.DecodeString(-925222049);
-				this.ReportGrid[3, i].Value = StringDecoder.DecodeString(-925108897);
-				this.ReportGrid[5, i].Value = StringDecoder.DecodeString(-925108897);
-				this.ReportGrid[6, i].Value = StringDecoder.DecodeString(-925108897);
+				this.PayrollGrid[1, i].Value = StringDecoder.DecodeString(-925222049);
+				this.PayrollGrid[3, i].Value = StringDecoder.DecodeString(-925108897);
+				this.PayrollGrid[5, i].Value = StringDecoder.DecodeString(-925108897);
+				this.PayrollGrid[6, i].Value = StringDecoder.DecodeString(-925108897);
 			}
 		}
 		Cursor.Current = Cursors.Default;
@@ -208,7 +208,7 @@ public sealed partial class MainForm : Form
 				text = text.Replace(StringDecoder.DecodeString(-925136913), text2);
 				text = text.Replace(StringDecoder.DecodeString(-925136923), this.TransferYearUpDown.Value.ToString());
 			}
-			this.FillPreviewGrid(text);
+			this.FillTransfersGrid(text);
 		}
 		catch (Exception ex)
 		{
@@ -223,7 +223,7 @@ public sealed partial class MainForm : Form
 			return;
 		}
 		string name = StringDecoder.DecodeString(-925145660) + this.TransferYearUpDown.Value.ToString() + StringDecoder.DecodeString(-925110604) + this.TransferMonthUpDown.Value.ToString();
-		this.ExportGridToCsv(name, this.SummaryGrid, false);
+		this.ExportGridToCsv(name, this.TransfersGrid, false);
 	}
 
     private void LoadLinesFromFile(object sender, EventArgs e)
@@ -346,30 +346,30 @@ public sealed partial class MainForm : Form
 
     private void ShowRowDetails(object sender, EventArgs e)
 	{
-		if (this.SummaryGrid.Rows.Count < 1)
+		if (this.TransfersGrid.Rows.Count < 1)
 		{
 			return;
 		}
-		this.selectedRow = this.SummaryGrid.CurrentCell.RowIndex;
-		if (this.SummaryGrid[16, this.selectedRow].Value.ToString() == StringDecoder.DecodeString(-925123964))
+		this.selectedRow = this.TransfersGrid.CurrentCell.RowIndex;
+		if (this.TransfersGrid[16, this.selectedRow].Value.ToString() == StringDecoder.DecodeString(-925123964))
 		{
-			this.TransferAccount = this.SummaryGrid[13, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.SummaryGrid[14, this.selectedRow].Value.ToString();
+			this.TransferAccount = this.TransfersGrid[13, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.TransfersGrid[14, this.selectedRow].Value.ToString();
 		}
 		else
 		{
-			this.TransferAccount = this.SummaryGrid[15, this.selectedRow].Value.ToString();
+			this.TransferAccount = this.TransfersGrid[15, this.selectedRow].Value.ToString();
 		}
-		this.TransferName = this.SummaryGrid[9, this.selectedRow].Value.ToString();
-		this.TransferTitle = StringDecoder.DecodeString(-925145833) + this.SummaryGrid[3, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.SummaryGrid[2, this.selectedRow].Value.ToString();
-		this.TransferAmount = this.SummaryGrid[4, this.selectedRow].Value.ToString();
-		this.TransferForm = this.SummaryGrid[11, this.selectedRow].Value.ToString();
-		this.TransferAmountInWords = this.SummaryGrid[17, this.selectedRow].Value.ToString();
+		this.TransferName = this.TransfersGrid[9, this.selectedRow].Value.ToString();
+		this.TransferTitle = StringDecoder.DecodeString(-925145833) + this.TransfersGrid[3, this.selectedRow].Value.ToString() + StringDecoder.DecodeString(-925145800) + this.TransfersGrid[2, this.selectedRow].Value.ToString();
+		this.TransferAmount = this.TransfersGrid[4, this.selectedRow].Value.ToString();
+		this.TransferForm = this.TransfersGrid[11, this.selectedRow].Value.ToString();
+		this.TransferAmountInWords = this.TransfersGrid[17, this.selectedRow].Value.ToString();
 		this.TransferTitle = this.TransferTitle + StringDecoder.DecodeString(-925145812) + this.TransferForm + StringDecoder.DecodeString(-925145772);
 		double num = this.ParseDouble(this.TransferAmount, 0.0);
 		string str = ResourceTables.NumberInWords((int)num);
 		int num2 = (int)Math.Round(100.0 * num) % 100;
 		this.TransferAmountInWords = str + StringDecoder.DecodeString(-925181311) + ResourceTables.NumberInWords(num2) + StringDecoder.DecodeString(-925181266);
-		this.TransferDescription = this.SummaryGrid[17, this.selectedRow].Value.ToString();
+		this.TransferDescription = this.TransfersGrid[17, this.selectedRow].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
 		detailsForm.ShowDialog();
 	}
@@ -428,7 +428,7 @@ public sealed partial class MainForm : Form
 
     private void ExportSelectedRegistrations(object sender, EventArgs e)
 	{
-		if (this.SummaryGrid2.Rows.Count < 1)
+		if (this.RegistrationsGrid.Rows.Count < 1)
 		{
 			return;
 		}
@@ -437,7 +437,7 @@ public sealed partial class MainForm : Form
 
     private void ExportRegistrationsToFile(object sender, EventArgs e)
 	{
-		if (this.SummaryGrid2.Rows.Count < 1)
+		if (this.RegistrationsGrid.Rows.Count < 1)
 		{
 			return;
 		}
@@ -446,18 +446,18 @@ public sealed partial class MainForm : Form
 
     private void CopySelectedCellToInput(object sender, EventArgs e)
 	{
-		if (this.reportGrid.Rows.Count == 0)
+		if (this.PersonsGrid.Rows.Count == 0)
 		{
 			return;
 		}
-		if (this.reportGrid.CurrentCell.ColumnIndex == 3)
+		if (this.PersonsGrid.CurrentCell.ColumnIndex == 3)
 		{
-			this.PersonsFilterBox.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.PersonsFilterBox.Text = (string)this.PersonsGrid.CurrentCell.Value;
 			this.PeselRadio.Checked = true;
 		}
-		if (this.reportGrid.CurrentCell.ColumnIndex == 4)
+		if (this.PersonsGrid.CurrentCell.ColumnIndex == 4)
 		{
-			this.PersonsFilterBox.Text = (string)this.reportGrid.CurrentCell.Value;
+			this.PersonsFilterBox.Text = (string)this.PersonsGrid.CurrentCell.Value;
 			this.NipRadio.Checked = true;
 		}
 	}
@@ -466,7 +466,7 @@ public sealed partial class MainForm : Form
 	{
 		if (DisplayMode != 0)
 		{
-			this.ExportGridToCsv(StringDecoder.DecodeString(-925145779), this.reportGrid, true);
+			this.ExportGridToCsv(StringDecoder.DecodeString(-925145779), this.PersonsGrid, true);
 		}
 	}
 
@@ -872,7 +872,7 @@ public sealed partial class MainForm : Form
 			}
 			text += StringDecoder.DecodeString(-925146942);
 			this.RunQueryToGrid(text);
-			this.ResultGrid.Sort(this.ResultGrid.Columns[7], ListSortDirection.Descending);
+			this.AccountsGrid.Sort(this.AccountsGrid.Columns[7], ListSortDirection.Descending);
 		}
 		catch (Exception ex)
 		{
@@ -888,7 +888,7 @@ public sealed partial class MainForm : Form
 			string text = this.PersonsQuery;
 			string str = StringDecoder.DecodeString(-925147126) + this.QueryValue(":okres", period + "%");
 			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
-			this.FillReportGrid(text);
+			this.FillPersonsGrid(text);
 		}
 		catch (Exception ex)
 		{

@@ -635,7 +635,7 @@ public sealed partial class MainForm : Form
         int column = 0;
         bool firstRow = true;
         rowText = string.Empty;
-        this.ReportGrid.Rows.Clear();
+        this.PayrollGrid.Rows.Clear();
         this.LoadRateInputs();
 
         for (int i = 0; i < mainTable.Rows.Count; i++)
@@ -689,7 +689,7 @@ public sealed partial class MainForm : Form
                         {
                             ';'
                         });
-                        this.ReportGrid.Rows.Add(cells);
+                        this.PayrollGrid.Rows.Add(cells);
                         amountKey = mainTable.Rows[i]["kwota"].ToString();
                         fundCode = mainTable.Rows[i]["fundzus"].ToString();
                         kindCode = mainTable.Rows[i]["KODROZLP"].ToString();
@@ -808,117 +808,117 @@ public sealed partial class MainForm : Form
         {
             ';'
         });
-        this.ReportGrid.Rows.Add(lastCells);
+        this.PayrollGrid.Rows.Add(lastCells);
         this.AccumulateSubtotals(detailTable, currentTaxId, this.CurrentPeriod);
         if (this.SortedItemsCombo.Items.Count == 0)
         {
             string padding = StringDecoder.DecodeString(-925108985);
             this.ItemComboBox.Items.Clear();
-            for (int row = 0; row < this.ReportGrid.RowCount; row++)
+            for (int row = 0; row < this.PayrollGrid.RowCount; row++)
             {
-                string itemText = this.ReportGrid[0, row].Value.ToString() + padding;
+                string itemText = this.PayrollGrid[0, row].Value.ToString() + padding;
                 itemText = itemText.Substring(0, 14) + " ";
-                string secondPart = this.ReportGrid[1, row].Value.ToString() + padding;
+                string secondPart = this.PayrollGrid[1, row].Value.ToString() + padding;
                 secondPart = secondPart.Substring(0, 12) + " ";
                 itemText += secondPart;
-                this.SortedItemsCombo.Items.Add(itemText + ";" + this.ReportGrid[2, row].Value.ToString());
+                this.SortedItemsCombo.Items.Add(itemText + ";" + this.PayrollGrid[2, row].Value.ToString());
             }
         }
         for (int col = 3; col < 17; col++)
         {
-            this.ReportGrid.Columns[col].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            this.PayrollGrid.Columns[col].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
         }
-        for (int col = 3; col < this.ReportGrid.ColumnCount; col++)
+        for (int col = 3; col < this.PayrollGrid.ColumnCount; col++)
         {
-            for (int row = 0; row < this.ReportGrid.RowCount; row++)
+            for (int row = 0; row < this.PayrollGrid.RowCount; row++)
             {
                 try
                 {
-                    if (string.IsNullOrEmpty(this.ReportGrid[col, row].Value.ToString()))
+                    if (string.IsNullOrEmpty(this.PayrollGrid[col, row].Value.ToString()))
                     {
                         if (col < 17)
                         {
-                            this.ReportGrid[col, row].Value = "0,00";
+                            this.PayrollGrid[col, row].Value = "0,00";
                         }
                         else
                         {
-                            this.ReportGrid[col, row].Value = string.Empty;
+                            this.PayrollGrid[col, row].Value = string.Empty;
                         }
                     }
                 }
                 catch
                 {
-                    this.ReportGrid[col, row].Value = string.Empty;
+                    this.PayrollGrid[col, row].Value = string.Empty;
                 }
             }
         }
         for (int col = 0; col < 5; col++)
         {
-            this.ReportGrid.Columns[11 + col].DefaultCellStyle.ForeColor = System.Drawing.Color.Blue;
+            this.PayrollGrid.Columns[11 + col].DefaultCellStyle.ForeColor = System.Drawing.Color.Blue;
         }
     }
 
-    private void ConfigureGridColumns()
+    private void ConfigureAccountsColumns()
     {
-        this.ResultGrid.Columns[0].Width = 35;
-        this.ResultGrid.Columns[0].HeaderText = "nr";
-        this.ResultGrid.Columns[1].Width = 90;
-        this.ResultGrid.Columns[1].HeaderText = "konto";
-        this.ResultGrid.Columns[2].Width = 140;
-        this.ResultGrid.Columns[2].HeaderText = "koszty / nazwa";
-        this.ResultGrid.Columns[3].Width = 80;
-        this.ResultGrid.Columns[3].HeaderText = "data";
-        this.ResultGrid.Columns[4].Width = 80;
-        this.ResultGrid.Columns[4].HeaderText = "termin";
-        this.ResultGrid.Columns[5].Width = 145;
-        this.ResultGrid.Columns[5].HeaderText = "wn";
-        this.ResultGrid.Columns[6].Width = 145;
-        this.ResultGrid.Columns[6].HeaderText = "ma";
-        this.ResultGrid.Columns[7].Width = 50;
-        this.ResultGrid.Columns[7].HeaderText = "zapl.";
-        for (int i = 0; i < this.ResultGrid.RowCount; i++)
+        this.AccountsGrid.Columns[0].Width = 35;
+        this.AccountsGrid.Columns[0].HeaderText = "nr";
+        this.AccountsGrid.Columns[1].Width = 90;
+        this.AccountsGrid.Columns[1].HeaderText = "konto";
+        this.AccountsGrid.Columns[2].Width = 140;
+        this.AccountsGrid.Columns[2].HeaderText = "koszty / nazwa";
+        this.AccountsGrid.Columns[3].Width = 80;
+        this.AccountsGrid.Columns[3].HeaderText = "data";
+        this.AccountsGrid.Columns[4].Width = 80;
+        this.AccountsGrid.Columns[4].HeaderText = "termin";
+        this.AccountsGrid.Columns[5].Width = 145;
+        this.AccountsGrid.Columns[5].HeaderText = "wn";
+        this.AccountsGrid.Columns[6].Width = 145;
+        this.AccountsGrid.Columns[6].HeaderText = "ma";
+        this.AccountsGrid.Columns[7].Width = 50;
+        this.AccountsGrid.Columns[7].HeaderText = "zapl.";
+        for (int i = 0; i < this.AccountsGrid.RowCount; i++)
         {
-            string text = this.ResultGrid[3, i].Value.ToString();
+            string text = this.AccountsGrid[3, i].Value.ToString();
             if (text.Length > 0)
             {
-                this.ResultGrid[3, i].Value = text.Substring(0, 10);
+                this.AccountsGrid[3, i].Value = text.Substring(0, 10);
             }
-            text = this.ResultGrid[4, i].Value.ToString();
+            text = this.AccountsGrid[4, i].Value.ToString();
             if (text.Length > 0)
             {
-                this.ResultGrid[4, i].Value = text.Substring(0, 10);
+                this.AccountsGrid[4, i].Value = text.Substring(0, 10);
             }
         }
         if (MainForm.DisplayMode == 0)
         {
-            for (int j = 0; j < this.ResultGrid.RowCount; j++)
+            for (int j = 0; j < this.AccountsGrid.RowCount; j++)
             {
                 string defaultValue = StringDecoder.DecodeString(-925111870);
-                this.ResultGrid[4, j].Value = "0,00";
-                this.ResultGrid[5, j].Value = defaultValue;
+                this.AccountsGrid[4, j].Value = "0,00";
+                this.AccountsGrid[5, j].Value = defaultValue;
             }
         }
-        this.FreezeColumn(this.ResultGrid.Columns[2]);
+        this.FreezeColumn(this.AccountsGrid.Columns[2]);
     }
 
     public void RunQueryToGrid(string query)
     {
         OleDbCommand oleDbCommand = new OleDbCommand();
         DataTable dataTable = null;
-        this.ResultGrid.DataSource = null;
+        this.AccountsGrid.DataSource = null;
         oleDbCommand.Connection = null;
-        this.ResultGrid.Columns.Clear();
+        this.AccountsGrid.Columns.Clear();
         oleDbCommand.CommandText = query;
         oleDbCommand.Connection = this.Connection;
         dataTable = new DataTable();
         dataTable.TableName = "tabela2";
         OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(oleDbCommand);
         oleDbDataAdapter.Fill(dataTable);
-        this.ResultGrid.DataSource = dataTable;
-        this.ResultGrid.AllowUserToAddRows = false;
-        this.ResultGrid.ReadOnly = true;
-        this.ConfigureGridColumns();
-        this.FormatResultGrid();
+        this.AccountsGrid.DataSource = dataTable;
+        this.AccountsGrid.AllowUserToAddRows = false;
+        this.AccountsGrid.ReadOnly = true;
+        this.ConfigureAccountsColumns();
+        this.FormatAccountsGrid();
     }
 
     private string FindLookupRow(string key)

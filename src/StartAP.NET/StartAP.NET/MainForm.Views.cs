@@ -258,81 +258,81 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-	public void LoadSummaryGrid(string query)
+	public void LoadRegistrationsGrid(string query)
 	{
 		OleDbCommand oleDbCommand = new OleDbCommand();
 		DataTable dataTable = null;
-		SummaryGrid2.DataSource = null;
+		RegistrationsGrid.DataSource = null;
 		oleDbCommand.Connection = null;
-		SummaryGrid2.Columns.Clear();
+		RegistrationsGrid.Columns.Clear();
 		oleDbCommand.CommandText = query;
 		oleDbCommand.Connection = Connection;
 		dataTable = new DataTable();
 		new OleDbDataAdapter(oleDbCommand).Fill(dataTable);
-		SummaryGrid2.DataSource = dataTable;
-		SummaryGrid2.AllowUserToAddRows = false;
-		SummaryGrid2.ReadOnly = true;
-		SummaryGrid2.Sort(SummaryGrid2.Columns[0], ListSortDirection.Ascending);
-		SummaryGrid2.Columns[0].Width = 85;
-		SummaryGrid2.Columns[0].HeaderText = StringDecoder.DecodeString(-925110698);
-		SummaryGrid2.Columns[1].Width = 85;
-		SummaryGrid2.Columns[1].HeaderText = StringDecoder.DecodeString(-925110711);
-		SummaryGrid2.Columns[2].Width = 75;
-		SummaryGrid2.Columns[2].HeaderText = StringDecoder.DecodeString(-925181893);
-		SummaryGrid2.Columns[3].Width = 75;
-		SummaryGrid2.Columns[3].HeaderText = StringDecoder.DecodeString(-925108597);
-		SummaryGrid2.Columns[4].Width = 80;
-		SummaryGrid2.Columns[4].HeaderText = StringDecoder.DecodeString(-925134355);
-		SummaryGrid2.Columns[5].Width = 45;
-		SummaryGrid2.Columns[5].HeaderText = StringDecoder.DecodeString(-925137255);
-		SummaryGrid2.Columns[6].Width = 55;
-		SummaryGrid2.Columns[6].HeaderText = StringDecoder.DecodeString(-925134578);
-		SummaryGrid2.Columns[7].Width = 65;
-		SummaryGrid2.Columns[7].HeaderText = StringDecoder.DecodeString(-925134529);
-		SummaryGrid2.Columns[8].Width = 65;
-		SummaryGrid2.Columns[8].HeaderText = StringDecoder.DecodeString(-925134558);
-		SummaryGrid2.Columns[9].Width = 40;
-		SummaryGrid2.Columns[9].HeaderText = StringDecoder.DecodeString(-925134519);
-		SummaryGrid2.Columns[10].Width = 20;
-		SummaryGrid2.Columns[10].HeaderText = StringDecoder.DecodeString(-925134472);
-		SummaryGrid2.Columns[11].Width = 45;
-		SummaryGrid2.Columns[11].HeaderText = StringDecoder.DecodeString(-925110679);
-		SummaryGrid2.Columns[12].Width = 70;
-		SummaryGrid2.Columns[12].HeaderText = StringDecoder.DecodeString(-925134485);
-		SummaryGrid2.Columns[13].Width = 70;
-		SummaryGrid2.Columns[13].HeaderText = StringDecoder.DecodeString(-925111886);
-		SummaryGrid2.Columns[14].Width = 70;
-		SummaryGrid2.Columns[14].HeaderText = StringDecoder.DecodeString(-925111898);
-		SummaryGrid2.Columns[15].Width = 30;
-		SummaryGrid2.Columns[15].HeaderText = StringDecoder.DecodeString(-925111846);
-		SummaryGrid2.Columns[16].Width = 25;
-		SummaryGrid2.Columns[16].HeaderText = StringDecoder.DecodeString(-925134708);
-		DataGridViewColumn dataGridViewColumn = SummaryGrid2.Columns[17];
+		RegistrationsGrid.DataSource = dataTable;
+		RegistrationsGrid.AllowUserToAddRows = false;
+		RegistrationsGrid.ReadOnly = true;
+		RegistrationsGrid.Sort(RegistrationsGrid.Columns[0], ListSortDirection.Ascending);
+		RegistrationsGrid.Columns[0].Width = 85;
+		RegistrationsGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925110698);
+		RegistrationsGrid.Columns[1].Width = 85;
+		RegistrationsGrid.Columns[1].HeaderText = StringDecoder.DecodeString(-925110711);
+		RegistrationsGrid.Columns[2].Width = 75;
+		RegistrationsGrid.Columns[2].HeaderText = StringDecoder.DecodeString(-925181893);
+		RegistrationsGrid.Columns[3].Width = 75;
+		RegistrationsGrid.Columns[3].HeaderText = StringDecoder.DecodeString(-925108597);
+		RegistrationsGrid.Columns[4].Width = 80;
+		RegistrationsGrid.Columns[4].HeaderText = StringDecoder.DecodeString(-925134355);
+		RegistrationsGrid.Columns[5].Width = 45;
+		RegistrationsGrid.Columns[5].HeaderText = StringDecoder.DecodeString(-925137255);
+		RegistrationsGrid.Columns[6].Width = 55;
+		RegistrationsGrid.Columns[6].HeaderText = StringDecoder.DecodeString(-925134578);
+		RegistrationsGrid.Columns[7].Width = 65;
+		RegistrationsGrid.Columns[7].HeaderText = StringDecoder.DecodeString(-925134529);
+		RegistrationsGrid.Columns[8].Width = 65;
+		RegistrationsGrid.Columns[8].HeaderText = StringDecoder.DecodeString(-925134558);
+		RegistrationsGrid.Columns[9].Width = 40;
+		RegistrationsGrid.Columns[9].HeaderText = StringDecoder.DecodeString(-925134519);
+		RegistrationsGrid.Columns[10].Width = 20;
+		RegistrationsGrid.Columns[10].HeaderText = StringDecoder.DecodeString(-925134472);
+		RegistrationsGrid.Columns[11].Width = 45;
+		RegistrationsGrid.Columns[11].HeaderText = StringDecoder.DecodeString(-925110679);
+		RegistrationsGrid.Columns[12].Width = 70;
+		RegistrationsGrid.Columns[12].HeaderText = StringDecoder.DecodeString(-925134485);
+		RegistrationsGrid.Columns[13].Width = 70;
+		RegistrationsGrid.Columns[13].HeaderText = StringDecoder.DecodeString(-925111886);
+		RegistrationsGrid.Columns[14].Width = 70;
+		RegistrationsGrid.Columns[14].HeaderText = StringDecoder.DecodeString(-925111898);
+		RegistrationsGrid.Columns[15].Width = 30;
+		RegistrationsGrid.Columns[15].HeaderText = StringDecoder.DecodeString(-925111846);
+		RegistrationsGrid.Columns[16].Width = 25;
+		RegistrationsGrid.Columns[16].HeaderText = StringDecoder.DecodeString(-925134708);
+		DataGridViewColumn dataGridViewColumn = RegistrationsGrid.Columns[17];
 		dataGridViewColumn.Width = 40;
-		SummaryGrid2.Columns[17].HeaderText = StringDecoder.DecodeString(-925134423);
-		SummaryGrid2.Columns[18].Width = 40;
-		SummaryGrid2.Columns[18].HeaderText = StringDecoder.DecodeString(-925134658);
-		SummaryGrid2.Columns[19].Width = 60;
-		SummaryGrid2.Columns[19].HeaderText = StringDecoder.DecodeString(-925134674);
-		for (int i = 0; i < SummaryGrid2.RowCount; i++)
+		RegistrationsGrid.Columns[17].HeaderText = StringDecoder.DecodeString(-925134423);
+		RegistrationsGrid.Columns[18].Width = 40;
+		RegistrationsGrid.Columns[18].HeaderText = StringDecoder.DecodeString(-925134658);
+		RegistrationsGrid.Columns[19].Width = 60;
+		RegistrationsGrid.Columns[19].HeaderText = StringDecoder.DecodeString(-925134674);
+		for (int i = 0; i < RegistrationsGrid.RowCount; i++)
 		{
-			string text = SummaryGrid2[7, i].Value.ToString();
+			string text = RegistrationsGrid[7, i].Value.ToString();
 			if (text.Length > 9)
 			{
-				SummaryGrid2[7, i].Value = text.Substring(0, 10);
+				RegistrationsGrid[7, i].Value = text.Substring(0, 10);
 			}
-			text = SummaryGrid2[8, i].Value.ToString();
+			text = RegistrationsGrid[8, i].Value.ToString();
 			if (text.Length > 9)
 			{
-				SummaryGrid2[8, i].Value = text.Substring(0, 10);
+				RegistrationsGrid[8, i].Value = text.Substring(0, 10);
 			}
-			text = SummaryGrid2[17, i].Value.ToString();
+			text = RegistrationsGrid[17, i].Value.ToString();
 			if (text.Length > 9)
 			{
-				SummaryGrid2[17, i].Value = text.Substring(0, 10);
+				RegistrationsGrid[17, i].Value = text.Substring(0, 10);
 			}
 		}
-		FreezeColumn(SummaryGrid2.Columns[3]);
+		FreezeColumn(RegistrationsGrid.Columns[3]);
 		if (DisplayMode == 0)
 		{
 			ajr();

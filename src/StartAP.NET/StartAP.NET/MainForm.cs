@@ -213,7 +213,7 @@ public sealed partial class MainForm : Form
 
     private void LoadRegistrationsClick(object sender, EventArgs e)
     {
-        LoadSummaryGrid("SELECT nazwisko, imie, pesel, nip, typ_zgloszenia, rodzaj_dokumentu, kod_tytulu, data_zarejestrowania, data_wyrejestrowania, prawo_emerytura, niepelnosprawnosc, kod_pocztowy, miejscowosc, gmina, ulica, nr_domu, nr_lokalu, data_urodzenia, ub_zdrowotne, oddzial_nfz FROM zgloszenia"
+        LoadRegistrationsGrid("SELECT nazwisko, imie, pesel, nip, typ_zgloszenia, rodzaj_dokumentu, kod_tytulu, data_zarejestrowania, data_wyrejestrowania, prawo_emerytura, niepelnosprawnosc, kod_pocztowy, miejscowosc, gmina, ulica, nr_domu, nr_lokalu, data_urodzenia, ub_zdrowotne, oddzial_nfz FROM zgloszenia"
             + Where(Person(RegistrationsFilterBox, "nazwisko", "pesel")) + " ORDER BY nazwisko, imie, data_zarejestrowania");
     }
 
@@ -319,7 +319,7 @@ public sealed partial class MainForm : Form
 
     private void ajr()
     {
-        MaskTrialRows(SummaryGrid2);
+        MaskTrialRows(RegistrationsGrid);
     }
 
     private void ajs()
@@ -457,9 +457,9 @@ public sealed partial class MainForm : Form
     }
 
     // the accounts: the amounts paid with two decimals
-    private void FormatResultGrid()
+    private void FormatAccountsGrid()
     {
-        ResultGrid.Columns[7].DefaultCellStyle.Format = "N2";
+        AccountsGrid.Columns[7].DefaultCellStyle.Format = "N2";
     }
 
     // ---- the payroll ----
@@ -518,14 +518,14 @@ public sealed partial class MainForm : Form
     // the payroll list of a period, printed with the print settings of the Wydruki tab
     private void PrintPayrollList(string period, string year, string month)
     {
-        if (ReportGrid.Rows.Count < 1)
+        if (PayrollGrid.Rows.Count < 1)
         {
             MessageBox.Show(StringDecoder.DecodeString(-925122585), StringDecoder.DecodeString(-925132371));
             return;
         }
         linesToPrint.Clear();
         linesToPrint.Add("Lista płac " + period + " za " + month + "." + year);
-        foreach (DataGridViewRow row in ReportGrid.Rows)
+        foreach (DataGridViewRow row in PayrollGrid.Rows)
         {
             linesToPrint.Add(JoinCells(row, Math.Min(17, row.Cells.Count)));
         }
@@ -542,7 +542,7 @@ public sealed partial class MainForm : Form
 
     private void ExportExcelClick(object sender, EventArgs e)
     {
-        ExportToExcel(ReportGrid, true);
+        ExportToExcel(PayrollGrid, true);
     }
 
     // the name of the PDF file that begins at a line of the list: the first, and one more at each page break
@@ -593,17 +593,17 @@ public sealed partial class MainForm : Form
     // the chosen rows of the registrations (or the current one) written to a CSV file
     private void ExportSelectedRecord()
     {
-        DataTable table = ((DataTable)SummaryGrid2.DataSource).Clone();
-        if (SummaryGrid2.SelectedRows.Count > 0)
+        DataTable table = ((DataTable)RegistrationsGrid.DataSource).Clone();
+        if (RegistrationsGrid.SelectedRows.Count > 0)
         {
-            foreach (DataGridViewRow row in SummaryGrid2.SelectedRows)
+            foreach (DataGridViewRow row in RegistrationsGrid.SelectedRows)
             {
                 table.ImportRow(((DataRowView)row.DataBoundItem).Row);
             }
         }
         else
         {
-            table.ImportRow(((DataRowView)SummaryGrid2.CurrentRow.DataBoundItem).Row);
+            table.ImportRow(((DataRowView)RegistrationsGrid.CurrentRow.DataBoundItem).Row);
         }
         SaveFileDialog dialog = new SaveFileDialog { Title = StringDecoder.DecodeString(-925182528), DefaultExt = StringDecoder.DecodeString(-925131091), Filter = StringDecoder.DecodeString(-925131101) };
         if (dialog.ShowDialog() == DialogResult.OK)
