@@ -154,12 +154,12 @@ public sealed partial class MainForm : Form
 			ReportForm.Title = title;
 			for (int j = 0; j < this.resultGrid.Rows.Count; j++)
 			{
-				string text2 = string.Empty;
+				string amounts = string.Empty;
 				for (int k = 7; k < 17; k++)
 				{
-					text2 = text2 + this.resultGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
+					amounts = amounts + this.resultGrid[k, j].Value.ToString() + StringDecoder.DecodeString(-925106312);
 				}
-				this.reportLines.Add(text2);
+				this.reportLines.Add(amounts);
 			}
 		}
 		ReportForm reportForm = new ReportForm();
@@ -200,12 +200,12 @@ public sealed partial class MainForm : Form
 		{
 			if (this.TransferPeriodCheck.Checked)
 			{
-				string text2 = ((double)this.TransferMonthUpDown.Value).ToString();
-				if (text2.Length == 1)
+				string month = this.TransferMonthUpDown.Value.ToString();
+				if (month.Length == 1)
 				{
-					text2 = StringDecoder.DecodeString(-925112815) + text2;
+					month = StringDecoder.DecodeString(-925112815) + month;
 				}
-				text = text.Replace(StringDecoder.DecodeString(-925136913), text2);
+				text = text.Replace(StringDecoder.DecodeString(-925136913), month);
 				text = text.Replace(StringDecoder.DecodeString(-925136923), this.TransferYearUpDown.Value.ToString());
 			}
 			this.FillTransfersGrid(text);
@@ -231,7 +231,7 @@ public sealed partial class MainForm : Form
 		try
 		{
 			this.OutputLines.Clear();
-			FileStream fileStream = new FileStream(this.ListFileBox.Text.ToString(), FileMode.Open);
+			FileStream fileStream = new FileStream(this.ListFileBox.Text, FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
 			while ((text = streamReader.ReadLine()) != null)
@@ -262,25 +262,25 @@ public sealed partial class MainForm : Form
 
     private void ComparePairs(object sender, EventArgs e)
 	{
-		string text = this.OverviewYearUpDown.Value.ToString();
-		string text2 = this.OverviewMonthUpDown.Value.ToString();
-		string text3 = this.OverviewDayUpDown.Value.ToString();
-		if (text2.Length == 1)
+		string year = this.OverviewYearUpDown.Value.ToString();
+		string month = this.OverviewMonthUpDown.Value.ToString();
+		string day = this.OverviewDayUpDown.Value.ToString();
+		if (month.Length == 1)
 		{
-			text2 = StringDecoder.DecodeString(-925112815) + text2;
+			month = StringDecoder.DecodeString(-925112815) + month;
 		}
-		if (text3.Length == 1)
+		if (day.Length == 1)
 		{
-			text3 = StringDecoder.DecodeString(-925112815) + text3;
+			day = StringDecoder.DecodeString(-925112815) + day;
 		}
-		string text4 = text + text2 + text3;
-		string text5 = this.VersionsQuery;
-		text5 = text5.Replace(StringDecoder.DecodeString(-925145627), text4);
-		text5 = text5.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.MainPeriodBox.Text));
-		text5 = text5.Replace('@', '\n');
+		string date = year + month + day;
+		string query = this.VersionsQuery;
+		query = query.Replace(StringDecoder.DecodeString(-925145627), date);
+		query = query.Replace(StringDecoder.DecodeString(-925110556), this.QueryValue(":okres", this.MainPeriodBox.Text));
+		query = query.Replace('@', '\n');
 		try
 		{
-			this.LoadOverviewGrid(text5);
+			this.LoadOverviewGrid(query);
 			if (DisplayMode == 0)
 			{
 				if (this.OverviewGrid.Columns.Count > 4)
@@ -326,16 +326,16 @@ public sealed partial class MainForm : Form
     private void RemoveEmptyRows(object sender, EventArgs e)
 	{
 		List<DataGridViewRow> list = new List<DataGridViewRow>();
-		foreach (DataGridViewRow dataGridViewRow in this.OverviewGrid.Rows)
+		foreach (DataGridViewRow row in this.OverviewGrid.Rows)
 		{
-			if (dataGridViewRow.Cells[this.OverviewGrid.Columns.Count - 1].Value.ToString().Length == 0)
+			if (row.Cells[this.OverviewGrid.Columns.Count - 1].Value.ToString().Length == 0)
 			{
-				list.Add(dataGridViewRow);
+				list.Add(row);
 			}
 		}
-		foreach (DataGridViewRow dataGridViewRow2 in list)
+		foreach (DataGridViewRow row in list)
 		{
-			this.OverviewGrid.Rows.Remove(dataGridViewRow2);
+			this.OverviewGrid.Rows.Remove(row);
 		}
 	}
 
@@ -365,10 +365,10 @@ public sealed partial class MainForm : Form
 		this.TransferForm = this.TransfersGrid[11, this.selectedRow].Value.ToString();
 		this.TransferAmountInWords = this.TransfersGrid[17, this.selectedRow].Value.ToString();
 		this.TransferTitle = this.TransferTitle + StringDecoder.DecodeString(-925145812) + this.TransferForm + StringDecoder.DecodeString(-925145772);
-		double num = this.ParseDouble(this.TransferAmount, 0.0);
-		string str = ResourceTables.NumberInWords((int)num);
-		int num2 = (int)Math.Round(100.0 * num) % 100;
-		this.TransferAmountInWords = str + StringDecoder.DecodeString(-925181311) + ResourceTables.NumberInWords(num2) + StringDecoder.DecodeString(-925181266);
+		double amount = this.ParseDouble(this.TransferAmount, 0.0);
+		string zloty = ResourceTables.NumberInWords((int)amount);
+		int grosze = (int)Math.Round(100.0 * amount) % 100;
+		this.TransferAmountInWords = zloty + StringDecoder.DecodeString(-925181311) + ResourceTables.NumberInWords(grosze) + StringDecoder.DecodeString(-925181266);
 		this.TransferDescription = this.TransfersGrid[17, this.selectedRow].Value.ToString();
 		DetailsForm detailsForm = new DetailsForm();
 		detailsForm.ShowDialog();
@@ -393,16 +393,16 @@ public sealed partial class MainForm : Form
 
     private void FindNextMatch(object sender, EventArgs e)
 	{
-		string text = this.FindTextBox.Text.ToUpper();
+		string searched = this.FindTextBox.Text.ToUpper();
 		int rowIndex = this.ItemGrid.CurrentCell.RowIndex;
-		int num = 1;
+		int column = 1;
 		if (this.FindInFirstNameCheck.Checked)
 		{
-			num = 2;
+			column = 2;
 		}
 		for (int i = rowIndex + 1; i < this.ItemGrid.Rows.Count; i++)
 		{
-			if (this.ItemGrid[num, i].Value.ToString().ToUpper().IndexOf(text) > -1)
+			if (this.ItemGrid[column, i].Value.ToString().ToUpper().IndexOf(searched) > -1)
 			{
 				this.ItemGrid.Rows[i].Selected = true;
 				this.ItemGrid.CurrentCell = this.ItemGrid.Rows[i].Cells[0];
@@ -633,10 +633,10 @@ public sealed partial class MainForm : Form
 			text = text.Replace(StringDecoder.DecodeString(-925145219), StringDecoder.DecodeString(-925145237));
 			if (this.DepartmentBox.Text.Length > 2)
 			{
-				string text2 = StringDecoder.DecodeString(-925145466) + this.QueryValue(":dzial", this.DepartmentBox.Text);
-				text = text.Replace(StringDecoder.DecodeString(-925145387), text2);
-				text2 = StringDecoder.DecodeString(-925145399) + this.QueryValue(":dzial", this.DepartmentBox.Text);
-				text = text.Replace(StringDecoder.DecodeString(-925145580), text2);
+				string departmentFilter = StringDecoder.DecodeString(-925145466) + this.QueryValue(":dzial", this.DepartmentBox.Text);
+				text = text.Replace(StringDecoder.DecodeString(-925145387), departmentFilter);
+				departmentFilter = StringDecoder.DecodeString(-925145399) + this.QueryValue(":dzial", this.DepartmentBox.Text);
+				text = text.Replace(StringDecoder.DecodeString(-925145580), departmentFilter);
 			}
 			else
 			{
@@ -664,7 +664,7 @@ public sealed partial class MainForm : Form
 		try
 		{
 			this.linesToPrint.Clear();
-			FileStream fileStream = new FileStream(this.ListFileBox.Text.ToString(), FileMode.Open);
+			FileStream fileStream = new FileStream(this.ListFileBox.Text, FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
 			string text;
 			while ((text = streamReader.ReadLine()) != null)
@@ -699,18 +699,18 @@ public sealed partial class MainForm : Form
 	}
 	private void RenderPrintPage(object sender, PrintPageEventArgs e)
 	{
-		float num = 10f;
-		Font font = new Font(this.defaultFontName, (float)PrintFontSize, FontStyle.Regular);
+		float y = 10f;
+		Font font = new Font(this.defaultFontName, PrintFontSize, FontStyle.Regular);
 		while (this.linesToPrint.Count > 0)
 		{
-			string text = this.linesToPrint[0];
+			string line = this.linesToPrint[0];
 			this.linesToPrint.RemoveAt(0);
-			if (!(text != StringDecoder.DecodeString(-925112570)))
+			if (line == StringDecoder.DecodeString(-925112570))
 			{
 				break;
 			}
-			e.Graphics.DrawString(text, font, Brushes.Black, (float)this.LeftMargin, num);
-			num += (float)this.LineSpacing;
+			e.Graphics.DrawString(line, font, Brushes.Black, this.LeftMargin, y);
+			y += this.LineSpacing;
 		}
 		font.Dispose();
 		e.HasMorePages = (this.linesToPrint.Count > 0);
@@ -798,12 +798,12 @@ public sealed partial class MainForm : Form
 	{
 		string period = this.MainPeriodBox.Text;
 		string year = this.PrintYearUpDown.Value.ToString();
-		string text = this.PrintMonthUpDown.Value.ToString();
-		if (text.Length == 1)
+		string month = this.PrintMonthUpDown.Value.ToString();
+		if (month.Length == 1)
 		{
-			text = StringDecoder.DecodeString(-925112815) + text;
+			month = StringDecoder.DecodeString(-925112815) + month;
 		}
-		this.PrintPayrollList(period, year, text);
+		this.PrintPayrollList(period, year, month);
 	}
 
     private void DoNothingOne(object sender, EventArgs e)
@@ -822,8 +822,7 @@ public sealed partial class MainForm : Form
 			int selectedIndex = this.AccountSortBox.SelectedIndex;
 			if (this.AccountCheck.Checked)
 			{
-				string str = StringDecoder.DecodeString(-925177503);
-				text = text.Replace(StringDecoder.DecodeString(-925145476), str + this.AccountUpDown.Value.ToString()) + StringDecoder.DecodeString(-925177503);
+				text = text.Replace(StringDecoder.DecodeString(-925145476), StringDecoder.DecodeString(-925177503) + this.AccountUpDown.Value.ToString()) + StringDecoder.DecodeString(-925177503);
 			}
 			else
 			{
@@ -832,34 +831,31 @@ public sealed partial class MainForm : Form
 			}
 			if (this.AccountPeriodCheck.Checked)
 			{
-				string text2 = string.Empty;
-				double value = (double)this.AccountYearUpDown.Value;
-				text2 = value.ToString();
-				value = (double)this.AccountMonthUpDown.Value;
-				string text3 = value.ToString();
-				if (text3.Length == 1)
+				string year = this.AccountYearUpDown.Value.ToString();
+				string month = this.AccountMonthUpDown.Value.ToString();
+				if (month.Length == 1)
 				{
-					text3 = StringDecoder.DecodeString(-925112815) + text3;
+					month = StringDecoder.DecodeString(-925112815) + month;
 				}
 				if (this.AccountWithMonthCheck.Checked)
 				{
 					if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 					{
-						text = text + StringDecoder.DecodeString(-925146694) + text2 + StringDecoder.DecodeString(-925146663);
+						text = text + StringDecoder.DecodeString(-925146694) + year + StringDecoder.DecodeString(-925146663);
 					}
 					else
 					{
-						text2 = text2 + StringDecoder.DecodeString(-925110604) + text3;
-						text = text + StringDecoder.DecodeString(-925146673) + text2 + StringDecoder.DecodeString(-925122985);
+						year = year + StringDecoder.DecodeString(-925110604) + month;
+						text = text + StringDecoder.DecodeString(-925146673) + year + StringDecoder.DecodeString(-925122985);
 					}
 				}
 				else if (this.DbProvider == StringDecoder.DecodeString(-925112019) || this.DbProvider == StringDecoder.DecodeString(-925130099))
 				{
-					text = text + StringDecoder.DecodeString(-925146694) + text3 + StringDecoder.DecodeString(-925146663);
+					text = text + StringDecoder.DecodeString(-925146694) + month + StringDecoder.DecodeString(-925146663);
 				}
 				else
 				{
-					text = text + StringDecoder.DecodeString(-925146874) + text2 + StringDecoder.DecodeString(-925122985);
+					text = text + StringDecoder.DecodeString(-925146874) + year + StringDecoder.DecodeString(-925122985);
 				}
 			}
 			if (this.UnpaidOnlyCheck.Checked)

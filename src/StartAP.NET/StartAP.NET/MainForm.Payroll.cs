@@ -192,36 +192,36 @@ public sealed partial class MainForm : Form
             {
                 lineFont = iTextSharp.text.FontFactory.GetFont("Arial", 8f, iTextSharp.text.BaseColor.Black);
             }
-            iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.PrintFontSize, 0);
+            iTextSharp.text.Font paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", MainForm.PrintFontSize, 0);
             if (attachmentMode)
             {
                 lineFont = iTextSharp.text.FontFactory.GetFont("Calibri", 8f, iTextSharp.text.BaseColor.Black);
-                paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.PrintFontSize, iTextSharp.text.Font.NORMAL);
+                paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", MainForm.PrintFontSize, iTextSharp.text.Font.NORMAL);
                 if (bold)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", (float)MainForm.PrintFontSize, 1);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Calibri bold", "Windows-1250", MainForm.PrintFontSize, 1);
                 }
             }
             else
             {
                 if (this.AltFontCheck.Checked)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.PrintFontSize, 0);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", MainForm.PrintFontSize, 0);
                 }
                 if (bold)
                 {
                     if (!this.AltFontCheck.Checked)
                     {
-                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", (float)MainForm.PrintFontSize, 1);
+                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier New", "Windows-1250", MainForm.PrintFontSize, 1);
                     }
                     else
                     {
-                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", (float)MainForm.PrintFontSize, 1);
+                        paragraphFont = iTextSharp.text.FontFactory.GetFont("Arial", "Windows-1250", MainForm.PrintFontSize, 1);
                     }
                 }
                 if (!this.AltFontSwitchCheck.Checked)
                 {
-                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier", (float)MainForm.PrintFontSize, 0);
+                    paragraphFont = iTextSharp.text.FontFactory.GetFont("Courier", MainForm.PrintFontSize, 0);
                 }
             }
 
@@ -292,20 +292,20 @@ public sealed partial class MainForm : Form
         this.Subtotal = 0.0;
         for (int i = 0; i < table.Rows.Count; i++)
         {
-            if (!(table.Rows[i]["kodwyj"].ToString() == "99-Podatek"))
+            if (table.Rows[i]["kodwyj"].ToString() != "99-Podatek")
             {
                 string rowKey = table.Rows[i]["nrkons"].ToString();
-                if (!(key != rowKey))
+                if (key == rowKey)
                 {
                     string rowAmount = table.Rows[i]["nip"].ToString();
-                    if (!(rowAmount != amount))
+                    if (rowAmount == amount)
                     {
                         string rowFund = table.Rows[i]["fundzus"].ToString();
-                        if (!(fundCode != rowFund))
+                        if (fundCode == rowFund)
                         {
                             string value = table.Rows[i]["rodzwyj"].ToString();
                             string kind = value;
-                            if (!(table.Rows[i]["KODROZLP"].ToString() != settlementCode))
+                            if (table.Rows[i]["KODROZLP"].ToString() == settlementCode)
                             {
                                 value = table.Rows[i]["kodrozsp"].ToString();
                                 if (kind.StartsWith("1"))
@@ -330,10 +330,10 @@ public sealed partial class MainForm : Form
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                if (!(table.Rows[i]["kodwyj"].ToString() == "99-Podatek"))
+                if (table.Rows[i]["kodwyj"].ToString() != "99-Podatek")
                 {
                     string rowKey = table.Rows[i]["nrkons"].ToString();
-                    if (!(key != rowKey))
+                    if (key == rowKey)
                     {
                         string value = table.Rows[i]["rodzwyj"].ToString();
                         string kind = value;
@@ -397,7 +397,7 @@ public sealed partial class MainForm : Form
             {
                 string rowTaxId = table.Rows[i]["ONIP"].ToString();
                 string timeType = table.Rows[i]["TYPCZAS"].ToString();
-                if (!(taxId != rowTaxId))
+                if (taxId == rowTaxId)
                 {
                     if (timeType.Length > 0)
                     {
@@ -482,7 +482,7 @@ public sealed partial class MainForm : Form
             for (int i = 0; i < lookup.Rows.Count; i++)
             {
                 string rowTaxId = lookup.Rows[i]["ONIP"].ToString();
-                if (!(taxId != rowTaxId))
+                if (taxId == rowTaxId)
                 {
                     string lastName = lookup.Rows[i]["NAZWISKO"].ToString();
                     if (lastName.Length > 2)

@@ -24,7 +24,7 @@ public sealed partial class MainForm : Form
 		int col = 0;
 		for (col = 0; col < grid.ColumnCount; col++)
 		{
-			columnNames[col] = grid.Columns[col].Name.ToString();
+			columnNames[col] = grid.Columns[col].Name;
 			index = col % 26 + 65;
 			columnLetters[col] = (col < 26 ? string.Empty : Convert.ToString((char)(col / 26 + 64))) + Convert.ToString((char)index);
 		}
@@ -32,7 +32,7 @@ public sealed partial class MainForm : Form
 		index = 0;
 		foreach (DataGridViewColumn column in grid.Columns)
 		{
-			headerTexts[col] = column.HeaderText.ToString();
+			headerTexts[col] = column.HeaderText;
 			index = col % 26 + 65;
 			headerLetters[col] = (col < 26 ? string.Empty : Convert.ToString((char)(col / 26 + 64))) + Convert.ToString((char)index);
 			col++;
@@ -196,8 +196,7 @@ public sealed partial class MainForm : Form
 			if (MainGrid.SelectedRows.Count > 0)
 			{
 				int count = MainGrid.SelectedRows.Count;
-				int num = 0;
-				for (; num < count; num++)
+				for (int removed = 0; removed < count; removed++)
 				{
 					MainGrid.Rows.RemoveAt(MainGrid.SelectedRows[0].Index);
 				}
@@ -247,14 +246,13 @@ public sealed partial class MainForm : Form
 			ItemComboBox.Items.Clear();
 			for (int i = 0; i < ItemGrid.RowCount; i++)
 			{
-				string text2 = ItemGrid[1, i].Value.ToString() + padding;
-				text2 = text2.Substring(0, 14) + StringDecoder.DecodeString(-925177503);
-				string text3 = ItemGrid[2, i].Value.ToString() + padding;
-				text3 = text3.Substring(0, 12) + StringDecoder.DecodeString(-925177503);
-				text2 += text3;
-				ItemComboBox.Items.Add(text2 + StringDecoder.DecodeString(-925108950) + ItemGrid[3, i].Value.ToString());
+				string itemText = ItemGrid[1, i].Value.ToString() + padding;
+				itemText = itemText.Substring(0, 14) + StringDecoder.DecodeString(-925177503);
+				string firstName = ItemGrid[2, i].Value.ToString() + padding;
+				firstName = firstName.Substring(0, 12) + StringDecoder.DecodeString(-925177503);
+				itemText += firstName;
+				ItemComboBox.Items.Add(itemText + StringDecoder.DecodeString(-925108950) + ItemGrid[3, i].Value.ToString());
 			}
-			ItemComboBox.Sorted.ToString();
 		}
 	}
 
@@ -307,8 +305,7 @@ public sealed partial class MainForm : Form
 		RegistrationsGrid.Columns[15].HeaderText = StringDecoder.DecodeString(-925111846);
 		RegistrationsGrid.Columns[16].Width = 25;
 		RegistrationsGrid.Columns[16].HeaderText = StringDecoder.DecodeString(-925134708);
-		DataGridViewColumn dataGridViewColumn = RegistrationsGrid.Columns[17];
-		dataGridViewColumn.Width = 40;
+		RegistrationsGrid.Columns[17].Width = 40;
 		RegistrationsGrid.Columns[17].HeaderText = StringDecoder.DecodeString(-925134423);
 		RegistrationsGrid.Columns[18].Width = 40;
 		RegistrationsGrid.Columns[18].HeaderText = StringDecoder.DecodeString(-925134658);
@@ -427,11 +424,10 @@ public sealed partial class MainForm : Form
 		HistoryGrid.Columns[0].Width = 45;
 		HistoryGrid.Columns[0].HeaderText = StringDecoder.DecodeString(-925134162);
 		HistoryGrid.Columns[1].Width = 30;
-		DataGridViewColumn dataGridViewColumn = HistoryGrid.Columns[1];
 		HistoryGrid.Columns[1].HeaderText = StringDecoder.DecodeString(-925134175);
 		HistoryGrid.Columns[2].Width = 30;
 		HistoryGrid.Columns[2].HeaderText = StringDecoder.DecodeString(-925134123);
-		dataGridViewColumn.Width = 30;
+		HistoryGrid.Columns[1].Width = 30;
 		HistoryGrid.Columns[3].HeaderText = StringDecoder.DecodeString(-925110698);
 		HistoryGrid.Columns[4].HeaderText = StringDecoder.DecodeString(-925110711);
 		HistoryGrid.Columns[5].HeaderText = StringDecoder.DecodeString(-925181893);
@@ -655,10 +651,10 @@ public sealed partial class MainForm : Form
 			DetailComboBox.Items.Clear();
 			for (int k = 0; k < DetailGrid.Rows.Count; k++)
 			{
-				string text3 = DetailGrid[7, k].Value.ToString();
-				if (DetailComboBox.Items.IndexOf(text3) == -1)
+				string code = DetailGrid[7, k].Value.ToString();
+				if (DetailComboBox.Items.IndexOf(code) == -1)
 				{
-					DetailComboBox.Items.Add(text3);
+					DetailComboBox.Items.Add(code);
 				}
 			}
 		}

@@ -156,7 +156,7 @@ public sealed partial class MainForm : Form
 				{
 					this.resultGrid.Rows[row].Selected = true;
 				}
-				row += -1;
+				row--;
 			}
 			if (this.resultGrid.SelectedRows.Count > 0)
 			{
@@ -314,7 +314,7 @@ public sealed partial class MainForm : Form
 				{
 					this.DetailGrid.Rows[row].Selected = true;
 				}
-				row += -1;
+				row--;
 			}
 			if (this.DetailGrid.SelectedRows.Count > 0)
 			{
@@ -366,7 +366,6 @@ public sealed partial class MainForm : Form
 			this.LookupList.Items.Add(this.LookupGrid[1, row].Value.ToString() + StringDecoder.DecodeString(-925129513) + this.LookupGrid[0, row].Value.ToString());
 			row++;
 		}
-		this.LookupList.Sorted.ToString();
 	}
 
 	private void FormatTotalsByKindColumns()
@@ -425,7 +424,7 @@ public sealed partial class MainForm : Form
 		this.TotalsGrid.Columns.Add(StringDecoder.DecodeString(-925129627), StringDecoder.DecodeString(-925128769));
 		this.TotalsGrid.Columns.Add(StringDecoder.DecodeString(-925129627), StringDecoder.DecodeString(-925128759));
 		this.TotalsGrid.Columns.Add(StringDecoder.DecodeString(-925129627), StringDecoder.DecodeString(-925128938));
-		for (int row = this.TotalsGrid.Rows.Count - 1; row >= 0; row += -1)
+		for (int row = this.TotalsGrid.Rows.Count - 1; row >= 0; row--)
 		{
 			this.TotalsGrid[14, row].Value = StringDecoder.DecodeString(-925108897) + this.decimalFormat.NumberDecimalSeparator;
 			this.TotalsGrid[15, row].Value = StringDecoder.DecodeString(-925112815);
@@ -484,7 +483,7 @@ public sealed partial class MainForm : Form
 				{
 					fields[field] = reader[field].ToString();
 				}
-				for (int row = this.TotalsGrid.Rows.Count - 1; row >= 0; row += -1)
+				for (int row = this.TotalsGrid.Rows.Count - 1; row >= 0; row--)
 				{
 					string rowKey0 = this.TotalsGrid[0, row].Value.ToString();
 					string rowKey1 = this.TotalsGrid[1, row].Value.ToString();
@@ -501,7 +500,6 @@ public sealed partial class MainForm : Form
 						if (fields[7] == StringDecoder.DecodeString(-925129007))
 						{
 							string countText = this.TotalsGrid[18, row].Value.ToString();
-							this.TotalsGrid[18, row].Value.ToString();
 							if (countText.Length == 0)
 							{
 								countText = StringDecoder.DecodeString(-925112815);

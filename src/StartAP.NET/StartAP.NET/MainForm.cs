@@ -1,5 +1,5 @@
-// MainForm's members that the first commit uses and no file declares: its connection and settings,
-// the lists and totals that the jobs fill, the query templates, and the methods that the views call.
+// MainForm's fields: its connection and settings, the lists and totals that the payroll and the prints
+// fill, the query templates; its start, and the methods that the views call.
 using System;
 using System.Collections.Generic;
 using System.Data;
