@@ -96,7 +96,7 @@ public class FilesTests : IDisposable
         Ui.Get<TextBox>(main, "ListFileBox").Text = Ui.Data("lista.txt");
         Ui.Get<CheckBox>(main, "IncludeLogoCheck").Checked = true;
         Ui.Get<TextBox>(main, "LogoPathBox").Text = Ui.Data("logo.png");
-        Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "LoadLinesFromFile"));
+        Assert.Equal(new[] { "Wygenerowano plik na pulpicie 'wynagr.pdf'" }, Ui.Click(main, "CreatePdfFromFile"));
         Assert.Equal(new[] { "wynagr.pdf", "wynagr_4.pdf" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name));
         string first = File.ReadAllText(output + "/wynagr.pdf", Encoding.GetEncoding(1252));
         Assert.Contains("/Image", first);
@@ -116,7 +116,7 @@ public class FilesTests : IDisposable
         Ui.Click(main, "PrintDocumentFromFile", (Action<Form>)(form => form.DialogResult = DialogResult.Cancel));
         Assert.Equal(7, History.Count);
         Assert.Equal(2, Printing.Pages(Ui.Get<PrintDocument>(main, "LinesPrintDocument")));
-        Ui.Click(main, "ChooseInputFile", Ui.Data("logo.png"));
+        Ui.Click(main, "ChooseLogoFile", Ui.Data("logo.png"));
         Assert.Equal(Ui.Data("logo.png"), Ui.Get<TextBox>(main, "LogoPathBox").Text);
     }
 

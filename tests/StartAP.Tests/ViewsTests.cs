@@ -150,7 +150,7 @@ public class ViewsTests : IDisposable
     [Fact]
     public void ContributionsOfAPeriodWithTheirHistory()
     {
-        Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabResult");
+        Ui.Get<TabControl>(main, "tabControl").SelectedTab = Ui.Get<TabPage>(main, "tabContributions");
         Type("MainPeriodBox", "2024-01");
         Ui.Click(main, "LoadContributionsClick");
         DataGridView grid = Grid("resultGrid");

@@ -129,7 +129,7 @@ public sealed partial class MainForm : Form
 		}
 		this.reportLines.Clear();
 		string line = StringDecoder.DecodeString(-925144417);
-		string text = StringDecoder.DecodeString(-925144572);
+		string amountsHeader = StringDecoder.DecodeString(-925144572);
 		if (!this.ListAllCheck.Checked && this.ContributionsFilterBox.Text.Length != 0)
 		{
 			this.reportLines.Add(line);
@@ -147,7 +147,7 @@ public sealed partial class MainForm : Form
 		}
 		else
 		{
-			this.reportLines.Add(text);
+			this.reportLines.Add(amountsHeader);
 			string title = StringDecoder.DecodeString(-925151412) + this.resultGrid[2, 0].Value.ToString() + StringDecoder.DecodeString(-925177503) + this.resultGrid[3, 0].Value.ToString() + StringDecoder.DecodeString(-925111489);
 			title = title + this.resultGrid[5, 0].Value.ToString() + StringDecoder.DecodeString(-925145708) + this.resultGrid[6, 0].Value.ToString() + Environment.NewLine;
 			title = title + StringDecoder.DecodeString(-925145725) + this.resultGrid[0, 0].Value.ToString() + StringDecoder.DecodeString(-925110604) + this.resultGrid[1, 0].Value.ToString();
@@ -195,7 +195,7 @@ public sealed partial class MainForm : Form
 	}
     private void LoadTransfers(object sender, EventArgs e)
 	{
-		string text = this.TransfersQuery;
+		string query = this.TransfersQuery;
 		try
 		{
 			if (this.TransferPeriodCheck.Checked)
@@ -205,10 +205,10 @@ public sealed partial class MainForm : Form
 				{
 					month = StringDecoder.DecodeString(-925112815) + month;
 				}
-				text = text.Replace(StringDecoder.DecodeString(-925136913), month);
-				text = text.Replace(StringDecoder.DecodeString(-925136923), this.TransferYearUpDown.Value.ToString());
+				query = query.Replace(StringDecoder.DecodeString(-925136913), month);
+				query = query.Replace(StringDecoder.DecodeString(-925136923), this.TransferYearUpDown.Value.ToString());
 			}
-			this.FillTransfersGrid(text);
+			this.FillTransfersGrid(query);
 		}
 		catch (Exception ex)
 		{
@@ -226,17 +226,17 @@ public sealed partial class MainForm : Form
 		this.ExportGridToCsv(name, this.TransfersGrid, false);
 	}
 
-    private void LoadLinesFromFile(object sender, EventArgs e)
+    private void CreatePdfFromFile(object sender, EventArgs e)
 	{
 		try
 		{
 			this.OutputLines.Clear();
 			FileStream fileStream = new FileStream(this.ListFileBox.Text, FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
-			string text;
-			while ((text = streamReader.ReadLine()) != null)
+			string line;
+			while ((line = streamReader.ReadLine()) != null)
 			{
-				this.OutputLines.Add(text);
+				this.OutputLines.Add(line);
 			}
 			fileStream.Close();
 			this.GeneratePdfReport();
@@ -475,7 +475,7 @@ public sealed partial class MainForm : Form
 		this.PersonsFilterBox.Text = string.Empty;
 	}
 
-    private void PropagateInputText(object sender, EventArgs e)
+    private void PropagatePersonsFilter(object sender, EventArgs e)
 	{
 		this.ContributionsFilterBox.Text = this.PersonsFilterBox.Text;
 		this.PeselFilterBox.Text = this.PersonsFilterBox.Text;
@@ -488,7 +488,7 @@ public sealed partial class MainForm : Form
 		this.ReportPersonBox.Text = this.PersonsFilterBox.Text;
 	}
 
-    private void PropagateQuickText(object sender, EventArgs e)
+    private void PropagateQuickSearch(object sender, EventArgs e)
 	{
 		this.infoLabelOne.Text = this.QuickSearchBox.Text;
 		this.infoLabelThree.Text = this.infoTextThree;
@@ -666,10 +666,10 @@ public sealed partial class MainForm : Form
 			this.linesToPrint.Clear();
 			FileStream fileStream = new FileStream(this.ListFileBox.Text, FileMode.Open);
 			StreamReader streamReader = new StreamReader(fileStream);
-			string text;
-			while ((text = streamReader.ReadLine()) != null)
+			string line;
+			while ((line = streamReader.ReadLine()) != null)
 			{
-				this.linesToPrint.Add(text);
+				this.linesToPrint.Add(line);
 			}
 			fileStream.Close();
 			PrintFontSize = (int)this.ParseDouble(this.FontSizeSpinner.Value.ToString(), 7.0);
@@ -726,7 +726,7 @@ public sealed partial class MainForm : Form
 		this.PrintHistoryGrid();
 	}
 
-    private void PropagateSecondaryText(object sender, EventArgs e)
+    private void PropagateDetailFilter(object sender, EventArgs e)
 	{
 		this.ContributionsFilterBox.Text = this.DetailFilterBox.Text;
 		this.PeselFilterBox.Text = this.DetailFilterBox.Text;
@@ -778,7 +778,7 @@ public sealed partial class MainForm : Form
 		}
 	}
 
-    private void PropagateFooterText(object sender, EventArgs e)
+    private void PropagateHistoryFilter(object sender, EventArgs e)
 	{
 		this.ContributionsFilterBox.Text = this.HistoryFilterBox.Text;
 		this.PeselFilterBox.Text = this.HistoryFilterBox.Text;
@@ -881,10 +881,10 @@ public sealed partial class MainForm : Form
 		string period = this.MainPeriodBox.Text;
 		try
 		{
-			string text = this.PersonsQuery;
-			string str = StringDecoder.DecodeString(-925147126) + this.QueryValue(":okres", period + "%");
-			text = text.Replace(StringDecoder.DecodeString(-925106632), str);
-			this.FillPersonsGrid(text);
+			string query = this.PersonsQuery;
+			string filter = StringDecoder.DecodeString(-925147126) + this.QueryValue(":okres", period + "%");
+			query = query.Replace(StringDecoder.DecodeString(-925106632), filter);
+			this.FillPersonsGrid(query);
 		}
 		catch (Exception ex)
 		{
@@ -897,7 +897,7 @@ public sealed partial class MainForm : Form
 		this.GeneratePdfReport();
 	}
 
-    private void ChooseInputFile(object sender, EventArgs e)
+    private void ChooseLogoFile(object sender, EventArgs e)
 	{
 		this.OpenDialog.Title = StringDecoder.DecodeString(-925147096);
 		this.OpenDialog.Filter = StringDecoder.DecodeString(-925147047);
@@ -913,7 +913,6 @@ public sealed partial class MainForm : Form
 
     private void ShowAddresses(object sender, EventArgs e)
 	{
-		string text = this.AddressPersonsQuery;
-		this.ImportAddresses(text);
+		this.ImportAddresses(this.AddressPersonsQuery);
 	}
 }
