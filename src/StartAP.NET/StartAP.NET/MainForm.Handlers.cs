@@ -200,7 +200,7 @@ public sealed partial class MainForm : Form
 		{
 			if (this.TransferPeriodCheck.Checked)
 			{
-				string month = this.TransferMonthUpDown.Value.ToString();
+				string month = ((double)this.TransferMonthUpDown.Value).ToString();
 				if (month.Length == 1)
 				{
 					month = StringDecoder.DecodeString(-925112815) + month;
@@ -481,7 +481,6 @@ public sealed partial class MainForm : Form
 		this.PeselFilterBox.Text = this.PersonsFilterBox.Text;
 		this.ItemsFilterBox.Text = this.PersonsFilterBox.Text;
 		this.PayerFilterBox.Text = this.PersonsFilterBox.Text;
-		this.PersonsFilterBox.Text = this.PersonsFilterBox.Text;
 		this.DetailFilterBox.Text = this.PersonsFilterBox.Text;
 		this.RegistrationsFilterBox.Text = this.PersonsFilterBox.Text;
 		this.HistoryFilterBox.Text = this.PersonsFilterBox.Text;
@@ -498,7 +497,6 @@ public sealed partial class MainForm : Form
 		this.ItemsFilterBox.Text = this.QuickSearchBox.Text;
 		this.PayerFilterBox.Text = this.QuickSearchBox.Text;
 		this.ProfileFilterBox.Text = this.QuickSearchBox.Text;
-		this.ItemsFilterBox.Text = this.QuickSearchBox.Text;
 		this.PersonsFilterBox.Text = this.QuickSearchBox.Text;
 		this.DetailFilterBox.Text = this.QuickSearchBox.Text;
 		this.RegistrationsFilterBox.Text = this.QuickSearchBox.Text;
@@ -733,9 +731,7 @@ public sealed partial class MainForm : Form
 		this.ItemsFilterBox.Text = this.DetailFilterBox.Text;
 		this.PayerFilterBox.Text = this.DetailFilterBox.Text;
 		this.ProfileFilterBox.Text = this.DetailFilterBox.Text;
-		this.ItemsFilterBox.Text = this.DetailFilterBox.Text;
 		this.PersonsFilterBox.Text = this.DetailFilterBox.Text;
-		this.DetailFilterBox.Text = this.DetailFilterBox.Text;
 		this.RegistrationsFilterBox.Text = this.DetailFilterBox.Text;
 		this.HistoryFilterBox.Text = this.DetailFilterBox.Text;
 		this.ReportPersonBox.Text = this.DetailFilterBox.Text;
@@ -785,11 +781,9 @@ public sealed partial class MainForm : Form
 		this.ItemsFilterBox.Text = this.HistoryFilterBox.Text;
 		this.PayerFilterBox.Text = this.HistoryFilterBox.Text;
 		this.ProfileFilterBox.Text = this.HistoryFilterBox.Text;
-		this.ItemsFilterBox.Text = this.HistoryFilterBox.Text;
 		this.PersonsFilterBox.Text = this.HistoryFilterBox.Text;
 		this.DetailFilterBox.Text = this.HistoryFilterBox.Text;
 		this.RegistrationsFilterBox.Text = this.HistoryFilterBox.Text;
-		this.HistoryFilterBox.Text = this.HistoryFilterBox.Text;
 		this.ReportPersonBox.Text = this.HistoryFilterBox.Text;
 		this.QuickSearchBox.Text = this.HistoryFilterBox.Text;
 	}
@@ -831,8 +825,8 @@ public sealed partial class MainForm : Form
 			}
 			if (this.AccountPeriodCheck.Checked)
 			{
-				string year = this.AccountYearUpDown.Value.ToString();
-				string month = this.AccountMonthUpDown.Value.ToString();
+				string year = ((double)this.AccountYearUpDown.Value).ToString();
+				string month = ((double)this.AccountMonthUpDown.Value).ToString();
 				if (month.Length == 1)
 				{
 					month = StringDecoder.DecodeString(-925112815) + month;
