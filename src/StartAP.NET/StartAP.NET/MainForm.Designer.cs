@@ -1721,7 +1721,7 @@ public sealed partial class MainForm : Form
     lblSort.TabIndex = 7;
     lblSort.Text = "Sortuj wg:";
     AccountSortBox.DropDownStyle = ComboBoxStyle.DropDownList;
-    AccountSortBox.Items.AddRange(new object[] { "(bez sortowania)", "nr", "konto", "koszty / nazwa", "data", "termin", "LineSpacingUpDown", "ma", "zapl." });
+    AccountSortBox.Items.AddRange(new object[] { "(bez sortowania)", "nr", "konto", "koszty / nazwa", "data", "termin", "wn", "ma", "zapl." });
     AccountSortBox.Location = new Point(70, 41);
     AccountSortBox.Name = "AccountSortBox";
     AccountSortBox.Size = new Size(140, 21);
